@@ -1,0 +1,5 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/WebWatchBot.master" CodeFile="Members.aspx.cs" Inherits="MemberPages_Members" Title="WebWatchBot Online - User Management" %>
+
+<asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder2" Runat="Server">
+    Welcome Member!
+</asp:Content>

@@ -1,0 +1,3 @@
+public partial class Watch_Configuration_SettingsMailRT : System.Web.UI.Page
+{
+}

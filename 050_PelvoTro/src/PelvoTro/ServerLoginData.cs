@@ -1,0 +1,7 @@
+namespace PelvoTro
+{
+	public class ServerLoginData
+	{
+		public string access_token {get; set;}
+    }
+}
