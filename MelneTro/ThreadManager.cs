@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 
 using System.Threading;
 
@@ -20,6 +21,8 @@ namespace MelneTro
 
         protected Boolean m_bInitialized = false;
 
+        // The logs' folder: c:\temp\ExMonitorConsole\ on Windows, ExMonitorConsole in the temp folder elsewhere.
+        public static String LogFolder = Path.DirectorySeparatorChar == '\\' ? @"c:\temp\ExMonitorConsole\" : Path.Combine(Path.GetTempPath(), "ExMonitorConsole/");
 
         public void Main()
         {
@@ -72,7 +75,7 @@ namespace MelneTro
             }
 
             watch.Stop();
-            m_oUtil.SaveInMemoryLog(@"c:\temp\ExMonitorConsole\mainthread-log.txt");
+            m_oUtil.SaveInMemoryLog(LogFolder + "mainthread-log.txt");
             Console.WriteLine(String.Format("main thread: Worker thread has terminated. ms: {0}", watch.ElapsedMilliseconds));
         }   // end Main
 
@@ -89,7 +92,8 @@ namespace MelneTro
                 m_oUtil.ShowErrorMessages = Properties.Settings.Default.ShowErrorMessages;
                 m_oUtil.WriteErrorsToEventLog = Properties.Settings.Default.WriteErrorsToEventLog;
                 m_oUtil.GenericErrorMessage = Properties.Settings.Default.GenericErrorMessage;
-                m_oUtil.InitializeLogFile(@"c:\temp\ExMonitorConsole\ExMonitor_log.txt", true);
+                Directory.CreateDirectory(LogFolder);
+                m_oUtil.InitializeLogFile(LogFolder + "ExMonitor_log.txt", true);
 
                 m_bInitialized = true;
             }
@@ -107,7 +111,7 @@ namespace MelneTro
         protected Boolean m_bInternalDBConnection = false;
         protected Boolean m_bInitialized = false;
         protected String m_sUrl = @"http://localhost/ex2/";
-        protected String m_sLogPathname = @"C:\temp\ExMonitorConsole\thread-{0}-log.txt";
+        protected String m_sLogPathname = ThreadManager.LogFolder + "thread-{0}-log.txt";
 
         /// <summary>
         /// Volatile so the flag set by RequestStop on the main thread is seen by this thread's loop
@@ -143,8 +147,8 @@ namespace MelneTro
                 // This overrides the line above; the effective setting is to always follow
                 // redirects.
                 httpObject.FollowRedirects = nsoftware.IPWorks.HttpFollowRedirects.frAlways;
-                // An exception thrown by Get is not caught here and ends the thread's DoWork.
-                httpObject.Get(m_sUrl);
+                // A failed Get (here the licence refusal) is logged, and the worker goes on polling.
+                try { httpObject.Get(m_sUrl); } catch (Exception e) { m_oUtil.CaptureException(e); }
                 httpResultString = httpObject.TransferredData;     //Gets the data
                 m_oUtil.WriteToLogFile(httpResultString);
                 m_oUtil.WriteToLogFile("Loading web page");

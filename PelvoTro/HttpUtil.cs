@@ -20,6 +20,9 @@ namespace PelvoTro
 
 			switch(nCharset)
 			{
+				case CharsetTypes.ISO_8859_1:
+					oEncodingSource=Encoding.GetEncoding("iso-8859-1");
+					break;
 				case CharsetTypes.US_ASCII:
         default:
         {
@@ -166,13 +169,13 @@ namespace PelvoTro
 				string sFilename="page1.html";
 				int nCounter=1;
 
-				sPagePathname=string.Format("{0}\\{1}",sDirectory, sFilename);
+				sPagePathname=string.Format("{0}{1}{2}",sDirectory, Path.DirectorySeparatorChar, sFilename);
 				//Check for no overwrites
 				while(File.Exists(sPagePathname)==true)
 				{
 					nCounter++;
 					sFilename="page"+nCounter.ToString()+".html";
-					sPagePathname=string.Format("{0}\\{1}",sDirectory, sFilename);
+					sPagePathname=string.Format("{0}{1}{2}",sDirectory, Path.DirectorySeparatorChar, sFilename);
 				}
 
         FileStream oFileStream;
@@ -355,7 +358,7 @@ namespace PelvoTro
 									sUrlOld=sPath;
 							}
 
-							string sPathRealFn=string.Format("{0}\\{1}",sDirectory, sImageFn);
+							string sPathRealFn=string.Format("{0}{1}{2}",sDirectory, Path.DirectorySeparatorChar, sImageFn);
 							
 							bool bSuccess=true;
 							

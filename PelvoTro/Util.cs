@@ -344,7 +344,7 @@ namespace PelvoTro
         oStart=oStart.AddDays(-1);
         DateTime oYesterdayEnd= new DateTime(oNow.Year, oNow.Month, oNow.Day, 23,59,59);
         oEnd=oYesterdayEnd;
-	      oEnd=oNow;
+	      oEnd=oEnd.AddDays(-1);
         break;
       }
       //Last 7 Days
@@ -368,7 +368,7 @@ namespace PelvoTro
       //Last Week
       case (int)Util.TIME_FRAME.IDX_LAST_WEEK:
       {
-        int nDayOfWeek=(int)oNow.DayOfWeek-1;
+        int nDayOfWeek=((int)oNow.DayOfWeek+6)%7;
         DateTime oLastWeekStart= new DateTime(oNow.Year, oNow.Month, oNow.Day, 0,0,0);
         oStart=oLastWeekStart;
         oStart=oStart.AddDays(-(nDayOfWeek+7));
@@ -460,7 +460,7 @@ namespace PelvoTro
 	public static void ShellExecute(string sApplication, string sParameters)
 	{
 		Process oProcess= new Process();
-    oProcess.StartInfo.FileName = Environment.SystemDirectory + @"\" + sApplication;
+    oProcess.StartInfo.FileName = Path.Combine(Environment.SystemDirectory, sApplication);
     oProcess.StartInfo.Arguments = sParameters;
     oProcess.StartInfo.CreateNoWindow = true;
     oProcess.StartInfo.UseShellExecute = false;

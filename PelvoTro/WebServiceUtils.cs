@@ -65,9 +65,8 @@ namespace PelvoTro
             // BaseURI.
             Uri fullURI = new Uri(BaseURI, apiCall); 
             bool needAuthorization = true;
-            // The request is rebuilt and sent again after each 401 and stops only on a non-401
-            // answer; as ReAuthorize does nothing, a token the server keeps rejecting loops here
-            // forever.
+            // After a 401 the request would be rebuilt and sent again, but ReAuthorize keeps no
+            // credentials to sign in with, so it throws and the refused token reaches the caller.
             while (needAuthorization)
             {
                 // An HttpWebRequest can be sent only once, so each pass needs a new one.
@@ -167,7 +166,7 @@ namespace PelvoTro
                 }
                 catch (Exception ex)
                 {
-                    // A 401 here is retried without being logged, unlike HttpGet.
+                    // A 401 here goes to ReAuthorize without being logged, unlike HttpGet.
                     if (ex.Message.Contains("(401)"))
                         ReAuthorize();
                     else
@@ -255,6 +254,7 @@ namespace PelvoTro
         }
         public void ReAuthorize()
         {
+            throw new UnauthorizedAccessException("The web API refused the bearer token (401); call LoginUser again.");
         }
         #endregion
 

@@ -1,4 +1,4 @@
-<%@ Page Title="WebWatchBot Online - Forgot Password" Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeFile="RecoverPassword.aspx.cs" Inherits="RecoverPassword" ValidateRequestMode="Disabled" %>
+<%@ Page Title="WebWatchBot Online - Forgot Password" Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeBehind="RecoverPassword.aspx.cs" Inherits="RecoverPassword" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder2" runat="server">
     <h2>

@@ -66,7 +66,7 @@ namespace MelneTro.WebWatchBotObjects
             // returns false.
             try
             {
-                m_oUtil.WriteToLogFile(String.Format(MelneTro.Resources.en_us.HttpGetStart, m_sHostname));
+                m_oUtil.WriteToLogFile(String.Format(MelneTro.Resources.en_us.HttpGetStart, m_sHostname, "", ""));
                 m_oHttps.Get(m_sHostname);
 
                 _serverCertificateDataModel.ExpirationDate = m_oHttps.SSLServerCert.ExpirationDate;

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/WebWatchBot.master" CodeFile="Members.aspx.cs" Inherits="MemberPages_Members" Title="WebWatchBot Online - User Management" %>
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/WebWatchBot.master" CodeBehind="Members.aspx.cs" Inherits="MemberPages_Members" Title="WebWatchBot Online - User Management" %>
 
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder2" Runat="Server">
     Welcome Member!

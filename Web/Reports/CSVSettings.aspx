@@ -1,4 +1,4 @@
-<%@ Page Title="WebWatchBot Online - Reports - Delimited Settings" Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeFile="CSVSettings.aspx.cs" Inherits="Reports_CSVSettings" ValidateRequestMode="Disabled" %>
+<%@ Page Title="WebWatchBot Online - Reports - Delimited Settings" Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeBehind="CSVSettings.aspx.cs" Inherits="Reports_CSVSettings" %>
 <%@ MasterType VirtualPath="~/WebWatchBot.master" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder2" Runat="Server">

@@ -43,7 +43,6 @@ public partial class Reports_Default
         MasterPageFile = "~/WebWatchBot.master";
         Title = "WebWatchBot Online - Reports";
         AddContentTemplate("ContentPlaceHolder2", new CompiledTemplateBuilder(new BuildTemplateMethod(BuildContent)));
-        ValidateRequestMode = ValidateRequestMode.Disabled;
     }
 
     static void AddChildren(Control parent, params Control[] children)

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeFile="NewGroupSelection.aspx.cs" Inherits="Reports_NewGroupSelection"  Title="WebWatchBot Online - Reports - Group Selection" %>
+<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeBehind="NewGroupSelection.aspx.cs" Inherits="Reports_NewGroupSelection"  Title="WebWatchBot Online - Reports - Group Selection" %>
 
 <asp:Content ID="PageContent" ContentPlaceHolderID="ContentPlaceHolder2" Runat="Server">
 <center>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeFile="NewSelection.aspx.cs" Inherits="Reports_NewSelection" Title="WebWatchBot Online -Reports - Create New Report" ValidateRequest="false" %>
+<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeBehind="NewSelection.aspx.cs" Inherits="Reports_NewSelection" Title="WebWatchBot Online -Reports - Create New Report" ValidateRequest="false" %>
 <%@ MasterType VirtualPath="~/WebWatchBot.master" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder2" Runat="Server">
 <center>

@@ -522,7 +522,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.@test_testtabstrip_aspx.@__fileDependencies);
             // Request validation is turned off for the whole page, so posted markup reaches
             // handlers without ASP.NET's built-in check.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

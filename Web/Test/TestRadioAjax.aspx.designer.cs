@@ -458,7 +458,6 @@ namespace ASP {
         {
             base.FrameworkInitialize();
             InitializeComponent();
-            ValidateRequestMode = global::System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         private static void AddLiteral(Control parent, string text)

@@ -10,9 +10,7 @@ public class Test_TestRegistry : System.Web.UI.Page
     protected override void FrameworkInitialize()
     {
         base.FrameworkInitialize();
-        // The control tree must be built before the request validation mode is set.
         BuildControlTree();
-        this.ValidateRequestMode = ValidateRequestMode.Disabled;
     }
 
     private void BuildControlTree()

@@ -42,7 +42,6 @@ namespace ASP
         {
             base.FrameworkInitialize();
             BuildControlTree();
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         /// <summary>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="TestToolbar.aspx.cs" Inherits="Test_TestToolbar" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="TestToolbar.aspx.cs" Inherits="Test_TestToolbar" %>
 <%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="testwebappuser.aspx.cs" Inherits="Test_Default" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="testwebappuser.aspx.cs" Inherits="Test_Default" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 

@@ -1,4 +1,4 @@
-<%@ Page language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeFile="Default.aspx.cs" Inherits="User_Administration_Default" title="WebWatchBot Online - User Administration" %>
+<%@ Page language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeBehind="Default.aspx.cs" Inherits="User_Administration_Default" title="WebWatchBot Online - User Administration" %>
 <%@ MasterType VirtualPath="~/WebWatchBot.master" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder2" Runat="Server">
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeFile="UserDelete.aspx.cs" Inherits="User_Administration_UserDelete" Title="WebWatchBot Online - Delete User" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeBehind="UserDelete.aspx.cs" Inherits="User_Administration_UserDelete" Title="WebWatchBot Online - Delete User" %>
 <%@ MasterType VirtualPath="~/WebWatchBot.master" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder2" Runat="Server">
     <h2>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeFile="UserEdit.aspx.cs" Inherits="User_Administration_UserEdit" Title="WebWatchBot Online - Edit User" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeBehind="UserEdit.aspx.cs" Inherits="User_Administration_UserEdit" Title="WebWatchBot Online - Edit User" %>
 <%@ MasterType VirtualPath="~/WebWatchBot.master" %>
 <%@ Register Assembly="RadComboBox.Net2" Namespace="Telerik.WebControls" TagPrefix="radC" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder2" Runat="Server">

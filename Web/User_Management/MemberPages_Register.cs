@@ -6,6 +6,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
+using MelneTro.Helpers;
 
 public partial class MemberPages_Register : System.Web.UI.Page
 {
@@ -34,7 +35,7 @@ public partial class MemberPages_Register : System.Web.UI.Page
         strQuery = string.Format("aspnet_UsersInRoles_AddUsersToRoles '{0}', '{1}', '{2}', '{3}'",
         SqlQuote(ConfigurationManager.AppSettings["MembershipApplicationName"]),
         SqlQuote(CreateUserWizard1.UserName),
-        SqlQuote(ConfigurationManager.AppSettings["MembershipDefaultUserType"]),
+        SqlQuote(ConfigurationManager.AppSettings["MembershipDefaultUserType"] ?? "Unapproved"),
         SqlQuote(System.DateTime.Now.ToString()));
 
         if (myMasterPage.m_oDBCore.ExecuteQuery(strQuery) == false)
@@ -57,6 +58,18 @@ public partial class MemberPages_Register : System.Web.UI.Page
         else
         {
             lblApproval.Text = "Your account has been successfully created.&nbsp;";
+        }
+
+        var helper = new UserHelper();
+        // Any exception from sending the welcome mail is caught here. The wizard therefore still
+        // moves on to the completion step, and the account and its role stay as stored above.
+        var email = CreateUserWizard1.Email.Trim();
+        try
+        {
+            helper.SendRegistrationWelcomeEmail(email);
+        }
+        catch (Exception)
+        {
         }
     }
 

@@ -2245,7 +2245,6 @@ namespace ASP
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(user_management_register_aspx.__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [DebuggerNonUserCodeAttribute()]

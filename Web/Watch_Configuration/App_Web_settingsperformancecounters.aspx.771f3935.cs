@@ -876,7 +876,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(global::ASP.watch_configuration_settingsperformancecounters_aspx.@__fileDependencies);
             // Request validation is off for this page, so posted values containing markup reach
             // the controls instead of being rejected.
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

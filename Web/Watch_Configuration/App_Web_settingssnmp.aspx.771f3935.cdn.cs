@@ -731,7 +731,6 @@ namespace ASP {
             this.AddWrappedFileDependencies(__fileDependencies);
             // Request validation is switched off for this page, so posted field values are not
             // checked by ASP.NET request validation.
-            this.ValidateRequestMode = ValidateRequestMode.Disabled;
         }
 
         [System.Diagnostics.DebuggerNonUserCode]

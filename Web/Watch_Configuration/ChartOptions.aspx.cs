@@ -1144,7 +1144,6 @@ namespace ASP {
             // Registers the static list from the constructor. It relies on the constructor having
             // run its first-instance branch before this point.
             this.AddWrappedFileDependencies(watch_configuration_chartoptions_aspx.@__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -33,7 +33,6 @@ public partial class Watch_Configuration_Manager
    {
       MasterPageFile = "~/WebWatchBot.master";
       Title = "WebWatchBot Online - Manager";
-      ValidateRequestMode = ValidateRequestMode.Disabled;
       base.OnPreInit(e);
    }
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeFile="ReportManager.aspx.cs" Inherits="Watch_Configuration_ReportManager" Title="WebWatchBot Online - Report Manager" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeBehind="ReportManager.aspx.cs" Inherits="Watch_Configuration_ReportManager" Title="WebWatchBot Online - Report Manager" %>
 <%@ MasterType VirtualPath="~/WebWatchBot.master" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder2" Runat="Server">
     <h2>

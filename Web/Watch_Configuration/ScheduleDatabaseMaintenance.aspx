@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeBehind="ScheduleDatabaseMaintenance.aspx.cs" Inherits="Watch_Configuration_ScheduleDatabaseMaintenance" Title="WebWatchBot Online - Schedule Database Maintenance" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeBehind="ScheduleDatabaseMaintenance.aspx.cs" Inherits="Watch_Configuration_ScheduleDatabaseMaintenance" Title="WebWatchBot Online - Schedule Database Maintenance" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder2" Runat="Server">
     <h2>
      Watch Item Properties > Schedule Item Properties > Schedule Database Maintenance<br />

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeFile="SettingsDatabase.aspx.cs" Inherits="Watch_Configuration_SettingsDatabase" Title="WebWatchBot Online - Database Settings" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeBehind="SettingsDatabase.aspx.cs" Inherits="Watch_Configuration_SettingsDatabase" Title="WebWatchBot Online - Database Settings" %>
 <%@ MasterType VirtualPath="~/WebWatchBot.master" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder2" Runat="Server">
     <h2>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeFile="SettingsDns.aspx.cs" Inherits="Watch_Configuration_SettingsDns" Title="WebWatchBot Online - DNS Settings" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeBehind="SettingsDns.aspx.cs" Inherits="Watch_Configuration_SettingsDns" Title="WebWatchBot Online - DNS Settings" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder2" Runat="Server">
     <h2>
         DNS Settings</h2>

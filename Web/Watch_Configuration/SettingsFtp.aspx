@@ -1,5 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true"
-        CodeFile="SettingsFtp.aspx.cs"
+        CodeBehind="SettingsFtp.aspx.cs"
         Inherits="Watch_Configuration_SettingsFtp"
         MasterPageFile="~/WebWatchBot.master"
         Title="WebWatchBot Online - FTP Settings"

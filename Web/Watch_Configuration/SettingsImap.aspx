@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeBehind="SettingsImap.aspx.cs" Inherits="Watch_Configuration_SettingsImap" Title="WebWatchBot Online - Imap Settings" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeBehind="SettingsImap.aspx.cs" Inherits="Watch_Configuration_SettingsImap" Title="WebWatchBot Online - Imap Settings" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder2" Runat="Server">
     <h2>Imap Settings</h2>
     <table class="wireFrame" align="center">

@@ -1,5 +1,5 @@
 <%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true"
-    CodeFile="SettingsMailRT.aspx.cs" Inherits="Watch_Configuration_SettingsMailRT"
+    CodeBehind="SettingsMailRT.aspx.cs" Inherits="Watch_Configuration_SettingsMailRT"
     Title="WebWatchBot Online - Email Round Trip Settings" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder2" runat="server">

@@ -1,5 +1,5 @@
 <%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" ValidateRequest="false"
-    CodeFile="SettingsPop3.aspx.cs" Inherits="Watch_Configuration_SettingsPop3" Title="WebWatchBot Online - POP3 Settings" %>
+    CodeBehind="SettingsPop3.aspx.cs" Inherits="Watch_Configuration_SettingsPop3" Title="WebWatchBot Online - POP3 Settings" %>
 <%@ MasterType VirtualPath="~/WebWatchBot.master" %>
     <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder2" Runat="Server">
     <h2>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeFile="SettingsSmtps.aspx.cs" Inherits="Watch_Configuration_SettingsSmtps" Title="WebWatchBot Online - SMTPS Settings" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeBehind="SettingsSmtps.aspx.cs" Inherits="Watch_Configuration_SettingsSmtps" Title="WebWatchBot Online - SMTPS Settings" %>
 <%@ MasterType VirtualPath="~/WebWatchBot.master" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder2" Runat="Server">
     <h2>

@@ -32,7 +32,6 @@ public class Watch_Configuration_SettingsTraceRoute : System.Web.UI.Page, System
         // page.
         AddContentTemplate("ContentPlaceHolder2", new CompiledTemplateBuilder(BuildContent));
         // ASP.NET request validation is turned off for this page only.
-        ValidateRequestMode = ValidateRequestMode.Disabled;
     }
 
     private void BuildContent(Control container)

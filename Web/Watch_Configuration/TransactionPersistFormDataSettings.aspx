@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeFile="TransactionPersistFormDataSettings.aspx.cs" Inherits="Watch_Configuration_TransactionPersistFormDataSettings" Title="WebWatchBot Online - Persist Form Data Settings" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeBehind="TransactionPersistFormDataSettings.aspx.cs" Inherits="Watch_Configuration_TransactionPersistFormDataSettings" Title="WebWatchBot Online - Persist Form Data Settings" %>
 <%@ MasterType VirtualPath="~/WebWatchBot.master" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder2" Runat="Server">
     <h2>

@@ -41,7 +41,6 @@ namespace ASP {
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(watch_configuration_transactionsessionidsettings_aspx.__fileDependencies);
-            this.ValidateRequestMode = System.Web.UI.ValidateRequestMode.Disabled;
         }
 
         [global::System.Diagnostics.DebuggerNonUserCode()]

@@ -1,6 +1,6 @@
 <%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true"
     EnableTheming="true" EnableViewState="true" ValidateRequest="false"
-    CodeFile="TransactionTokenSettings.aspx.cs" Inherits="Watch_Configuration_SettingsTransactionTokenSettings"
+    CodeBehind="TransactionTokenSettings.aspx.cs" Inherits="Watch_Configuration_SettingsTransactionTokenSettings"
     Title="WebWatchBot Online - Token Settings" %>
 <%@ MasterType VirtualPath="~/WebWatchBot.master" %>
 

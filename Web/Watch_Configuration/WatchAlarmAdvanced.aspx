@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeFile="WatchAlarmAdvanced.aspx.cs" Inherits="Watch_Configuration_WatchAlarmAdvanced" Title="WebWatchBot Online - Escalation Rules" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeBehind="WatchAlarmAdvanced.aspx.cs" Inherits="Watch_Configuration_WatchAlarmAdvanced" Title="WebWatchBot Online - Escalation Rules" %>
 <%@ Register Assembly="RadGrid.Net2" Namespace="Telerik.WebControls" TagPrefix="radG" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder2" runat="server">
     <h2>

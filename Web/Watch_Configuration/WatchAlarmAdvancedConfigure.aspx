@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeFile="WatchAlarmAdvancedConfigure.aspx.cs" Inherits="Watch_Configuration_WatchAlarmAdvancedConfigure" Title="WebWatchBot Online - Configure New Trigger Rule" ValidateRequestMode="Disabled" %>
+<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeBehind="WatchAlarmAdvancedConfigure.aspx.cs" Inherits="Watch_Configuration_WatchAlarmAdvancedConfigure" Title="WebWatchBot Online - Configure New Trigger Rule" %>
 <%@ MasterType VirtualPath="~/WebWatchBot.master" %>
 <%@ Register Assembly="RadAjax.Net2" Namespace="Telerik.WebControls" TagPrefix="radA" %>
 

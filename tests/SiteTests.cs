@@ -1,0 +1,138 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace WebWatchBot.Tests
+{
+    /// <summary>The site's start: log in and out, the master page's tabs, and the member pages.</summary>
+    public class SiteTests
+    {
+        private static string NewUser(string role, bool approved = true)
+        {
+            string name = "u" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var session = new WebSession();
+            session.Get("/User_Management/Register.aspx");
+            session.Submit(RegisterButton(session), Field(session, "UserName"), name, Field(session, "Password"), "secret1",
+                Field(session, "ConfirmPassword"), "secret1", Field(session, "Email"), name + "@example.com",
+                Field(session, "Question"), "q", Field(session, "Answer"), "a");
+            WebSession.Sql("UPDATE aspnet_Membership SET IsApproved = @p0 WHERE UserId = (SELECT UserId FROM aspnet_Users WHERE UserName = @p1)", approved, name);
+            if (role != null)
+                WebSession.Sql("UPDATE aspnet_UsersInRoles SET RoleId = (SELECT RoleId FROM aspnet_Roles WHERE RoleName = @p0) WHERE UserId = (SELECT UserId FROM aspnet_Users WHERE UserName = @p1)", role, name);
+            return name;
+        }
+
+        private static string Field(WebSession session, string suffix)
+        {
+            return Regex.Match(session.Html, "name=\"([^\"]*\\$" + suffix + ")\"").Groups[1].Value;
+        }
+
+        private static string RegisterButton(WebSession session)
+        {
+            return Field(session, "StepNextButtonButton");
+        }
+
+        private static string[] Tabs(string html)
+        {
+            return Regex.Matches(html, "<a[^>]*class=\"tab[^\"]*\"[^>]*>([^<]*)</a>").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
+        }
+
+        [Fact]
+        public void AdministratorLogsInAndSeesAllTabs()
+        {
+            var session = WebSession.Admin();
+            Assert.DoesNotContain("Login.aspx", session.Url.AbsolutePath);
+            session.Get("/MemberPages/Members.aspx");
+            Assert.Contains("Welcome Member!", session.Html);
+            Assert.Matches("View Profile for <span[^>]*>admin</span>", session.Html);
+            Assert.Equal(new[] { "Explorer", "Reports", "Status", "User Administration" }, Tabs(session.Html));
+        }
+
+        [Fact]
+        public void WrongPasswordIsRefusedAndAnonymousUsersGoToLogin()
+        {
+            var session = new WebSession();
+            session.LogIn("admin", "wrong");
+            Assert.EndsWith("/Login.aspx", session.Url.AbsolutePath);
+            session.Get("/MemberPages/Members.aspx");
+            Assert.EndsWith("/Login.aspx", session.Url.AbsolutePath);
+        }
+
+        [Fact]
+        public void ViewersAndUsersSeeFewerTabs()
+        {
+            var viewer = new WebSession();
+            viewer.LogIn(NewUser("Viewers"), "secret1");
+            viewer.Get("/MemberPages/Members.aspx");
+            Assert.Equal(new[] { "Reports", "Status" }, Tabs(viewer.Html));
+            var user = new WebSession();
+            user.LogIn(NewUser("Users"), "secret1");
+            user.Get("/MemberPages/Members.aspx");
+            Assert.Equal(new[] { "Explorer", "Reports", "Status" }, Tabs(user.Html));
+        }
+
+        [Fact]
+        public void TabClickRedirectsAndLogOutEnds()
+        {
+            var session = WebSession.Admin();
+            session.Get("/MemberPages/Members.aspx");
+            Match tab = Regex.Match(session.Html, "__doPostBack\\(&#39;([^&]*)&#39;,&#39;2&#39;\\)|__doPostBack\\('([^']*)','2'\\)");
+            session.PostBack(tab.Groups[1].Value + tab.Groups[2].Value, "2");
+            Assert.EndsWith("/Status/Default.aspx", session.Url.AbsolutePath);
+            session.Get("/MemberPages/Members.aspx");
+            string logout = Regex.Match(session.Html, "__doPostBack\\((?:&#39;|')([^'&]*LoginStatus1[^'&]*)").Groups[1].Value;
+            session.PostBack(logout, "");
+            session.Get("/MemberPages/Members.aspx");
+            Assert.EndsWith("/Login.aspx", session.Url.AbsolutePath);
+        }
+
+        [Fact]
+        public void RegisteringGivesTheDefaultRoleAndNeedsApproval()
+        {
+            var session = new WebSession();
+            session.Get("/User_Management/Register.aspx");
+            session.Submit(RegisterButton(session), Field(session, "UserName"), "mismatch", Field(session, "Password"), "secret1",
+                Field(session, "ConfirmPassword"), "other12", Field(session, "Email"), "m@example.com",
+                Field(session, "Question"), "q", Field(session, "Answer"), "a");
+            Assert.Null(WebSession.Sql("SELECT UserId FROM aspnet_Users WHERE UserName = 'mismatch'"));
+
+            string name = "r" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            session = new WebSession();
+            session.Get("/User_Management/Register.aspx");
+            session.Submit(RegisterButton(session), Field(session, "UserName"), name, Field(session, "Password"), "secret1",
+                Field(session, "ConfirmPassword"), "secret1", Field(session, "Email"), name + "@example.com",
+                Field(session, "Question"), "q", Field(session, "Answer"), "a");
+            Assert.Contains("needs to be approved", session.Html);
+            Assert.Equal("Unapproved", WebSession.Sql("SELECT R.RoleName FROM aspnet_Roles R, aspnet_UsersInRoles X, aspnet_Users U WHERE R.RoleId = X.RoleId AND X.UserId = U.UserId AND U.UserName = @p0", name));
+            Assert.Equal(false, WebSession.Sql("SELECT M.IsApproved FROM aspnet_Membership M, aspnet_Users U WHERE M.UserId = U.UserId AND U.UserName = @p0", name));
+            Assert.Contains(Directory.GetFiles(Mail), f => File.ReadAllText(f).Contains(name + "@example.com"));
+        }
+
+        private static string Mail => Path.Combine(Harness.Root, Environment.GetEnvironmentVariable("WWB_RUN") ?? "run/test", "mail");
+
+        [Fact]
+        public void RecoverPasswordMailsThePassword()
+        {
+            string name = NewUser("Users");
+            var session = new WebSession();
+            session.Get("/RecoverPassword.aspx");
+            session.Submit(Field(session, "SubmitButton"), Field(session, "UserName"), name);
+            Assert.Contains("Your password has been sent", session.Html);
+            Assert.Contains(Directory.GetFiles(Mail), f => File.ReadAllText(f).Contains(name + "@example.com") && File.ReadAllText(f).Contains("secret1"));
+        }
+
+        [Fact]
+        public void ProfileShowsAndSavesTheEmail()
+        {
+            string name = NewUser("Users");
+            var session = new WebSession();
+            session.LogIn(name, "secret1");
+            session.Get("/MemberPages/Profile.aspx");
+            Assert.Contains(name + "@example.com", session.Html);
+            Assert.Contains(">Users<", session.Html);
+            session.Submit(Field(session, "btnUpdate"), Field(session, "Email"), "new@example.com");
+            Assert.Equal("new@example.com", WebSession.Sql("SELECT M.Email FROM aspnet_Membership M, aspnet_Users U WHERE M.UserId = U.UserId AND U.UserName = @p0", name));
+        }
+    }
+}
