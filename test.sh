@@ -13,7 +13,8 @@ fi
 # The site and its SQL Server stand-in on test ports with a fresh database (start.sh), stopped on exit.
 rm -rf run/test
 export WWB_RUN=run/test WWB_PORT=${WWB_TEST_PORT:-18080} WWB_SQL_PORT=${WWB_TEST_SQL_PORT:-14330} \
-    WWB_FCGI_PORT=${WWB_TEST_FCGI_PORT:-19000} WWB_SMTP_PORT=${WWB_TEST_SMTP_PORT:-12525} WWB_DETACH=1 WWB_SKIP_BUILD=1
+    WWB_FCGI_PORT=${WWB_TEST_FCGI_PORT:-19000} WWB_SMTP_PORT=${WWB_TEST_SMTP_PORT:-12525} \
+    WWB_SERVICE_PORT=${WWB_TEST_SERVICE_PORT:-12626} WWB_DETACH=1 WWB_SKIP_BUILD=1
 trap 'kill $(cat run/test/pids 2> /dev/null) 2> /dev/null' EXIT
 ./start.sh > run/start.log 2>&1 || { cat run/start.log; echo "0 passed, 1 failed"; exit 1; }
 export WWB_TEST_URL="http://127.0.0.1:$WWB_PORT"

@@ -49,12 +49,12 @@ namespace MelneTro
                 workerThread.Name = String.Format("Thread {0}", iThread);
                 workers.Add(iThread,theWorker);
                 threads.Add(iThread, workerThread);
-                // This busy-wait holds the main thread until the worker is alive, so each start
-                // finishes before the next thread is created.
+                // This busy-wait holds the main thread until the worker has started (it may have
+                // ended already), so each start finishes before the next thread is created.
                 workerThread.Start();
                 m_oUtil.WriteToLogFile(String.Format("main thread: Starting worker thread {0}", workerThread.Name));
                 
-                while (!workerThread.IsAlive) ;
+                while (workerThread.ThreadState == ThreadState.Unstarted) ;
 
                 // thread delay in milliseconds
                 Thread.Sleep(5);
@@ -147,8 +147,8 @@ namespace MelneTro
                 // This overrides the line above; the effective setting is to always follow
                 // redirects.
                 httpObject.FollowRedirects = nsoftware.IPWorks.HttpFollowRedirects.frAlways;
-                // A failed Get (here the licence refusal) is logged, and the worker goes on polling.
-                try { httpObject.Get(m_sUrl); } catch (Exception e) { m_oUtil.CaptureException(e); }
+                // An exception thrown by Get (here the licence refusal) is logged and ends the loop.
+                try { httpObject.Get(m_sUrl); } catch (Exception e) { m_oUtil.CaptureException(e); break; }
                 httpResultString = httpObject.TransferredData;     //Gets the data
                 m_oUtil.WriteToLogFile(httpResultString);
                 m_oUtil.WriteToLogFile("Loading web page");

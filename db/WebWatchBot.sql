@@ -61,6 +61,13 @@ CREATE TABLE dbo.WatchGroupXref (
     WatchItemId int NOT NULL
 );
 
+-- The status report that the monitoring service writes for a watch item or watch group: its file
+-- name under the registry's REPORTS_PATH (Status tab, SettingsStatus).
+CREATE TABLE dbo.WatchStatus (
+    WatchItemId int PRIMARY KEY,
+    SaveFilename nvarchar(255) NOT NULL
+);
+
 CREATE TABLE dbo.Transactions (
     TransactionId int IDENTITY(1,1) PRIMARY KEY,
     WatchItemId int NOT NULL,
@@ -296,6 +303,20 @@ CREATE TABLE dbo.WatchDatabase (
     Query nvarchar(max) NULL,
     SearchQuery nvarchar(max) NULL
 );
+
+-- The chart options of a watch item (ChartOptions page, SettingsChart): one row per watch item.
+CREATE TABLE dbo.SettingsChart (
+    WatchItemId int PRIMARY KEY,
+    DateRangeType int NOT NULL DEFAULT 0,
+    DatePeriod int NOT NULL DEFAULT 0,
+    DateNumber int NOT NULL DEFAULT 1,
+    DateNumberUOM int NOT NULL DEFAULT 0,
+    DateTimeStart datetime NULL,
+    DateTimeEnd datetime NULL,
+    GroupData bit NOT NULL DEFAULT 0,
+    [Grouping] int NOT NULL DEFAULT 0,
+    ShowTrend bit NOT NULL DEFAULT 0
+);
 GO
 
 -- The 0-based position of a watch item among its transaction's steps; -1 for an item that is no
@@ -385,6 +406,8 @@ GO
 -- ---------------------------------------------------------------- rows the code expects
 -- The entry for reports on all watch items (WatchItem.ALL_WATCH_ITEMS), kept out of the lists.
 INSERT INTO dbo.WatchItem (DisplayName, WatchURL, WatchType, WatchActive, IsAWatchGroup) VALUES (N'All Watch Items', N'', 24, 0, 0);
+-- Its status report is the master status report.
+INSERT INTO dbo.WatchStatus VALUES (1, N'MasterStatusReport.html');
 
 INSERT INTO dbo.aspnet_SchemaVersions VALUES (N'common', N'1', 1);
 INSERT INTO dbo.aspnet_SchemaVersions VALUES (N'membership', N'1', 1);

@@ -23,7 +23,7 @@ namespace WebWatchBot.Tests
 
         static DBCore Open()
         {
-            Util util = new Util { InMemoryLog = true };
+            Util util = new Util { InMemoryLog = true, ShowErrorMessages = true, LogExceptions = true };
             util.InitalizeInMemoryLog();
             DBCore db = new DBCore(util, ConnectionString);
             Assert.True(db.Initialize(null), db.GetLastError());
@@ -75,7 +75,8 @@ namespace WebWatchBot.Tests
         /// <summary>
         /// Outside a web application Mono's providers look the connection string up in
         /// WebConfigurationManager: after the membership and role sections are loaded, the string
-        /// is added to its (otherwise read-only) collection.
+        /// is added to its (otherwise read-only) collection. (Mono's machine.config already names a
+        /// LocalSqlServer, so the test uses a name of its own.)
         /// </summary>
         static void RegisterConnectionString(string name)
         {
@@ -90,13 +91,13 @@ namespace WebWatchBot.Tests
         [Fact]
         public void MembershipCreatesValidatesAndFindsAUserInARole()
         {
-            RegisterConnectionString("LocalSqlServer");
+            RegisterConnectionString("WebWatchBotTest");
             var membership = new SqlMembershipProvider();
             membership.Initialize("AspNetSqlMembershipProvider", new NameValueCollection {
-                { "connectionStringName", "LocalSqlServer" }, { "applicationName", "/" }, { "passwordFormat", "Clear" },
+                { "connectionStringName", "WebWatchBotTest" }, { "applicationName", "/" }, { "passwordFormat", "Clear" },
                 { "requiresQuestionAndAnswer", "false" }, { "minRequiredPasswordLength", "4" }, { "minRequiredNonalphanumericCharacters", "0" } });
             var roles = new SqlRoleProvider();
-            roles.Initialize("AspNetSqlRoleProvider", new NameValueCollection { { "connectionStringName", "LocalSqlServer" }, { "applicationName", "/" } });
+            roles.Initialize("AspNetSqlRoleProvider", new NameValueCollection { { "connectionStringName", "WebWatchBotTest" }, { "applicationName", "/" } });
 
             Assert.True(membership.ValidateUser("admin", "admin"));
             Assert.True(roles.IsUserInRole("admin", "Administrators"));

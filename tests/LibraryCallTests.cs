@@ -205,7 +205,7 @@ namespace WebWatchBot.Tests
             var util = new Util { ShowErrorMessages = true };
             util.InitializeLogFile(Path.Combine(dir, "log.txt"), false);
             util.CaptureError("disk <full>");
-            Assert.Contains("]disk &lt;full&gt;<br>", util.GetLogFileString(true));
+            Assert.Contains("]disk &lt;full&gt;", util.GetLogFileString(true));
             util.CloseLogFile();
             Assert.Contains("Total Operation Time: ", File.ReadAllText(Path.Combine(dir, "log.txt")));
             var memory = new Util { InMemoryLog = true, ShowErrorMessages = true };

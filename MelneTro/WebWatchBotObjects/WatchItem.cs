@@ -110,6 +110,7 @@ namespace MelneTro.WebWatchBotObjects
             MAINTENANCE,
             UPDATE_OUTPUT_PANE,
             UPDATE_WATCH_ITEM,
+            IMMEDIATE,
         };
 
         public enum REPORT_STATUS
@@ -349,6 +350,7 @@ namespace MelneTro.WebWatchBotObjects
                     break;
 
                 case @"TRANSACTIONS":
+                case @"TRANSACTION":
                     nWatchType = WATCH_TYPES.TRANSACTION;
                     break;
 
@@ -393,6 +395,7 @@ namespace MelneTro.WebWatchBotObjects
                     break;
 
                 case @"EMAIL ROUND TRIP":
+                case @"MAIL ROUND TRIP":
                     nWatchType = WATCH_TYPES.MAILRT;
                     break;
 

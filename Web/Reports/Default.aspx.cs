@@ -42,6 +42,23 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
     private int COLUMN_WATCH_ITEM_NAME;
     private int COLUMN_REPORT_ID;
 
+    protected System.Web.Profile.DefaultProfile Profile
+    {
+        get { return (System.Web.Profile.DefaultProfile)Context.Profile; }
+    }
+    protected ASP.global_asax ApplicationInstance
+    {
+        get { return (ASP.global_asax)Context.ApplicationInstance; }
+    }
+
+    public new ASP.webwatchbot_master Master
+    {
+        get
+        {
+            return (ASP.webwatchbot_master)base.Master;
+        }
+    }
+
     #region Public Event Handlers
 
     #region Page Event Handlers
@@ -264,14 +281,13 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
 
     protected void gridWatchItemReportList_PreRender(object sender, EventArgs e)
     {
-        // A stored index greater than the row count clears the selection memory and selects the
-        // first row. An index equal to the count fails both tests, so no row is selected. For
-        // example, with 5 rows a stored 5 selects nothing, while a stored 6 selects row 0.
+        // A stored index at or past the row count (the row is gone) clears the selection memory
+        // and selects the first row. For example, with 5 rows a stored 5 or 6 selects row 0.
         if (Session["watchItemReportListSelIndex"] != null)
         {
             //If the item that was selected no longer exists, then
             //select the first row
-            if (Convert.ToInt32(Session["watchItemReportListSelIndex"]) >
+            if (Convert.ToInt32(Session["watchItemReportListSelIndex"]) >=
                 gridWatchItemReportList.MasterTableView.Items.Count)
             {
                 Session["watchItemReportListSelIndex"] = null;
@@ -403,7 +419,7 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
         {
             //If the item that was selected no longer exists, then
             //select the first row
-            if (Convert.ToInt32(Session["standardReportListSelIndex"]) >
+            if (Convert.ToInt32(Session["standardReportListSelIndex"]) >=
                 gridStandardReportList.MasterTableView.Items.Count)
             {
                 Session["standardReportListSelIndex"] = null;
@@ -523,7 +539,7 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
         {
             //If the item that was selected no longer exists, then
             //select the first row
-            if (Convert.ToInt32(Session["favoriteReportListSelIndex"]) >
+            if (Convert.ToInt32(Session["favoriteReportListSelIndex"]) >=
                 gridFavoriteReportList.MasterTableView.Items.Count)
             {
                 Session["favoriteReportListSelIndex"] = null;

@@ -113,7 +113,7 @@ public partial class Status_Default : System.Web.UI.Page
         long lRetValue = -1;
 
         // look up the ID of the selected item in the DB
-        string sQuery = string.Format("Select WatchGroupId " +
+        string sQuery = string.Format("Select WatchItemId " +
                                       " FROM WatchGroup" +
                                       " WHERE DisplayName = '{0}' ", (sDisplayName ?? "").Replace("'", "''"));
 
@@ -131,7 +131,7 @@ public partial class Status_Default : System.Web.UI.Page
         if (reader.Read())
         {
             // Only the first matching row is used if several groups share a display name.
-            lRetValue = Convert.ToInt32(reader["WatchGroupId"].ToString());
+            lRetValue = Convert.ToInt32(reader["WatchItemId"].ToString());
             reader.Close();
         }
 
@@ -142,9 +142,9 @@ public partial class Status_Default : System.Web.UI.Page
 
     protected void treeManager_NodeClick(object sender, RadTreeNodeEventArgs e)
     {
-        long lWatchItemId = GetWatchItemId(e.Node.Text);
-        // GetWatchItemId returns -1 for names with no WatchGroup row, which includes "Master
-        // Status Report" and "Watch Groups"; the shown report is then left unchanged.
+        // "Master Status Report" is watch item 1. GetWatchItemId returns -1 for names with no
+        // WatchGroup row, such as "Watch Groups"; the shown report is then left unchanged.
+        long lWatchItemId = e.Node.Text == "Master Status Report" ? 1 : GetWatchItemId(e.Node.Text);
         if (lWatchItemId > -1)
         {
             LoadStatusReport(lWatchItemId);
@@ -172,10 +172,9 @@ public partial class Status_Default : System.Web.UI.Page
         }
         catch (Exception ex)
         {
-            // A missing report surfaces as this exact message text, so it is treated as "not
-            // generated yet" rather than a real failure; any other wording falls to the generic
-            // error.
-            if (ex.Message == "The device is not ready.\r\n")
+            // A missing report (file, folder or drive) is treated as "not generated yet" rather
+            // than a real failure; any other error falls to the generic message.
+            if (ex is System.IO.FileNotFoundException || ex is System.IO.DirectoryNotFoundException || ex.Message == "The device is not ready.\r\n")
             {
                 Master.ErrorMessageText = "Cannot load status report.  The report has not been generated yet.  Ensure the service is started.";
                 return;

@@ -457,6 +457,8 @@ namespace ASP {
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
+            // Mono's RadioButton fails event validation when its group is not posted (range has no checked button).
+            EnableEventValidation = false;
             InitializeComponent();
         }
         

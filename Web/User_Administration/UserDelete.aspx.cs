@@ -16,11 +16,11 @@ public partial class User_Administration_UserDelete : System.Web.UI.Page
         {
             if (currentUser == null || currentUser == "")
             {
-                Response.Redirect("default.aspx");
+                Response.Redirect("Default.aspx");
             }
         }
 
-        if (currentUser == "admin")
+        if (string.Equals(currentUser, "admin", StringComparison.OrdinalIgnoreCase))
         {
             lblQuestion.Text = "You may not delete the <b>admin</b> user.";
             btnNo.Text = "Continue";
@@ -34,14 +34,14 @@ public partial class User_Administration_UserDelete : System.Web.UI.Page
 
     protected void btnNo_Click(object sender, EventArgs e)
     {
-        Response.Redirect("default.aspx");
+        Response.Redirect("Default.aspx");
     }
 
     protected void btnYes_Click(object sender, EventArgs e)
     {
         if (Membership.DeleteUser(Request["username"]))
         {
-            Response.Redirect("default.aspx");
+            Response.Redirect("Default.aspx");
         }
         else
         {

@@ -1,4 +1,4 @@
-public partial class Watch_Configuration_ChartOptions : System.Web.UI.Page {
+public partial class Watch_Configuration_ChartOptions : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState {
     
     protected global::System.Web.UI.WebControls.RadioButton DateRangeTimePeriod;
     

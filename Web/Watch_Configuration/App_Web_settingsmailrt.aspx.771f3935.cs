@@ -15,7 +15,7 @@ using System.Diagnostics.CodeAnalysis;
 /// <summary>
 /// Edits the mail round-trip settings of one watch item, identified by the WatchItemId query value.
 /// </summary>
-public class Watch_Configuration_SettingsMailRT : System.Web.UI.Page, IRequiresSessionState
+public partial class Watch_Configuration_SettingsMailRT : System.Web.UI.Page, IRequiresSessionState
 {
     protected TextBox delay;
     protected DropDownList outgoingType;
@@ -55,7 +55,7 @@ public class Watch_Configuration_SettingsMailRT : System.Web.UI.Page, IRequiresS
 
         if (m_lWatchItemId == 0)
         {
-            Response.Redirect(String.Format("WatchItemProperties.aspx?new={0}", m_lWatchItemId));
+            Response.Redirect(String.Format("WatchItemProperties.aspx?new={0}", m_bNew));
             return;
         }
 
@@ -74,7 +74,7 @@ public class Watch_Configuration_SettingsMailRT : System.Web.UI.Page, IRequiresS
             string strDelay = null;
             string strMailRTId = null;
 
-            SqlDataReader oSqlDataReader = SettingsCommon.SelectMailRT(Master.m_oDBCore, m_lWatchItemId, ref strId, ref strWatchItemId, ref strDelay, ref strMailRTId);
+            SqlDataReader oSqlDataReader = SettingsCommon.SelectMailRT(Master.m_oDBCore, m_lWatchItemId, out strId, out strWatchItemId, out strDelay, out strMailRTId);
 
 
             if ((oSqlDataReader != null) && (oSqlDataReader.HasRows))
@@ -115,14 +115,14 @@ public class Watch_Configuration_SettingsMailRT : System.Web.UI.Page, IRequiresS
 
         using (System.Data.SqlClient.SqlDataReader oSqlDataReader = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(sqlCommand))
         {
-            if (oSqlDataReader.Read())
+            if (oSqlDataReader != null && oSqlDataReader.Read())
 		    {
 			    if (oSqlDataReader != null && oSqlDataReader.HasRows)
 			    {
 				    bNewMailRT = false;
 			    }
 		    }
-		    oSqlDataReader.Close();
+		    oSqlDataReader?.Close();
         }
 
         decimal dDelay;

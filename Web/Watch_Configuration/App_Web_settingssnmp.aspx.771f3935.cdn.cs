@@ -9,11 +9,11 @@ namespace ASP {
 
     /// <summary>
     /// The page class gets its control fields, the btnOK_Click and btnCancel_Click handlers and the
-    /// base page behaviour from Watch_Configuration_SettingsPerformanceCounters. This class only
+    /// base page behaviour from Watch_Configuration_SettingsSNMP. This class only
     /// builds the control tree that the SNMP settings markup describes.
     /// </summary>
     [CompilerGlobalScope]
-    public class watch_configuration_settingssnmp_aspx : Watch_Configuration_SettingsPerformanceCounters, IHttpHandler {
+    public class watch_configuration_settingssnmp_aspx : Watch_Configuration_SettingsSNMP, IHttpHandler {
 
         #region Fields
 

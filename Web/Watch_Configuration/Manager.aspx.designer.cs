@@ -3,7 +3,7 @@ using System.Text;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
-public partial class Watch_Configuration_Manager
+public partial class Watch_Configuration_Manager : System.Web.SessionState.IRequiresSessionState
 {
    protected Telerik.Web.UI.RadScriptManager ScriptManager1;
    protected Telerik.Web.UI.RadToolBar RadToolBar1;

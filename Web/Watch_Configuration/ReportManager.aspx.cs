@@ -23,7 +23,7 @@ public partial class Watch_Configuration_ReportManager : System.Web.UI.Page
         // A missing or non-numeric id leaves no item to edit, so the user is sent back to the
         // properties page.
         if ( m_lWatchItemId == 0 )
-            Response.Redirect(string.Format("WatchItemProperties.aspx?new={0}", m_lWatchItemId));
+            Response.Redirect(string.Format("WatchItemProperties.aspx?new={0}", m_bNew));
         //
         // Initialize the database connection
         //
@@ -36,9 +36,9 @@ public partial class Watch_Configuration_ReportManager : System.Web.UI.Page
             SqlDataReader reader = null;
             string strSql = @"SELECT EchoCount, AllFail   FROM WatchPing WHERE WatchItemId = " + m_lWatchItemId;
             reader = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(strSql);
-            // Read() comes first and moves to the single row; with no row the defaults below are
-            // shown.
-            if (reader.Read() && reader != null && reader.HasRows)
+            // Read() moves to the single row; with no row, or when the query failed, the defaults
+            // below are shown.
+            if (reader != null && reader.Read() && reader.HasRows)
             {
                 echoCount.Text = reader["EchoCount"].ToString();
                 allFail.Checked = Convert.ToBoolean(reader["AllFail"].ToString());

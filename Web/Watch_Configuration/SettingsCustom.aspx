@@ -1,5 +1,5 @@
 <%@ Page Title="WebWatchBot Online - Custom" Language="C#" MasterPageFile="~/WebWatchBot.master"
-    AutoEventWireup="true" CodeBehind="SettingsCustom.aspx.cs" Inherits="Watch_Configuration_SettingsPerformanceCounters"
+    AutoEventWireup="true" CodeBehind="SettingsCustom.aspx.cs" Inherits="Watch_Configuration_SettingsCustom"
     ValidateRequest="false" %><asp:Content ContentPlaceHolderID="ContentPlaceHolder2" Runat="Server">
     <h2>
         Custom&nbsp;Settings</h2>

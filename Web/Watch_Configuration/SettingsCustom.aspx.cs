@@ -10,9 +10,8 @@ using System.Data.SqlClient;
 using System.Xml.Serialization;
 
 using PelvoTro;
-using MonitorCore;
 
-public partial class Watch_Configuration_SettingsPerformanceCounters : System.Web.UI.Page
+public partial class Watch_Configuration_SettingsCustom : System.Web.UI.Page
 {
     private long m_lWatchItemId;
     private bool m_bNew;
@@ -47,7 +46,7 @@ public partial class Watch_Configuration_SettingsPerformanceCounters : System.We
 
             // When the item has no saved row, as for a new item, the controls keep their markup
             // defaults.
-            if (sda.Read() && sda != null && sda.HasRows)
+            if (sda != null && sda.Read() && sda.HasRows)
             {
                 customAnyFailure.Checked = Convert.ToBoolean(sda["CustomAnyFailure"].ToString());
                 customAnySuccess.Checked = Convert.ToBoolean(sda["CustomAnySuccess"].ToString());
@@ -82,7 +81,7 @@ public partial class Watch_Configuration_SettingsPerformanceCounters : System.We
 
 
         sql = string.Format("INSERT INTO WatchCustom ([WatchItemId] ,[CustomAnyFailure] ,[CustomAnySuccess] ,[CustomCheckActive] ,[CustomSearchCaseSensitive] ,[CustomSearchFoundFailure] ,[CustomCommand] ,[CustomRCFailure] ,[CustomRCSuccess] ,[CustomSearchText]) VALUES ({0} ,{1} ,{2} ,{3} ,{4} ,{5} ,'{6}' ,'{7}' ,'{8}' ,'{9}') "
-        , m_lWatchItemId, customAnyFailure.Checked ? 1 : 0, customAnySuccess.Checked ? 1 : 0, customCheckActive.Checked ? 1 : 1, customSearchCaseSensitive.Checked ? 1 : 0, customSearchFoundFailure.Checked ? 1 : 0, SqlQuote(customCommand.Text), SqlQuote(customRCFailure.Text), SqlQuote(customRCSuccess.Text), Base64.ToBase64(customSearchText.Text));
+        , m_lWatchItemId, customAnyFailure.Checked ? 1 : 0, customAnySuccess.Checked ? 1 : 0, customCheckActive.Checked ? 1 : 0, customSearchCaseSensitive.Checked ? 1 : 0, customSearchFoundFailure.Checked ? 1 : 0, SqlQuote(customCommand.Text), SqlQuote(customRCFailure.Text), SqlQuote(customRCSuccess.Text), Base64.ToBase64(customSearchText.Text));
 
         if (!Master.m_oDBCore.ExecuteQuery(sql))
         {

@@ -6,7 +6,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Data.SqlClient;
-using ExMonitor;
 
 public partial class Watch_Configuration_SettingsDatabase : System.Web.UI.Page
 {
@@ -21,7 +20,7 @@ public partial class Watch_Configuration_SettingsDatabase : System.Web.UI.Page
         // If no watch item Id, redirect them back to the watch item main page
         if (m_lWatchItemId == 0)
         {
-            Response.Redirect(String.Format("WatchItemProperties.aspx?new={0}", m_lWatchItemId));
+            Response.Redirect(String.Format("WatchItemProperties.aspx?new={0}", m_bNew));
             return;
         }
 
@@ -35,8 +34,8 @@ public partial class Watch_Configuration_SettingsDatabase : System.Web.UI.Page
                 "FROM [WatchDatabase] WHERE WatchItemId = " + m_lWatchItemId;
             dRecord = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(sql);
 
-            if (dRecord.Read())
-                if (dRecord != null)
+            if (dRecord != null)
+                if (dRecord.Read())
                     if (dRecord.HasRows)
                     {
                         connectionString.Text = PelvoTro.Base64.FromBase64(dRecord["ConnectionString"].ToString());

@@ -24,7 +24,6 @@
                                 Unless you are familiar with DNS you should choose "A"&nbsp;<br />
                                    <asp:DropDownList ID="DnsType" runat="server" Width="470px">
                                        <asp:ListItem Selected="True">A - Host Address</asp:ListItem>
-                                       <asp:ListItem>A - host address</asp:ListItem>
                                        <asp:ListItem>NS - authoritative server</asp:ListItem>
                                        <asp:ListItem>MD - mail destination</asp:ListItem>
                                        <asp:ListItem>MF - mail forwarder</asp:ListItem>

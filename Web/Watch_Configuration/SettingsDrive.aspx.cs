@@ -111,9 +111,9 @@ public partial class Watch_Configuration_SettingsDrive : System.Web.UI.Page
                 availableUOM.SelectedIndex = Convert.ToInt32(oReader["AvailableUOM"].ToString());
                 freeOperand.SelectedIndex = Convert.ToInt32(oReader["FreeOperand"].ToString());
                 freeUOM.SelectedIndex = Convert.ToInt32(oReader["FreeUOM"].ToString());
-                uint uTotal = Convert.ToUInt32(oReader["total"].ToString());
-                uint uFree = Convert.ToUInt32(oReader["free"].ToString());
-                uint uAvailable = Convert.ToUInt32(oReader["available"].ToString());
+                ulong uTotal = Convert.ToUInt64(oReader["total"].ToString());
+                ulong uFree = Convert.ToUInt64(oReader["free"].ToString());
+                ulong uAvailable = Convert.ToUInt64(oReader["available"].ToString());
                 for (uint u = 0; u < totalUOM.SelectedIndex; u++)
                 {
                     uTotal = uTotal / 1024;
@@ -150,12 +150,12 @@ public partial class Watch_Configuration_SettingsDrive : System.Web.UI.Page
             Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
             return;
         }
-        uint uTotal = 0;
-        uint uFree = 0;
-        uint uAvailable = 0;
+        ulong uTotal = 0;
+        ulong uFree = 0;
+        ulong uAvailable = 0;
         if (total.Text != "")
         {
-            uTotal = Convert.ToUInt32(total.Text);
+            uTotal = Convert.ToUInt64(total.Text);
         }
         for (int i = 0; i < totalUOM.SelectedIndex; i++)
         {
@@ -163,7 +163,7 @@ public partial class Watch_Configuration_SettingsDrive : System.Web.UI.Page
         }
         if (free.Text != "")
         {
-            uFree = Convert.ToUInt32(free.Text);
+            uFree = Convert.ToUInt64(free.Text);
         }
         for (int i = 0; i < freeUOM.SelectedIndex; i++)
         {
@@ -171,7 +171,7 @@ public partial class Watch_Configuration_SettingsDrive : System.Web.UI.Page
         }
         if (available.Text != "")
         {
-            uAvailable = Convert.ToUInt32(available.Text);
+            uAvailable = Convert.ToUInt64(available.Text);
         }
         for (int i = 0; i < availableUOM.SelectedIndex; i++)
         {
@@ -236,7 +236,7 @@ public partial class Watch_Configuration_SettingsDrive : System.Web.UI.Page
 
     protected void totalUOM_SelectedIndexChanged(object sender, EventArgs e)
     {
-        uint uTotal = Convert.ToUInt32(total.Text);
+        ulong uTotal = Convert.ToUInt64(total.Text);
         uint uOldUOM = Convert.ToUInt32(totalUOM.SelectedIndex);
         if (ViewState["totalUOM"] != null)
         {
@@ -262,7 +262,7 @@ public partial class Watch_Configuration_SettingsDrive : System.Web.UI.Page
 
     protected void freeUOM_SelectedIndexChanged(object sender, EventArgs e)
     {
-        uint uFree = Convert.ToUInt32(free.Text);
+        ulong uFree = Convert.ToUInt64(free.Text);
         uint uOldUOM = Convert.ToUInt32(freeUOM.SelectedIndex);
         if (ViewState["freeUOM"] != null)
         {
@@ -288,7 +288,7 @@ public partial class Watch_Configuration_SettingsDrive : System.Web.UI.Page
 
     protected void availableUOM_SelectedIndexChanged(object sender, EventArgs e)
     {
-        uint uAvailable = Convert.ToUInt32(available.Text);
+        ulong uAvailable = Convert.ToUInt64(available.Text);
         uint uOldUOM = Convert.ToUInt32(availableUOM.SelectedIndex);
         if (ViewState["availableUOM"] != null)
         {

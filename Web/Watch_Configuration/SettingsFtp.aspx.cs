@@ -21,7 +21,7 @@ public partial class Watch_Configuration_SettingsFtp : System.Web.UI.Page
         // WatchItemProperties.aspx screen to properly create the new Watch Item
         if (m_lWatchItemId == 0)
         {
-            Response.Redirect(string.Format("WatchItemProperties.aspx?new={0}", m_lWatchItemId));
+            Response.Redirect(string.Format("WatchItemProperties.aspx?new={0}", m_bNew));
             return;
         }
 
@@ -46,7 +46,7 @@ public partial class Watch_Configuration_SettingsFtp : System.Web.UI.Page
                             "   AND WatchItemId = B.Id ";
 
             sqlReader = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(strSQLQuery);
-            if (sqlReader.Read() && (sqlReader != null) && sqlReader.HasRows)
+            if ((sqlReader != null) && sqlReader.Read() && sqlReader.HasRows)
             {
                 FileToUpload.Text = sqlReader["FileToUpload"].ToString();
                 FileToUploadRemote.Text = sqlReader["FileToUploadRemote"].ToString();

@@ -29,7 +29,7 @@ public class Watch_Configuration_SettingsImap : System.Web.UI.Page
 
         if (m_lWatchItemId == 0)
         {
-            Response.Redirect(string.Format("WatchItemProperties.aspx?new={0}", m_lWatchItemId));
+            Response.Redirect(string.Format("WatchItemProperties.aspx?new={0}", m_bNew));
             return;
         }
 
@@ -50,7 +50,7 @@ public class Watch_Configuration_SettingsImap : System.Web.UI.Page
 
             drTemp = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(strQuery);
 
-            if (drTemp.Read() == true)
+            if (drTemp != null && drTemp.Read() == true)
             {
                 if (drTemp != null && drTemp.HasRows == true)
                 {
@@ -70,8 +70,8 @@ public class Watch_Configuration_SettingsImap : System.Web.UI.Page
                 string strImapHost = null;
                 string strSmtpHost = null;
 
-                drTemp.Close();
-                drTemp = SettingsCommon.SelectMailRT(Master.m_oDBCore, m_lWatchItemId, ref strImapUserName, ref strImapPassword, ref strImapHost, ref strSmtpHost);
+                drTemp?.Close();
+                drTemp = SettingsCommon.SelectMailRT(Master.m_oDBCore, m_lWatchItemId, out strImapUserName, out strImapPassword, out strImapHost, out strSmtpHost);
                 if (drTemp != null && drTemp.HasRows == true)
                 {
                     this.username.Text = strImapUserName;

@@ -6,7 +6,6 @@ using System.Web;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
-using ExMon.Core;
 
 public partial class Watch_Configuration_SettingsPerformanceCounters : System.Web.UI.Page
 {
@@ -63,6 +62,8 @@ public partial class Watch_Configuration_SettingsPerformanceCounters : System.We
 						    perfScale.Items.FindByValue("100000.0").Selected = true;
 					    if (iScale == 1000000)
 						    perfScale.Items.FindByValue("1000000.0").Selected = true;
+					    if (iScale == 1)
+						    perfScale.Items.FindByValue("1.0").Selected = true;
     						
 					    if (perfScale.Items.FindByValue(iScale.ToString()) != null)
 						    perfScale.Items.FindByValue(iScale.ToString()).Selected = true;

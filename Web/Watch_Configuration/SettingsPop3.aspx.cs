@@ -19,7 +19,7 @@ public partial class Watch_Configuration_SettingsPop3 : System.Web.UI.Page
         m_lWatchItemId = Convert.ToInt32(Request["WatchItemId"]);
         if (m_lWatchItemId == 0)
         {
-            Response.Redirect(string.Format("WatchItemProperties.aspx?new={0}", m_lWatchItemId));
+            Response.Redirect(string.Format("WatchItemProperties.aspx?new={0}", m_bNew));
             return;
         }
         Master.InitializeDB();
@@ -39,7 +39,7 @@ public partial class Watch_Configuration_SettingsPop3 : System.Web.UI.Page
                                   FROM [WatchPop3] A, [WatchItem] B WHERE WatchItemId = " + m_lWatchItemId +
                                   @"   AND WatchItemId = B.Id ";
             drPOP3 = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(strQuery);
-            if (drPOP3.Read() && drPOP3 != null &&  drPOP3.HasRows )
+            if (drPOP3 != null && drPOP3.Read() &&  drPOP3.HasRows )
             {
                 HeaderOnly.Checked = Convert.ToBoolean(drPOP3["HeaderOnly"].ToString());
                 HeaderSearchText.Text = drPOP3["HeaderSearchText"].ToString();
@@ -54,7 +54,7 @@ public partial class Watch_Configuration_SettingsPop3 : System.Web.UI.Page
                 string authenticationUserPassword = null;
                 string smtpServer = null;
                 string to = null;
-                drPOP3.Close();
+                drPOP3?.Close();
                 drPOP3 = SettingsCommon.SelectMailRT(Master.m_oDBCore, m_lWatchItemId, 
                     out authenticationUserName, out authenticationUserPassword, out smtpServer, out to);
                 if (drPOP3 != null && drPOP3.HasRows)

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeBehind="SettingsProcess.aspx.cs" Inherits="Watch_Configuration_SettingsPerformanceCounters" Title="WebWatchBot Online - Process/Service" %>
+<%@ Page Language="C#" MasterPageFile="~/WebWatchBot.master" AutoEventWireup="true" CodeBehind="SettingsProcess.aspx.cs" Inherits="Watch_Configuration_SettingsProcess" Title="WebWatchBot Online - Process/Service" %>
 <%@ Register Assembly="RadAjax.Net2" Namespace="Telerik.WebControls" TagPrefix="radA" %>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder2" runat="Server">
     <h2>

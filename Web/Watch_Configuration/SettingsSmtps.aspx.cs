@@ -34,7 +34,7 @@ public partial class Watch_Configuration_SettingsSmtps : System.Web.UI.Page
 
         if (m_lWatchItemId == 0)
         {
-            Response.Redirect("WatchItemProperties.aspx?new=" + m_lWatchItemId);
+            Response.Redirect("WatchItemProperties.aspx?new=" + m_bNew);
             return;
         }
 
@@ -58,7 +58,7 @@ public partial class Watch_Configuration_SettingsSmtps : System.Web.UI.Page
             
             reader = this.Master.m_oDBCore.ExecuteQueryGetSqlDataReader(strQuery);
 
-            if (reader.Read() && (reader != null) && (reader.HasRows))
+            if ((reader != null) && reader.Read() && (reader.HasRows))
             {
                 ToAddress.Text = reader["ToAddress"].ToString();
                 FromAddress.Text = reader["FromAddress"].ToString();
@@ -77,7 +77,7 @@ public partial class Watch_Configuration_SettingsSmtps : System.Web.UI.Page
                 string strUsername = null;
                 string strPassword = null;
 
-                reader.Close();
+                reader?.Close();
                 reader = SettingsCommon.SelectMailRT(Master.m_oDBCore, m_lWatchItemId, out strServer, out  strPort, out strUsername, out strPassword);
                 if ((reader != null) && (reader.HasRows))
                 {

@@ -5,9 +5,9 @@ using Telerik.WebControls;
 
 
 /// <summary>
-///Watch_Configuration_SettingsPerformanceCounters 的类定义
+///Watch_Configuration_SettingsSNMP 的类定义
 ///</summary>
-public partial class Watch_Configuration_SettingsPerformanceCounters : System.Web.UI.Page, IRequiresSessionState {
+public partial class Watch_Configuration_SettingsSNMP : System.Web.UI.Page, IRequiresSessionState {
     
     protected global::System.Web.UI.WebControls.DropDownList snmpVersion;
     protected global::System.Web.UI.WebControls.TextBox snmpAgent;
@@ -31,6 +31,12 @@ public partial class Watch_Configuration_SettingsPerformanceCounters : System.We
     /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
     /// </remarks>
     protected global::Telerik.WebControls.RadAjaxManager RadAjaxManager1;
+    
+    public new WebWatchBot Master {
+        get {
+            return ((WebWatchBot)(base.Master));
+        }
+    }
     
 	#region Fields
 	private long m_lWatchItemId;

@@ -137,7 +137,7 @@ public class Watch_Configuration_SettingsTraceRoute : System.Web.UI.Page, System
         m_lWatchItemId = Convert.ToInt32(Request["WatchItemId"]);
         if (m_lWatchItemId == 0)
         {
-            Response.Redirect("WatchItemProperties.aspx?new=" + m_lWatchItemId);
+            Response.Redirect("WatchItemProperties.aspx?new=" + m_bNew);
             return;
         }
         ((WebWatchBot)Master).InitializeDB(null);

@@ -26,7 +26,7 @@ public partial class Watch_Configuration_TransactionPersistFormDataSettings : Sy
         m_lTransactionId = Convert.ToInt32(Request["TransactionId"]);
         if (m_lWatchItemId == 0)
         {
-            Response.Redirect(string.Format("WatchItemProperties.aspx?new={0}", m_lWatchItemId));
+            Response.Redirect(string.Format("WatchItemProperties.aspx?new={0}", m_bNew));
             return;
         }
 
@@ -40,7 +40,7 @@ public partial class Watch_Configuration_TransactionPersistFormDataSettings : Sy
                                      , m_lTransactionId);
 
            sqlDataReader = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(strSql);
-           if (sqlDataReader.Read() && sqlDataReader != null && sqlDataReader.HasRows)
+           if (sqlDataReader != null && sqlDataReader.Read() && sqlDataReader.HasRows)
            {
              string strFormText = sqlDataReader["PersistFormText"].ToString();    
              if(strFormText.Length > 0)
@@ -59,12 +59,12 @@ public partial class Watch_Configuration_TransactionPersistFormDataSettings : Sy
                 }
              }
            }
-           sqlDataReader.Close();       
+           sqlDataReader?.Close();       
         }
     }
     protected void btnOK_Click(object sender, EventArgs e) 
     { 
-        string strFormData = null;
+        string strFormData = "";
         foreach(ListItem li in this.lbFormData.Items)
         {
             strFormData += string.Format("{0}&", li.Text);

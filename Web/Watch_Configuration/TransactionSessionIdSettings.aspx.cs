@@ -62,7 +62,7 @@ public class Watch_Configuration_TransactionSessionIdSettings : System.Web.UI.Pa
 
         if (m_lWatchItemId == 0)
         {
-            Response.Redirect("WatchItemProperties.aspx?new=" + m_lWatchItemId );
+            Response.Redirect("WatchItemProperties.aspx?new=" + m_bNew );
             return ;
         }
 
@@ -263,9 +263,10 @@ public class Watch_Configuration_TransactionSessionIdSettings : System.Web.UI.Pa
 
     protected void gridTransactionSteps_PreRender(object sender, EventArgs e)
     {
-        // Select the existing session id step
+        // Select the existing session id step (it is read on the first request only; later the
+        // grid keeps the user's choice)
 
-        if ( m_nSessionStartStep >= 0 && m_nSessionStartStep <  gridTransactionSteps.MasterTableView.Items.Count && gridTransactionSteps.MasterTableView.Items.Count > 0 )
+        if ( !IsPostBack && m_nSessionStartStep >= 0 && m_nSessionStartStep <  gridTransactionSteps.MasterTableView.Items.Count && gridTransactionSteps.MasterTableView.Items.Count > 0 )
         {
             gridTransactionSteps.MasterTableView.Items[m_nSessionStartStep].Selected = true;
         }

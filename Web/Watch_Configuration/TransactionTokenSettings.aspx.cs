@@ -36,7 +36,7 @@ public partial class Watch_Configuration_SettingsTransactionTokenSettings : Syst
 
             oDataReader = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(szQuery);
 
-            if (oDataReader.Read())
+            if (oDataReader != null && oDataReader.Read())
             {
                 if (oDataReader != null && oDataReader.HasRows)
                 {
@@ -61,7 +61,7 @@ public partial class Watch_Configuration_SettingsTransactionTokenSettings : Syst
                     tokenName.Text = oDataReader["TokenName"].ToString();
                 }
             }
-            oDataReader.Close();
+            oDataReader?.Close();
         }
     }
 

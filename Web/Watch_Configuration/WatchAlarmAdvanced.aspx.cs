@@ -9,6 +9,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Net.Mail;
 using Telerik.WebControls;
+using MelneTro.WebWatchBotObjects;
 
 /// <summary>
 /// WatchAlarmAdvanced - Web page to manage the alarm escalation rules of a watch item
@@ -125,8 +126,8 @@ public partial class Watch_Configuration_WatchAlarmAdvanced : System.Web.UI.Page
     protected void btnNew_Click(object sender, EventArgs e)
     {
         // The selected row index is kept in the session so that PreRender can reselect it when the
-        // user comes back to this grid.
-        Session["escalationRulesSelIndex"] = EscalationRulesGrid.SelectedItems[0].ItemIndex;            
+        // user comes back to this grid (an empty grid has none).
+        Session["escalationRulesSelIndex"] = EscalationRulesGrid.SelectedItems.Count > 0 ? (object)EscalationRulesGrid.SelectedItems[0].ItemIndex : null;
         // The return URL is passed along so the configure page can come back here and then on to
         // the original caller.
         Response.Redirect(string.Format("~/Watch_Configuration/WatchAlarmAdvancedConfigure.aspx?watchItemId={0}&new={1}&alarmType=1&interval={2}&intervalUOM={3}&alarmAmt={4}&watchAlarmId=0&retUrl={5}", 
@@ -200,18 +201,18 @@ public partial class Watch_Configuration_WatchAlarmAdvanced : System.Web.UI.Page
             // MINUTE is shown as "5 minute(s)".
             switch (Convert.ToInt32(dataItem["intervalUOM"].Text))
             {
-                case (int)WatchConfig.UNIT_OF_MEASURE.SECOND:
+                case (int)WatchItem.INTERVAL.SECOND:
                 default:
                     {
                         sIntervalUnits = "second(s)";
                         break;
                     }
-                case (int)WatchConfig.UNIT_OF_MEASURE.MINUTE:
+                case (int)WatchItem.INTERVAL.MINUTE:
                     {
                         sIntervalUnits = "minute(s)";
                         break;
                     }
-                case (int)WatchConfig.UNIT_OF_MEASURE.HOUR:
+                case (int)WatchItem.INTERVAL.HOUR:
                     {
                         sIntervalUnits = "hour(s)";
                         break;
@@ -223,11 +224,11 @@ public partial class Watch_Configuration_WatchAlarmAdvanced : System.Web.UI.Page
             string sActions = null;
             // The action names are joined with "; ", for example "Visual Alert; Play a Sound". If
             // no action applies, sActions stays null and the cell is left empty.
-            if (dataItem["AlertEmailActive"].Text == "true" || dataItem["AlertEmailAddresses"].Text != "")
+            if (dataItem["AlertEmailActive"].Text == "True" || dataItem["AlertEmailAddresses"].Text != "")
             {
                 sActions += "Send Email Alert";
             }
-            if (dataItem["AlertVisualActive"].Text == "true" && dataItem["AlertVisualText"].Text != "")
+            if (dataItem["AlertVisualActive"].Text == "True" && dataItem["AlertVisualText"].Text != "")
             {
                 if (!string.IsNullOrEmpty(sActions))
                 {
@@ -235,7 +236,7 @@ public partial class Watch_Configuration_WatchAlarmAdvanced : System.Web.UI.Page
                 }
                 sActions += "Visual Alert";
             }
-            if (dataItem["AlarmExecuteActive"].Text == "true" && dataItem["AlarmProgramToExecute"].Text != "")
+            if (dataItem["AlarmExecuteActive"].Text == "True" && dataItem["AlarmProgramToExecute"].Text != "")
             {
                 if (!string.IsNullOrEmpty(sActions))
                 {
@@ -243,7 +244,7 @@ public partial class Watch_Configuration_WatchAlarmAdvanced : System.Web.UI.Page
                 }
                 sActions += "Execute a command";
             }
-            if (dataItem["AlarmUrlLoadActive"].Text == "true" && dataItem["AlarmUrlLoad"].Text != "")
+            if (dataItem["AlarmUrlLoadActive"].Text == "True" && dataItem["AlarmUrlLoad"].Text != "")
             {
                 if (!string.IsNullOrEmpty(sActions))
                 {
@@ -251,7 +252,7 @@ public partial class Watch_Configuration_WatchAlarmAdvanced : System.Web.UI.Page
                 }
                 sActions += "Execute a URL";
             }
-            if (dataItem["AlarmSoundActive"].Text == "true" && dataItem["AlarmSoundFilename"].Text != "")
+            if (dataItem["AlarmSoundActive"].Text == "True" && dataItem["AlarmSoundFilename"].Text != "")
             {
                 if (!string.IsNullOrEmpty(sActions))
                 {
@@ -272,9 +273,10 @@ public partial class Watch_Configuration_WatchAlarmAdvanced : System.Web.UI.Page
             if (Convert.ToInt32(Session["escalationRulesSelIndex"]) >= EscalationRulesGrid.MasterTableView.Items.Count)
             {
                 // The saved index points past the loaded rows, for example after rules were
-                // deleted elsewhere, so it is dropped and the first row is selected.
+                // deleted elsewhere, so it is dropped and the first row (if any) is selected.
                 Session["escalationRulesSelIndex"] = null;
-                EscalationRulesGrid.MasterTableView.Items[0].Selected = true;                
+                if (EscalationRulesGrid.MasterTableView.Items.Count > 0)
+                    EscalationRulesGrid.MasterTableView.Items[0].Selected = true;                
             }
             else
             {
@@ -328,7 +330,7 @@ public partial class Watch_Configuration_WatchAlarmAdvanced : System.Web.UI.Page
             {
                 // The same column counts failures or successes depending on the alarm type being
                 // shown.
-                if (m_nAlarmType == (int)WatchConfig.ALARM_TYPE.CONSECUTIVE_FAILURE)
+                if (m_nAlarmType == (int)WatchItem.ALARM_TYPES.TRIGGER)
                 {
                     column.HeaderText = "Consecutive Failures";
                 }

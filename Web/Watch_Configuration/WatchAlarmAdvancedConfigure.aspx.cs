@@ -111,8 +111,9 @@ public partial class Watch_Configuration_WatchAlarmAdvancedConfigure : System.We
             }
 
             // A new rule proposes the next free threshold above the highest one of this item and
-            // alarm type. For example, if the existing rules trigger at 1 and 3, this proposes 4.
-            alarmAmt.Text = (Convert.ToInt32(oReader[0]) + 1).ToString();
+            // alarm type. For example, if the existing rules trigger at 1 and 3, this proposes 4;
+            // with no rules yet MAX is NULL and this proposes 1.
+            alarmAmt.Text = ((oReader[0] is DBNull ? 0 : Convert.ToInt32(oReader[0])) + 1).ToString();
             interval.Text = m_nInterval.ToString();
             intervalUOM.SelectedIndex = m_nIntervalUOM - 1;
             oReader.Close();

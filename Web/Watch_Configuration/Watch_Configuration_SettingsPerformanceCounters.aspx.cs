@@ -13,7 +13,7 @@ using Telerik.WebControls;
 /// Settings page for one WatchProc row, the process or service watched by a single watch item. Save
 /// replaces that row and then returns to the item's properties page.
 /// </summary>
-public class Watch_Configuration_SettingsPerformanceCounters : System.Web.UI.Page
+public partial class Watch_Configuration_SettingsProcess : System.Web.UI.Page
 {
     protected Label watchType;
     protected TextBox procComputer;
@@ -206,12 +206,12 @@ public class Watch_Configuration_SettingsPerformanceCounters : System.Web.UI.Pag
         }
 
         // WatchUrl is set to the display text "name (computer)", for example "w3wp (SRV01)".
-        s = String.Format("UPDATE WatchItem " +
+        s = "UPDATE WatchItem " +
                           "SET [WatchUrl] = '" +
                           SqlText(procName.Text) +
                           " (" + SqlText(procComputer.Text) + ")' " +
                           "WHERE Id = " +
-                  m_lWatchItemId, new object[0]);
+                  m_lWatchItemId;
 
         if (Master.m_oDBCore.ExecuteQuery(s) == false)
         {

@@ -12,6 +12,8 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
 using Telerik.WebControls;
+using RadTreeNode = Telerik.Web.UI.RadTreeNode;
+using RadTreeNodeEventArgs = Telerik.Web.UI.RadTreeNodeEventArgs;
 using System.IO;
 using MelneTro.WebWatchBotObjects;
 using PelvoTro;
@@ -46,8 +48,8 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
             LoadTreeCtrl();
         }
 
-        // Make sure the height of the Watch List panel matches the Radgrid
-        RadPaneWatchList.Height = gridWatchList.Height;
+        // Make sure the height of the Radgrid matches the Watch List panel
+        gridWatchList.Height = RadPaneWatchList.Height;
 
     }
 
@@ -164,7 +166,7 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                 // cleared.
                 nWatchType = (int)WatchItem.GetWatchTypeByName(treeManager.SelectedNode.Text);
 
-                if (nWatchType == (int)WatchItem.WATCH_TYPES.WATCH_TYPE_TRANSACTION ||
+                if (nWatchType == (int)WatchItem.WATCH_TYPES.TRANSACTION ||
                     treeManager.SelectedNode.Text == "Filters: Status" ||
                     treeManager.SelectedNode.Text == "Filters: Type" ||
                     treeManager.SelectedNode.Text == "Application" || 
@@ -193,7 +195,7 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
             "[interval], intervalUOM, B.IsRunning, A.WatchActive, B.TotalCount, A.TransactionExclusive, A.IsATransaction " +
             "FROM WatchItem A, WatchItemStats B " +
             "WHERE A.Id = B.WatchItemId " +
-            "AND A.WatchType <> " + (int)WatchItem.WATCH_TYPES.WATCH_TYPE_NETWORK + " " +
+            "AND A.WatchType <> " + (int)WatchItem.WATCH_TYPES.INVISIBLE + " " +
             "AND A.TransactionExclusive <> 1 " +
             "AND pending <> 1 ";
 
@@ -208,16 +210,16 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
 
         switch (nWatchStatus)
         {
-            case (int)WatchItem.WATCH_FILTER_STATUS.WWB_FILTER_OPTION_ACTIVE:
+            case (int)WatchItem.WATCH_STATUS.ACTIVE:
                 sqlStatement += " AND A.WatchActive <> 0 ";
                 break;
-            case (int)WatchItem.WATCH_FILTER_STATUS.WWB_FILTER_OPTION_SUSPENDED:
+            case (int)WatchItem.WATCH_STATUS.SUSPENDED:
                 sqlStatement += " AND A.WatchActive = 0 ";
                 break;
-            case (int)WatchItem.WATCH_FILTER_STATUS.WWB_FILTER_OPTION_ALARM_TRUE:
+            case (int)WatchItem.WATCH_STATUS.UP:
                 sqlStatement += " AND B.AlarmStatusCurrent = 1 ";
                 break;
-            case (int)WatchItem.WATCH_FILTER_STATUS.WWB_FILTER_OPTION_ALARM_FALSE:
+            case (int)WatchItem.WATCH_STATUS.DOWN:
                 sqlStatement += " AND B.AlarmStatusCurrent = 0 ";
                 break;
         }
@@ -251,7 +253,7 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                         "AND A.Id = D.WatchItemId " +
                         "AND C.DisplayName = '" + EscapeSqlText(treeManager.SelectedNode.Text) + "'" +
                         "AND C.WatchGroupId = D.WatchGroupId " +
-                        "AND A.WatchType <> " + (int)WatchItem.WATCH_TYPES.WATCH_TYPE_NETWORK;
+                        "AND A.WatchType <> " + (int)WatchItem.WATCH_TYPES.INVISIBLE;
                 }
                 else if (treeManager.SelectedNode.ParentNode.Text == "Transactions")
                 {
@@ -269,7 +271,7 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                        FROM WatchItem A 
                        WHERE A.DisplayName <> '{2}'  
                        AND A.Id IN 
-                       (  SELECT C.WatchItemId  FROM WatchItem A, Transactions B, TransactionsXref C  WHERE A.TransactionId = B.TransactionId  AND C.TransactionId = B.TransactionId                     AND B.DisplayName = '{0}' )                 or A.Id IN                 (                     SELECT A.Id                     FROM WatchItem A, Transactions B                     WHERE A.TransactionId = B.TransactionId                     AND B.DisplayName = '{1}'	                ) ) ORDER BY A.IsATransaction DESC, 'Order'      ",
+                       (  SELECT C.WatchItemId  FROM WatchItem A, Transactions B, TransactionsXref C  WHERE A.TransactionId = B.TransactionId  AND C.TransactionId = B.TransactionId                     AND B.DisplayName = '{0}' )                 or A.Id IN                 (                     SELECT A.Id                     FROM WatchItem A, Transactions B                     WHERE A.TransactionId = B.TransactionId                     AND B.DisplayName = '{1}'	                ) ) ORDER BY A.IsATransaction DESC, [Order]      ",
                           EscapeSqlText(treeManager.SelectedNode.Text), 
                           EscapeSqlText(treeManager.SelectedNode.Text),
                           WatchItem.ALL_WATCH_ITEMS);
@@ -581,13 +583,13 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
             int uom = Convert.ToInt32(oItem["intervalUOM"].Text);
             switch (uom)
             {
-                case (int)WatchItem.INTERVAL_UNITS_OF_MEASURE.INTERVAL_UOM_SECONDS:
+                case (int)WatchItem.INTERVAL.SECOND:
                     oItem["intervalUOM"].Text = "second(s)";
                     break;
-                case (int)WatchItem.INTERVAL_UNITS_OF_MEASURE.INTERVAL_UOM_MINUTES:
+                case (int)WatchItem.INTERVAL.MINUTE:
                     oItem["intervalUOM"].Text = "minute(s)";
                     break;
-                case (int)WatchItem.INTERVAL_UNITS_OF_MEASURE.INTERVAL_UOM_HOURS:
+                case (int)WatchItem.INTERVAL.HOUR:
                     oItem["intervalUOM"].Text = "hour(s)";
                     break;
                 default:
@@ -758,10 +760,9 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                 // The item id comes from the selected row. AssignColumnIndexes above sets the
                 // column index; this method and LoadLog read it, and it stays -1 until a column
                 // with that header has been seen.
-                lWatchItemId = Convert.ToInt32(gridWatchList.SelectedItems[0].Cells[COLUMN_WATCH_ITEM_ID].Text);
-
                 if (gridWatchList.SelectedItems.Count > 0)
                 {
+                    lWatchItemId = Convert.ToInt32(gridWatchList.SelectedItems[0].Cells[COLUMN_WATCH_ITEM_ID].Text);
                     Session["watchListSelIndex"] = gridWatchList.SelectedItems[0].ItemIndex;
                 }
 
@@ -867,7 +868,7 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                 if (gridWatchList.SelectedItems[0].Cells[COLUMN_ACTION].Text != "*SUSPENDED*" &&
                     !Convert.ToBoolean(gridWatchList.SelectedItems[0].Cells[COLUMN_TRANSACTION_EXCLUSIVE].Text))
                 {
-                    if (oWatchItem.SetRunState(WatchItem.RUN_STATES.RUN_STATE_IMMEDIATE) == false)
+                    if (oWatchItem.SetRunState(WatchItem.RUN_STATES.IMMEDIATE) == false)
                     {
                         return false;
                     }
@@ -1378,7 +1379,7 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                        
                         switch (uWatchType)
                         {
-                            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_DRIVE:
+                            case (uint)WatchItem.WATCH_TYPES.DRIVE:
                                 //// Due to data typing issues with SQL server, we can't use Average - may be a bug in MS's sql server 2000 when 
                                 //// casting int as float
 
@@ -1388,8 +1389,8 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                                     ",(SUM(DriveFree)/COUNT(DriveFree)) As DriveFree " +
                                     ",(SUM(DriveTotal)/COUNT(DriveTotal)) As DriveTotal ";
                                 break;
-                            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_PROC:
-                            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_SERVICE:
+                            case (uint)WatchItem.WATCH_TYPES.PROCESS:
+                            case (uint)WatchItem.WATCH_TYPES.SERVICE:
                                 //// Due to data typing issues with SQL server, we can't use Average - may be a bug in MS's sql server 2000 when 
                                 //// casting int as float
 
@@ -1423,7 +1424,7 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
 
                         switch (uWatchType)
                         {
-                            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_DRIVE:
+                            case (uint)WatchItem.WATCH_TYPES.DRIVE:
                                 //// Due to data typing issues with SQL server, we can't use Average - may be a bug in MS's sql server 2000 when 
                                 //// casting int as float
 
@@ -1433,8 +1434,8 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                                     ",(SUM(DriveFree)/COUNT(DriveFree)) As DriveFree " +
                                     ",(SUM(DriveTotal)/COUNT(DriveTotal)) As DriveTotal ";
                                 break;
-                            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_PROC:
-                            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_SERVICE:
+                            case (uint)WatchItem.WATCH_TYPES.PROCESS:
+                            case (uint)WatchItem.WATCH_TYPES.SERVICE:
                                 //// Due to data typing issues with SQL server, we can't use Average - may be a bug in MS's sql server 2000 when 
                                 //// casting int as float
 
@@ -1472,7 +1473,7 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
 
                         switch (uWatchType)
                         {
-                            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_DRIVE:
+                            case (uint)WatchItem.WATCH_TYPES.DRIVE:
                                 //// Due to data typing issues with SQL server, we can't use Average - may be a bug in MS's sql server 2000 when 
                                 //// casting int as float
 
@@ -1482,8 +1483,8 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                                     ",(SUM(DriveFree)/COUNT(DriveFree)) As DriveFree " +
                                     ",(SUM(DriveTotal)/COUNT(DriveTotal)) As DriveTotal ";
                                 break;
-                            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_PROC:
-                            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_SERVICE:
+                            case (uint)WatchItem.WATCH_TYPES.PROCESS:
+                            case (uint)WatchItem.WATCH_TYPES.SERVICE:
                                 //// Due to data typing issues with SQL server, we can't use Average - may be a bug in MS's sql server 2000 when 
                                 //// casting int as float
 
@@ -1516,7 +1517,7 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
 
                         switch (uWatchType)
                         {
-                            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_DRIVE:
+                            case (uint)WatchItem.WATCH_TYPES.DRIVE:
                                 //// Due to data typing issues with SQL server, we can't use Average - may be a bug in MS's sql server 2000 when 
                                 //// casting int as float
 
@@ -1526,8 +1527,8 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                                     ",(SUM(DriveFree)/COUNT(DriveFree)) As DriveFree " +
                                     ",(SUM(DriveTotal)/COUNT(DriveTotal)) As DriveTotal ";
                                 break;
-                            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_PROC:
-                            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_SERVICE:
+                            case (uint)WatchItem.WATCH_TYPES.PROCESS:
+                            case (uint)WatchItem.WATCH_TYPES.SERVICE:
                                 //// Due to data typing issues with SQL server, we can't use Average - may be a bug in MS's sql server 2000 when 
                                 //// casting int as float
 
@@ -1564,7 +1565,7 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
 
                         switch (uWatchType)
                         {
-                            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_DRIVE:
+                            case (uint)WatchItem.WATCH_TYPES.DRIVE:
                                 //// Due to data typing issues with SQL server, we can't use Average - may be a bug in MS's sql server 2000 when 
                                 //// casting int as float
 
@@ -1574,8 +1575,8 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                                     ",(SUM(DriveFree)/COUNT(DriveFree)) As DriveFree " +
                                     ",(SUM(DriveTotal)/COUNT(DriveTotal)) As DriveTotal ";
                                 break;
-                            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_PROC:
-                            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_SERVICE:
+                            case (uint)WatchItem.WATCH_TYPES.PROCESS:
+                            case (uint)WatchItem.WATCH_TYPES.SERVICE:
                                 //// Due to data typing issues with SQL server, we can't use Average - may be a bug in MS's sql server 2000 when 
                                 //// casting int as float
 
@@ -1619,7 +1620,7 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
 
                         switch (uWatchType)
                         {
-                            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_DRIVE:
+                            case (uint)WatchItem.WATCH_TYPES.DRIVE:
                                 //// Due to data typing issues with SQL server, we can't use Average - may be a bug in MS's sql server 2000 when 
                                 //// casting int as float
 
@@ -1629,8 +1630,8 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                                     ",(SUM(DriveFree)/COUNT(DriveFree)) As DriveFree " +
                                     ",(SUM(DriveTotal)/COUNT(DriveTotal)) As DriveTotal ";
                                 break;
-                            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_PROC:
-                            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_SERVICE:
+                            case (uint)WatchItem.WATCH_TYPES.PROCESS:
+                            case (uint)WatchItem.WATCH_TYPES.SERVICE:
                                 //// Due to data typing issues with SQL server, we can't use Average - may be a bug in MS's sql server 2000 when 
                                 //// casting int as float
 
@@ -1664,23 +1665,23 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
         {
             switch (uWatchType)
             {
-                case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_DRIVE:
+                case (uint)WatchItem.WATCH_TYPES.DRIVE:
                     sColumnParameter = "A.Id, [DateTime], DriveAvailable, DriveFree, DriveTotal, ResponseCode";
                     break;
-                case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_FILE:
+                case (uint)WatchItem.WATCH_TYPES.FILE:
                     sColumnParameter = "A.Id, [DateTime], FileSize, FileDateTime, FileContentCheck, ResponseCode";
                     break;
-                case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_PERFORMANCE:
+                case (uint)WatchItem.WATCH_TYPES.PERFORMANCE:
                     sColumnParameter = "A.Id, [DateTime], PerfValue, ResponseCode";
                     break;
-                case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_GENERIC:
+                case (uint)WatchItem.WATCH_TYPES.SNMP:
                     sColumnParameter = "A.Id, [DateTime], GenericInt, GenericDec, GenericText, ResponseCode";
                     break;
-                case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_PROC:
-                case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_SERVICE:
+                case (uint)WatchItem.WATCH_TYPES.PROCESS:
+                case (uint)WatchItem.WATCH_TYPES.SERVICE:
                     sColumnParameter = "A.Id, [DateTime], ProcCpuUsage, ProcMemoryValue, ProcRunning, ProcThreadCount, ResponseCode";
                     break;
-                case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_TRANSACTION:
+                case (uint)WatchItem.WATCH_TYPES.TRANSACTION:
                     sColumnParameter = "A.Id, [DateTime], GenericInt, ResponseCode";
                     break;
                 default:
@@ -1691,7 +1692,7 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
         {
             switch (uWatchType)
             {
-                case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_DRIVE:
+                case (uint)WatchItem.WATCH_TYPES.DRIVE:
                     // The whole averaged ResponseTime expression is swapped first; the two later
                     // Replace calls then only change ResponseTime text that remains outside it.
                     sColumnParameter = sColumnParameter.Replace("(SUM(HistoryItem.ResponseTime)/COUNT(HistoryItem.ResponseTime)) As ResponseTime", 
@@ -1702,27 +1703,27 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                     sColumnParameter = sColumnParameter.Replace("HistoryItem.ResponseTime", "DriveAvailable, DriveFree, DriveTotal");
                     sColumnParameter = sColumnParameter.Replace("ResponseTime", "DriveAvailable, DriveFree, DriveTotal");
                     break;
-                case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_FILE:
+                case (uint)WatchItem.WATCH_TYPES.FILE:
                     sColumnParameter = sColumnParameter.Replace("HistoryItem.ResponseTime", "FileSize");
                     sColumnParameter = sColumnParameter.Replace("As ResponseTime", "As FileSize");
                     sColumnParameter = sColumnParameter.Replace("ResponseTime", "FileSize");
                     break;
-                case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_PERFORMANCE:
+                case (uint)WatchItem.WATCH_TYPES.PERFORMANCE:
                     sColumnParameter = sColumnParameter.Replace("HistoryItem.ResponseTime", "PerfValue");
                     sColumnParameter = sColumnParameter.Replace("As ResponseTime", "As PerfValue");
                     sColumnParameter = sColumnParameter.Replace("ResponseTime", "PerfValue");
                     break;
-                case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_GENERIC:
+                case (uint)WatchItem.WATCH_TYPES.SNMP:
                     // nDateTypes is set to zero at its declaration and is not changed in this
-                    // method, so the chosen case depends on which GENERIC_OUTPUT_DATA_TYPES member
+                    // method, so the chosen case depends on which SNMP_TYPES member
                     // equals zero.
                     switch (nDateTypes)
                     {
-                        case (int)WatchItem.GENERIC_OUTPUT_DATA_TYPES.GENERIC_INT_DEC:
+                        case (int)WatchItem.SNMP_TYPES.SNMP_DEC:
                             sColumnParameter = sColumnParameter.Replace("HistoryItem.ResponseTime", "GenericDec");
                             sColumnParameter = sColumnParameter.Replace("ResponseTime", "GenericDec");
                             break;
-                        case (int)WatchItem.GENERIC_OUTPUT_DATA_TYPES.GENERIC_INT:
+                        case (int)WatchItem.SNMP_TYPES.SNMP_INT:
                             //// Take into account that this is a sum aggregate - we need to wrap this entirely.
                             sColumnParameter = sColumnParameter.Replace("SUM(HistoryItem.ResponseTime)", "SUM(CAST(GenericInt As BigInt))");
 
@@ -1733,8 +1734,8 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                             break;
                     }
                     break;
-                case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_PROC:
-                case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_SERVICE:
+                case (uint)WatchItem.WATCH_TYPES.PROCESS:
+                case (uint)WatchItem.WATCH_TYPES.SERVICE:
                     if (sColumnParameter.IndexOf("SUM(HistoryItem.ResponseTime)") > -1)
                     {
                         // This means this was a request to group the items-
@@ -1759,7 +1760,7 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                     }
 
                     break;
-                case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_TRANSACTION:
+                case (uint)WatchItem.WATCH_TYPES.TRANSACTION:
                     sColumnParameter = sColumnParameter.Replace("HistoryItem.ResponseTime", "GenericInt");
                     sColumnParameter = sColumnParameter.Replace("ResponseTime", "GenericInt");
                     break;
@@ -1773,8 +1774,8 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
 
         switch (uWatchType)
         {
-            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_HTTPS:
-            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_HTTP:
+            case (uint)WatchItem.WATCH_TYPES.HTTPS:
+            case (uint)WatchItem.WATCH_TYPES.HTTP:
                 sqlAppend = string.Format("FROM HistoryItem A, HistoryHttp B " +
                     "WHERE WatchItemId={0}  " +
                     "AND A.Id = B.HistoryItemId {1}", 
@@ -1784,37 +1785,37 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                 // after the statement is assembled also covers the SELECT list and the ORDER BY.
                 sqlAppend = sqlAppend.Replace("HistoryItem.", "A.");
                 break;
-            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_DRIVE:
+            case (uint)WatchItem.WATCH_TYPES.DRIVE:
                 sqlAppend = string.Format("FROM HistoryItem A, HistoryDrive B " +
                     "WHERE WatchItemId={0}  " +
                     "AND A.Id = B.HistoryItemId {1}", 
                     lWatchItemId, 
                     sConstrainDate);
                 break;
-            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_FILE:
+            case (uint)WatchItem.WATCH_TYPES.FILE:
                 sqlAppend = string.Format("FROM HistoryItem A, HistoryFile B " +
                     "WHERE WatchItemId={0}  " +
                     "AND A.Id = B.HistoryItemId {1}", 
                     lWatchItemId, 
                     sConstrainDate);
                 break;
-            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_PERFORMANCE:
+            case (uint)WatchItem.WATCH_TYPES.PERFORMANCE:
                 sqlAppend = string.Format("FROM HistoryItem A, HistoryPerf B " +
                     "WHERE WatchItemId={0}  " +
                     "AND A.Id = B.HistoryItemId {1}", 
                     lWatchItemId, 
                     sConstrainDate);
                 break;
-            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_GENERIC:
-            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_TRANSACTION:
+            case (uint)WatchItem.WATCH_TYPES.SNMP:
+            case (uint)WatchItem.WATCH_TYPES.TRANSACTION:
                 sqlAppend = string.Format("FROM HistoryItem A, HistoryGeneric B " +
                     "WHERE WatchItemId={0}  " +
                     "AND A.Id = B.HistoryItemId {1}", 
                     lWatchItemId, 
                     sConstrainDate);
                 break;
-            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_PROC:
-            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_SERVICE:
+            case (uint)WatchItem.WATCH_TYPES.PROCESS:
+            case (uint)WatchItem.WATCH_TYPES.SERVICE:
                 sqlAppend = string.Format("FROM HistoryItem A, HistoryProc B " +
                     "WHERE WatchItemId={0}  " +
                     "AND A.Id = B.HistoryItemId {1}", 
@@ -1835,15 +1836,15 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
 
         switch (uWatchType)
         {
-            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_HTTPS:
-            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_HTTP:
-            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_DRIVE:
-            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_FILE:
-            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_PERFORMANCE:
-            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_GENERIC:
-            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_PROC:
-            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_SERVICE:
-            case (uint)WatchItem.WATCH_TYPES.WATCH_TYPE_TRANSACTION:
+            case (uint)WatchItem.WATCH_TYPES.HTTPS:
+            case (uint)WatchItem.WATCH_TYPES.HTTP:
+            case (uint)WatchItem.WATCH_TYPES.DRIVE:
+            case (uint)WatchItem.WATCH_TYPES.FILE:
+            case (uint)WatchItem.WATCH_TYPES.PERFORMANCE:
+            case (uint)WatchItem.WATCH_TYPES.SNMP:
+            case (uint)WatchItem.WATCH_TYPES.PROCESS:
+            case (uint)WatchItem.WATCH_TYPES.SERVICE:
+            case (uint)WatchItem.WATCH_TYPES.TRANSACTION:
                 // Every joined history table is aliased A, so qualified HistoryItem references in
                 // the SELECT list, date filter, grouping and ordering are rewritten to A once the
                 // full statement is built. The default case keeps the unaliased HistoryItem table

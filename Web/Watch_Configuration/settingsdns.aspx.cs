@@ -14,7 +14,7 @@ public partial class Watch_Configuration_SettingsDns : System.Web.UI.Page
         m_lWatchItemId = Convert.ToInt32(Request["WatchItemId"]);
         if (m_lWatchItemId == 0)
         {
-            Response.Redirect(string.Format("WatchItemProperties.aspx?new={0}", m_lWatchItemId));
+            Response.Redirect(string.Format("WatchItemProperties.aspx?new={0}", m_bNew));
             return;
         }
         Master.InitializeDB(null);
@@ -30,7 +30,7 @@ public partial class Watch_Configuration_SettingsDns : System.Web.UI.Page
                 "WHERE WatchItemId = " + m_lWatchItemId + " " +
                 "  AND WatchItemId = B.Id ";
             oReader = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(lSql);
-            if (oReader.Read())
+            if (oReader != null && oReader.Read())
             {
                 if (oReader != null && oReader.HasRows)
                 {

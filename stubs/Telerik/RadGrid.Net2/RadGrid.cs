@@ -3,8 +3,9 @@
 // from DataSource, NeedDataSource or DataSourceID. Each data row becomes a GridDataItem whose
 // cells are: expand column, row-indicator column, the declared columns, then (AutoGenerateColumns)
 // one column per result field; ItemDataBound is raised per row, then DataBound. Rows render as
-// table rows; with AllowRowSelect or EnablePostBackOnRowClick a click on a row posts back and
-// selects it (with EnablePostBackOnRowClick it also raises ItemCommand "RowClick"). The selected
+// table rows; with EnablePostBackOnRowClick a click on a row posts back, selects it and raises
+// ItemCommand "RowClick"; with AllowRowSelect alone it selects the row in the browser, and a hidden
+// field named after the grid brings that selection back with the next postback. The selected
 // row indexes and the page index are kept in control state. GroupByExpressions show as group
 // header rows (rows ordered by the group field); AllowPaging shows PageSize rows and page links.
 using System;
@@ -80,7 +81,7 @@ namespace Telerik.WebControls
     public delegate void GridNeedDataSourceEventHandler(object source, GridNeedDataSourceEventArgs e);
     public delegate void GridGroupsChangingEventHandler(object source, GridGroupsChangingEventArgs e);
 
-    public class RadGrid : WebControl, IPostBackEventHandler
+    public class RadGrid : WebControl, IPostBackEventHandler, IPostBackDataHandler
     {
         public RadGrid() : base(HtmlTextWriterTag.Div) { MasterTableView = new GridTableView(this); }
         public string Skin { get; set; }
@@ -99,7 +100,7 @@ namespace Telerik.WebControls
         public object DataSource { get; set; }
         public GridClientSettings ClientSettings { get; } = new GridClientSettings();
         public GridTableView MasterTableView { get; }
-        public Collection<GridColumn> Columns => MasterTableView.Columns;
+        public GridColumnCollection Columns => MasterTableView.Columns;
         public List<GridDataItem> Items => MasterTableView.Items;
         public List<GridDataItem> SelectedItems => Items.Where(i => i.Selected).ToList();
         public List<int> SelectedIndexes => SelectedItems.Select(i => i.ItemIndex).ToList();
@@ -149,6 +150,7 @@ namespace Telerik.WebControls
             {
                 fields = Enumerable.Range(0, reader.FieldCount).Select(reader.GetName).ToArray();
                 while (reader.Read()) { object[] row = new object[reader.FieldCount]; reader.GetValues(row); rows.Add(row); }
+                reader.Close();   // as enumerating a data reader does: its connection is free again
             }
             else if (source is IEnumerable list)
             {
@@ -227,6 +229,14 @@ namespace Telerik.WebControls
             if (ClientSettings.EnablePostBackOnRowClick) ItemCommand?.Invoke(this, new GridCommandEventArgs(Items[index], "RowClick"));
         }
 
+        public bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection)
+        {
+            Selection = postCollection[postDataKey].Split(',').Where(i => i != "").Select(int.Parse).ToList();
+            return false;
+        }
+
+        public void RaisePostDataChangedEvent() { }
+
         protected override object SaveControlState() => new Triplet(base.SaveControlState(), Selection.ToArray(), pageIndex);
 
         protected override void LoadControlState(object savedState)
@@ -240,7 +250,7 @@ namespace Telerik.WebControls
         protected override void RenderContents(HtmlTextWriter writer)
         {
             List<GridColumn> shown = (columns ?? new List<GridColumn>()).Skip(2).Where(c => c.Visible).ToList();
-            bool clickable = ClientSettings.Selecting.AllowRowSelect || ClientSettings.EnablePostBackOnRowClick;
+            writer.Write("<input type=\"hidden\" name=\"" + UniqueID + "\" value=\"" + string.Join(",", Selection) + "\" />");
             writer.Write("<table class=\"rgMasterTable\" style=\"width:100%\"><thead><tr>");
             foreach (GridColumn column in shown) writer.Write("<th>" + HttpUtility.HtmlEncode(column.HeaderText) + "</th>");
             writer.Write("</tr></thead><tbody>");
@@ -256,7 +266,10 @@ namespace Telerik.WebControls
                 for (int i = 0; i < columns.Count; i++) item.Cells[i].Visible = i >= 2 && columns[i].Visible;
                 item.CssClass = item.Selected ? "rgSelectedRow" : "rgRow";
                 if (item.Selected) item.BackColor = System.Drawing.Color.LightSteelBlue;
-                if (clickable) item.Attributes["onclick"] = Page.ClientScript.GetPostBackEventReference(this, "r" + item.ItemIndex);
+                if (ClientSettings.EnablePostBackOnRowClick) item.Attributes["onclick"] = Page.ClientScript.GetPostBackEventReference(this, "r" + item.ItemIndex);
+                else if (ClientSettings.Selecting.AllowRowSelect)
+                    item.Attributes["onclick"] = "document.getElementsByName('" + UniqueID + "')[0].value='" + item.ItemIndex + "';var t=this.parentNode.rows;"
+                        + "for(var k=0;k<t.length;k++)t[k].style.backgroundColor='';this.style.backgroundColor='LightSteelBlue';";
                 item.RenderControl(writer);
             }
             int pages = AllowPaging ? (rows.Count + PageSize - 1) / PageSize : 0;

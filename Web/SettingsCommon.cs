@@ -1,0 +1,39 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using PelvoTro;
+
+/// <summary>
+/// What the watch item settings pages share.
+/// </summary>
+public static class SettingsCommon
+{
+    /// <summary>
+    /// Opens a reader on the item's WatchMailRT row, already moved onto the row (HasRows is false
+    /// when there is none), and gives the row's incoming and outgoing accounts (null without a
+    /// row). Returns null when the query fails.
+    /// </summary>
+    public static SqlDataReader SelectMailRT(DBCore oDBCore, long lWatchItemId, out string strUsernameIncoming, out string strPasswordIncoming, out string strUsernameOutgoing, out string strPasswordOutgoing)
+    {
+        strUsernameIncoming = strPasswordIncoming = strUsernameOutgoing = strPasswordOutgoing = null;
+        SqlDataReader oReader;
+        try
+        {
+            SqlCommand oCommand = new SqlCommand("SELECT * FROM [WatchMailRT] WHERE WatchItemId = @WatchItemId", oDBCore.GetSqlConnection());
+            oCommand.Parameters.AddWithValue("@WatchItemId", lWatchItemId);
+            oReader = oCommand.ExecuteReader(CommandBehavior.CloseConnection);
+        }
+        catch (Exception)
+        {
+            return null;
+        }
+        if (oReader.Read())
+        {
+            strUsernameIncoming = oReader["usernameIncoming"].ToString();
+            strPasswordIncoming = oReader["passwordIncoming"].ToString();
+            strUsernameOutgoing = oReader["usernameOutgoing"].ToString();
+            strPasswordOutgoing = oReader["passwordOutgoing"].ToString();
+        }
+        return oReader;
+    }
+}

@@ -1,0 +1,174 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace WebWatchBot.Tests
+{
+    /// <summary>The Status tab (status report files) and the User Administration tab and its pages.</summary>
+    public class StatusAndUsersTests
+    {
+        private const string P = "ctl00$ContentPlaceHolder2$";
+
+        /// <summary>Writes a status report file and returns its full path. WatchStatus keeps full paths for
+        /// these (a full name does not depend on REPORTS_PATH, which other runs on this machine repoint).</summary>
+        private static string Report(string text)
+        {
+            string file = Path.Combine(Harness.TempDir(), "status.html");
+            File.WriteAllText(file, "<html><body class=\"status\">" + text + "</body></html>");
+            return file;
+        }
+
+        private static void MasterReport(string text)
+        {
+            WebSession.Sql("UPDATE WatchStatus SET SaveFilename = @p0 WHERE WatchItemId = 1", Report(text));
+        }
+
+        /// <summary>A visible watch group (its watch item and WatchGroup row) whose status report is file.</summary>
+        private static string NewGroup(string file)
+        {
+            string name = "g" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            WebSession.Sql("INSERT INTO WatchItem (DisplayName, IsAWatchGroup) VALUES (@p0, 1)", name);
+            object id = WebSession.Sql("SELECT Id FROM WatchItem WHERE DisplayName = @p0", name);
+            WebSession.Sql("INSERT INTO WatchGroup (WatchItemId, DisplayName) VALUES (@p0, @p1); INSERT INTO WatchStatus VALUES (@p0, @p2)", id, name, file);
+            return name;
+        }
+
+        /// <summary>An approved user made through the Register page (role Unapproved), listed before most others.</summary>
+        private static string NewUser()
+        {
+            string name = "a" + Guid.NewGuid().ToString("N").Substring(0, 9);
+            var s = new WebSession();
+            s.Get("/User_Management/Register.aspx");
+            Func<string, string> f = x => Regex.Match(s.Html, "name=\"([^\"]*\\$" + x + ")\"").Groups[1].Value;
+            s.Submit(f("StepNextButtonButton"), f("UserName"), name, f("Password"), "secret1", f("ConfirmPassword"), "secret1",
+                f("Email"), name + "@example.com", f("Question"), "q", f("Answer"), "a");
+            WebSession.Sql("UPDATE aspnet_Membership SET IsApproved = 1 WHERE UserId = (SELECT UserId FROM aspnet_Users WHERE UserName = @p0)", name);
+            return name;
+        }
+
+        private static object Member(string column, string name)
+        {
+            return WebSession.Sql("SELECT M." + column + " FROM aspnet_Membership M, aspnet_Users U WHERE M.UserId = U.UserId AND U.UserName = @p0", name);
+        }
+
+        /// <summary>Clicks the tree node or tool bar button of control that shows text, posting fields with it.</summary>
+        private static void Click(WebSession s, string control, string text, params string[] fields)
+        {
+            Match m = Regex.Match(s.Html, Regex.Escape(P + control) + "&#39;,&#39;([^&]*)&#39;\\)[^>]*>" + Regex.Escape(text) + "<");
+            Assert.True(m.Success, control + ": " + text);
+            s.PostBack(P + control, m.Groups[1].Value, fields);
+        }
+
+        /// <summary>The user list's selection after a click on the row of the user: the grid's hidden field and the row index.</summary>
+        private static string[] Select(WebSession s, string name)
+        {
+            return new[] { P + "gridUserList", Regex.Match(s.Html, "value=&#39;(\\d+)&#39;(?:(?!</tr>).)*?>" + name + "<", RegexOptions.Singleline).Groups[1].Value };
+        }
+
+        [Fact]
+        public void StatusShowsTheMasterReportAndAGroupReport()
+        {
+            MasterReport("Master report text");
+            string group = NewGroup(Report("Group report text"));
+            var s = WebSession.Admin();
+            s.Get("/Status/Default.aspx");
+            Assert.Contains("Master report text", s.Html);
+            Assert.DoesNotContain("<body class=\"status\">", s.Html);
+            Click(s, "treeManager", group);   // slip: the group's WatchGroupId was taken for its watch item id
+            Assert.Contains("Group report text", s.Html);
+            Assert.DoesNotContain("Master report text", s.Html);
+        }
+
+        [Fact]
+        public void StatusSaysWhenTheReportFileIsMissing()
+        {
+            string group = NewGroup(Path.Combine(Harness.TempDir(), "missing.html"));
+            var s = WebSession.Admin();
+            s.Get("/Status/Default.aspx");
+            Click(s, "treeManager", group);
+            Assert.Contains("The report has not been generated yet.", s.Html);
+        }
+
+        [Fact]
+        public void MasterStatusReportIsShownAgainOnceClicked()
+        {
+            MasterReport("Master report text");
+            string group = NewGroup(Report("Group report text"));
+            var s = WebSession.Admin();
+            s.Get("/Status/Default.aspx");
+            Click(s, "treeManager", group);
+            Click(s, "treeManager", "Master Status Report");
+            Assert.Contains("Master report text", s.Html);
+            s.Get("/Status/Default.aspx");
+            Assert.Contains("Master report text", s.Html);
+        }
+
+        [Fact]
+        public void EditChangesTheSelectedUsersEmailApprovalAndRole()
+        {
+            string name = NewUser();
+            var s = WebSession.Admin();
+            s.Get("/User_Administration/Default.aspx");
+            Assert.Contains(">admin</td><td>Administrators</td>", s.Html);
+            Assert.Contains(">" + name + "</td><td>Unapproved</td><td>" + name + "@example.com</td>", s.Html);
+            Click(s, "toolbarManager", "Edit User", Select(s, name));
+            Assert.EndsWith("/UserEdit.aspx", s.Url.AbsolutePath);
+            string viewers = WebSession.Sql("SELECT RoleId FROM aspnet_Roles WHERE RoleName = 'Viewers'").ToString();
+            s.Submit(P + "Submit", P + "Email", "changed@example.com", P + "IsApproved", null, P + "UserType", viewers);
+            Assert.Equal("changed@example.com", Member("Email", name));
+            Assert.Equal(false, Member("IsApproved", name));
+            Assert.Equal("Viewers", WebSession.Sql("SELECT R.RoleName FROM aspnet_Roles R, aspnet_UsersInRoles X, aspnet_Users U WHERE R.RoleId = X.RoleId AND X.UserId = U.UserId AND U.UserName = @p0", name));
+        }
+
+        [Fact]
+        public void UnlockFreesAUserLockedOutByWrongPasswords()
+        {
+            string name = NewUser();
+            for (int i = 0; i < 3; i++) new WebSession().LogIn(name, "wrong");
+            var s = WebSession.Admin();
+            s.Get("/User_Administration/UserEdit.aspx?userId=" + WebSession.Sql("SELECT UserId FROM aspnet_Users WHERE UserName = @p0", name));
+            Assert.Contains("Locked out (3 failed attempts)", s.Html);
+            s.Submit(P + "UnlockUser");
+            Assert.Contains("The user account has been unlocked.", s.Html);
+            Assert.Equal(false, Member("IsLockedOut", name));
+            var user = new WebSession();
+            user.LogIn(name, "secret1");
+            Assert.DoesNotContain("Login.aspx", user.Url.AbsolutePath);
+        }
+
+        [Fact]
+        public void DeleteRemovesTheSelectedUser()
+        {
+            string name = NewUser();
+            var s = WebSession.Admin();
+            s.Get("/User_Administration/Default.aspx");
+            Click(s, "toolbarManager", "Delete User", Select(s, name));
+            Assert.Contains("Are you sure you want to delete the user " + name + "?", s.Html);
+            s.Submit(P + "btnYes");
+            Assert.Null(WebSession.Sql("SELECT UserId FROM aspnet_Users WHERE UserName = @p0", name));
+            Assert.EndsWith("/User_Administration/Default.aspx", s.Url.AbsolutePath);
+        }
+
+        [Fact]
+        public void AdminCannotBeDeletedWhateverTheLetterCase()
+        {
+            var s = WebSession.Admin();
+            s.Get("/User_Administration/UserDelete.aspx?username=Admin");
+            Assert.Contains("You may not delete the <b>admin</b> user.", s.Html);
+            Assert.DoesNotContain(P + "btnYes", s.Html);
+        }
+
+        [Fact]
+        public void ToolbarWithNoRowSelectedDoesNotThrow()
+        {
+            var s = WebSession.Admin();
+            s.Get("/User_Administration/Default.aspx");
+            Click(s, "toolbarManager", "Edit User", P + "gridUserList", "");   // the row unselected in the browser
+            Assert.Equal(200, s.Status);
+            Assert.EndsWith("/User_Administration/Default.aspx", s.Url.AbsolutePath);
+            Click(s, "toolbarManager", "New User", P + "gridUserList", "");
+            Assert.EndsWith("/User_Administration/UserAdd.aspx", s.Url.AbsolutePath);
+        }
+    }
+}
