@@ -103,7 +103,32 @@ CREATE TABLE dbo.ReportItem (
     PendingUsername nvarchar(256) NULL,
     FirstRowHasColumnNames int NOT NULL DEFAULT 1,
     EndOfLineDelemiter nvarchar(10) NULL,
-    FieldDelimiter nvarchar(10) NULL
+    FieldDelimiter nvarchar(10) NULL,
+    -- The report editor (Reports/Properties.aspx); codes are the positions of its choices.
+    DisplayType int NOT NULL DEFAULT 1,
+    EmailAddresses nvarchar(max) NULL,
+    EmailActive bit NOT NULL DEFAULT 0,
+    EmailZipCompress bit NOT NULL DEFAULT 0,
+    ReportFormat int NOT NULL DEFAULT 3,
+    ShowFailures bit NOT NULL DEFAULT 0,
+    ShowSuccesses bit NOT NULL DEFAULT 0,
+    LineLimit int NOT NULL DEFAULT 0,
+    OrderBy int NOT NULL DEFAULT 0,
+    OrderDescending bit NOT NULL DEFAULT 0,
+    DateRangeType int NOT NULL DEFAULT 0,
+    DatePeriod int NOT NULL DEFAULT 0,
+    DateNumber int NOT NULL DEFAULT 1,
+    DateNumberUOM int NOT NULL DEFAULT 0,
+    DateTimeStart datetime NULL,
+    DateTimeEnd datetime NULL,
+    ChartGenerate bit NOT NULL DEFAULT 0,
+    ChartWidth int NOT NULL DEFAULT 1280,
+    ChartHeight int NOT NULL DEFAULT 400,
+    ChartPerformance bit NOT NULL DEFAULT 0,
+    ChartTopSlow bit NOT NULL DEFAULT 0,
+    ChartTopFailing bit NOT NULL DEFAULT 0,
+    ChartUptimeDowntime bit NOT NULL DEFAULT 0,
+    ShowFields nvarchar(max) NULL
 );
 
 CREATE TABLE dbo.ReportXref (

@@ -174,7 +174,11 @@ namespace WebWatchBot.Tests
             session.PostBack(Toolbar, "7");
             string url = Regex.Match(session.Html, "window.open\\('([^']*)'").Groups[1].Value;
             Assert.Equal(RegistryValue("REPORTS_VIRTUAL_PATH") + "/temp-admin/" + name + ".html", url);
-            Assert.Equal("<p>output of " + name + "</p>", session.Get(url));
+            string reports = RegistryValue("REPORTS_PATH");
+            Assert.Equal("<p>output of " + name + "</p>", File.ReadAllText(reports + @"\temp-admin\" + name + ".html"));
+            // The site's nginx serves its own run's REPORTS_PATH (another run on this machine may have repointed the registry).
+            if (reports == Path.Combine(Harness.Root, Environment.GetEnvironmentVariable("WWB_RUN") ?? "run/test", "reports/"))
+                Assert.Equal("<p>output of " + name + "</p>", session.Get(url));
         }
 
         [Fact]

@@ -180,8 +180,9 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
     #region Watch Item Report Grid Event Handlers
     /// <summary>
     /// Opens a reader and keeps it in a field. The DataBound handler closes it after binding. With
-    /// bRedraw false, as from NeedDataSource, the grid binds on its own. An explicit bind happens
-    /// only when rows exist. Exceptions are logged and the method still returns true.
+    /// bRedraw false, as from NeedDataSource, the grid binds on its own. With bRedraw true it binds
+    /// at once, rows or none, so the reader is closed before the next query runs. Exceptions are
+    /// logged and the method still returns true.
     /// </summary>
     private bool LoadWatchItemReportListGrid(bool bRedraw)
     {
@@ -210,7 +211,7 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
 
             gridWatchItemReportList.DataSource = m_oWatchItemReportList;
 
-            if (bRedraw && m_oWatchItemReportList.HasRows)
+            if (bRedraw)
                 gridWatchItemReportList.DataBind(); 
         }
         catch (Exception ex)
@@ -348,7 +349,7 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
 
             gridStandardReportList.DataSource = m_oStandardReportList;
 
-            if (bRedraw && m_oStandardReportList.HasRows)
+            if (bRedraw)
                 gridStandardReportList.DataBind(); 
         }
         catch (Exception ex)
@@ -468,7 +469,7 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
 
             gridFavoriteReportList.DataSource = m_oFavoriteReportList;
 
-            if (bRedraw && m_oFavoriteReportList.HasRows)
+            if (bRedraw)
                 gridFavoriteReportList.DataBind(); 
         }
         catch (Exception ex)

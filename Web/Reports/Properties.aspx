@@ -116,7 +116,7 @@
                                                     <asp:ListItem>Detailed Report (Reports on each item.  Report can be large)</asp:ListItem>
                                                     <asp:ListItem>Uptime/Downtime (Amount of time between failures)</asp:ListItem>
                                                     <asp:ListItem>Performance Report (Watch Item Response Time Averages)</asp:ListItem>
-                                                    <asp:ListItem Checked="true">Summary Report (General Statistics Only)</asp:ListItem>
+                                                    <asp:ListItem Selected="true">Summary Report (General Statistics Only)</asp:ListItem>
                                                     <asp:ListItem>Top Failing Watch Items/Transactions</asp:ListItem>
                                                     <asp:ListItem>Top Slow Watch Items/Transactions</asp:ListItem>
                                                 </asp:DropDownList>

@@ -114,8 +114,7 @@ namespace SqlServer
                     statement = new List<Tok>();
                 }
             }
-            catch (SqlError e) { err = e; }
-            catch (SqliteException e) { err = Map(e); }
+            catch (Exception e) { err = Map(e); }
             return results;
         }
 
@@ -148,14 +147,16 @@ namespace SqlServer
                 int status = body(this, call);
                 call.Results.Add(new Result { Status = status });
             }
-            catch (SqlError e) { err = e; }
-            catch (SqliteException e) { err = Map(e); }
+            catch (Exception e) { err = Map(e); }
             return call.Results;
         }
 
         Result Run(List<Tok> t, Dictionary<string, object> args)
         {
             string verb = t[0].S.ToUpperInvariant();
+            foreach (Tok x in t)
+                if (x.K == 'w' && x.S.StartsWith("@") && !x.S.StartsWith("@@") && (args == null || !args.ContainsKey(x.S)))
+                    throw new SqlError(137, "Must declare the scalar variable \"" + x.S + "\".");
             using (SqliteCommand cmd = conn.CreateCommand())
             {
                 cmd.Transaction = tx;
@@ -237,8 +238,9 @@ namespace SqlServer
         static object Bind(object v) => v == null ? DBNull.Value : v is Guid g ? g.ToString() : v is DateTime d ? d.ToString("yyyy-MM-dd HH:mm:ss.fff", CI)
             : v is bool b ? (b ? 1L : 0L) : v is decimal m ? (double)m : v;
 
-        static SqlError Map(SqliteException e)
+        static SqlError Map(Exception e)
         {
+            if (e is SqlError known) return known;
             string m = Regex.Replace(e.Message, @"^SQLite Error \d+: '(.*)'\.?$", "$1", RegexOptions.Singleline);
             Match x;
             if ((x = Regex.Match(m, @"no such table: (?:\w+\.)?(\S+)")).Success) return new SqlError(208, "Invalid object name '" + x.Groups[1].Value + "'.");
