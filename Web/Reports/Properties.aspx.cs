@@ -12,9 +12,11 @@ using MelneTro.WebWatchBotObjects;
 /// <summary>
 /// The report editor. Query: WatchItemId (what the report is on), ReportItemId, New, ss (show the
 /// Schedule tab, for reports on one watch item), ali (a report on all watch items: no Selection
-/// tab) and retUrl (the page OK and Cancel go back to, the report list when none is given). A new
-/// report gets its row at once, pending for the signed-in user: the report list drops it on its
-/// next first load unless OK has saved it. The choices on the tabs are stored as their positions.
+/// tab) and retUrl (the page OK and Cancel go back to, the report list when none is given; the
+/// delimited settings page names this page, which without a report in its query goes on to the
+/// list). A new report gets its row at once, pending for the signed-in user: the report list drops
+/// it on its next first load unless OK has saved it. The choices on the tabs are stored as their
+/// positions.
 /// </summary>
 public partial class Reports_Properties : System.Web.UI.Page
 {
@@ -35,7 +37,12 @@ public partial class Reports_Properties : System.Web.UI.Page
     /// <summary>The ids of the watch items in the report's selection, kept until OK saves them.</summary>
     private ArrayList Included
     {
-        get { return (ArrayList)ViewState["Included"]; }
+        get
+        {
+            if (ViewState["Included"] == null)
+                ViewState["Included"] = new ArrayList();
+            return (ArrayList)ViewState["Included"];
+        }
     }
 
     protected void Page_Load(object sender, EventArgs e)
@@ -137,10 +144,8 @@ public partial class Reports_Properties : System.Web.UI.Page
 
     private void LoadReportItem()
     {
-        ArrayList aIncluded = new ArrayList();
         foreach (DataRow oXref in GetTable(CreateCommand("SELECT WatchItemId FROM ReportXref WHERE ReportItemId = @Id", "@Id", m_lReportItemId)).Rows)
-            aIncluded.Add(Convert.ToInt32(oXref["WatchItemId"]));
-        ViewState["Included"] = aIncluded;
+            Included.Add(Convert.ToInt32(oXref["WatchItemId"]));
 
         DataTable oTable = GetTable(CreateCommand("SELECT * FROM ReportItem WHERE Id = @Id AND WatchItemId = @WatchItemId",
             "@Id", m_lReportItemId, "@WatchItemId", m_lWatchItemId));
@@ -224,7 +229,7 @@ public partial class Reports_Properties : System.Web.UI.Page
             DELETE FROM ReportXref WHERE ReportItemId = @Id",
             "@Id", m_lReportItemId, "@Name", Name.Text,
             "@DisplayType", GetChoice(DisplayChoices), "@ReportType", GetChoice(TypeChoices),
-            "@EmailAddresses", emailAddresses.Text, "@EmailActive", emailActive.Checked, "@EmailZipCompress", emailZipCompress.Checked,
+            "@EmailAddresses", emailAddresses.Text.Trim(), "@EmailActive", emailActive.Checked, "@EmailZipCompress", emailZipCompress.Checked,
             "@ReportFormat", reportFormat.SelectedIndex, "@ShowFailures", optionsFailures.Checked, "@ShowSuccesses", optionsSuccesses.Checked,
             "@LineLimit", nLineLimit, "@OrderBy", GetChoice(OrderChoices), "@OrderDescending", orderDescending.Checked,
             "@DateRangeType", GetChoice(DateRangeChoices), "@DatePeriod", Convert.ToInt32(dateRangeTimePeriodSelection.SelectedValue),

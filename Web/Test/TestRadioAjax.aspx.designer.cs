@@ -457,7 +457,8 @@ namespace ASP {
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
-            // Mono's RadioButton fails event validation when its group is not posted (range has no checked button).
+            // The Web.config pages setting reaches only parsed pages: this compiled one turns event
+            // validation off itself (Mono's RadioButton fails it when its group has no checked button).
             EnableEventValidation = false;
             InitializeComponent();
         }

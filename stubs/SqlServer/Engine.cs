@@ -1,6 +1,6 @@
 // Stand-in for SQL Server: runs T-SQL batches on SQLite. It rewrites only what the project's SQL
 // and db/WebWatchBot.sql need: dbo. prefixes, TOP n, N'..' literals, m/d/yyyy date literals,
-// GETDATE/ISNULL/LEN, IDENTITY and T-SQL types in CREATE TABLE (text kept case-insensitive, as
+// GETDATE/ISNULL/LEN/SCOPE_IDENTITY, IDENTITY and T-SQL types in CREATE TABLE (text kept case-insensitive, as
 // SQL Server's default collation compares), scalar functions declared with CREATE FUNCTION
 // (expanded in place), bare procedure calls, and SQL Server's refusal of a constant in ORDER BY.
 // Result columns are typed from the declared column types (bit, int, bigint, float, datetime,
@@ -362,6 +362,7 @@ namespace SqlServer
                 }
                 else if (call && x.Is("ISNULL")) t[i] = new Tok('w', "IFNULL");
                 else if (call && x.Is("LEN")) t[i] = new Tok('w', "LENGTH");
+                else if (call && x.Is("SCOPE_IDENTITY")) t[i] = new Tok('w', "last_insert_rowid");
                 else if (x.K == '\'' && Regex.IsMatch(x.S, @"^\d{1,2}/\d{1,2}/\d{4}( \d{1,2}:\d\d(:\d\d)?( ?[AP]M)?)?$")
                          && DateTime.TryParse(x.S, CI, DateTimeStyles.None, out DateTime d))
                     t[i] = new Tok('\'', d.ToString("yyyy-MM-dd HH:mm:ss.fff", CI));

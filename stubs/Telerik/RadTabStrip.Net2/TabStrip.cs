@@ -116,6 +116,15 @@ namespace Telerik.WebControls
         public int SelectedIndex { get => (int?)ViewState["SelectedIndex"] ?? 0; set => ViewState["SelectedIndex"] = value; }
         public List<PageView> PageViews => Controls.OfType<PageView>().ToList();
 
+        // Only the shown view takes part in the next postback: the browser posts nothing of the
+        // others, so their check boxes and radio buttons would read as cleared (or fail validation).
+        protected override void OnPreRender(EventArgs e)
+        {
+            base.OnPreRender(e);
+            List<PageView> views = PageViews;
+            for (int i = 0; i < views.Count; i++) views[i].Visible = i == SelectedIndex;
+        }
+
         protected override void RenderContents(HtmlTextWriter writer)
         {
             List<PageView> views = PageViews;
