@@ -79,17 +79,6 @@ namespace SqlServer
                 return c.Results[0].Rows.Count > 0 ? 0 : -1;
             },
 
-            ["aspnet_Membership_GetUserByEmail"] = (e, c) =>
-            {
-                c.Results.Add(e.Query("SELECT u.UserName" + Users + "JOIN aspnet_Applications a ON a.ApplicationId = u.ApplicationId"
-                    + " WHERE a.LoweredApplicationName = lower(@p0) AND (m.LoweredEmail = lower(@p1) OR @p1 IS NULL AND m.Email IS NULL)", c.S("ApplicationName"), c.S("Email")));
-                return c.Results[0].Rows.Count > 0 ? 0 : 1;
-            },
-
-            ["aspnet_Membership_GetAllUsers"] = (e, c) => e.Page(c, "", null),
-            ["aspnet_Membership_FindUsersByName"] = (e, c) => e.Page(c, " AND u.LoweredUserName LIKE lower(@p1)", c.S("UserNameToMatch")),
-            ["aspnet_Membership_FindUsersByEmail"] = (e, c) => e.Page(c, " AND m.LoweredEmail LIKE lower(@p1)", c.S("EmailToMatch")),
-
             ["aspnet_Membership_GetPasswordWithFormat"] = (e, c) =>
             {
                 string user = e.Member(c);
@@ -142,21 +131,6 @@ namespace SqlServer
                 return 0;
             },
 
-            ["aspnet_Membership_ResetPassword"] = (e, c) =>
-            {
-                string user = e.Member(c);
-                if (user == null) return 1;
-                if (e.Locked(user)) return 99;
-                int answer = e.Answer(user, c);
-                if (answer != 0) return answer;
-                return e.SetPassword(user, c);
-            },
-
-            ["aspnet_Membership_SetPassword"] = (e, c) => e.Member(c) is string user ? e.SetPassword(user, c) : 1,
-
-            ["aspnet_Membership_ChangePasswordQuestionAndAnswer"] = (e, c) => e.Member(c) is string user
-                ? e.Exec("UPDATE aspnet_Membership SET PasswordQuestion = @p1, PasswordAnswer = @p2 WHERE UserId = @p0", user, c.S("NewPasswordQuestion"), c.S("NewPasswordAnswer")) * 0 : 1,
-
             ["aspnet_Membership_UnlockUser"] = (e, c) => e.Member(c) is string user
                 ? e.Exec("UPDATE aspnet_Membership SET IsLockedOut = 0, FailedPasswordAttemptCount = 0, FailedPasswordAttemptWindowStart = @p1, FailedPasswordAnswerAttemptCount = 0,"
                     + " FailedPasswordAnswerAttemptWindowStart = @p1, LastLockoutDate = @p1 WHERE UserId = @p0", user, MinDate) * 0 : 1,
@@ -192,7 +166,6 @@ namespace SqlServer
             },
 
             ["aspnet_UsersInRoles_FindUsersInRole"] = (e, c) => e.UsersInRole(c, " AND u.LoweredUserName LIKE lower(@p1)", c.S("UserNameToMatch")),
-            ["aspnet_UsersInRoles_GetUsersInRoles"] = (e, c) => e.UsersInRole(c, "", null),
 
             ["aspnet_UsersInRoles_AddUsersToRoles"] = (e, c) =>
             {
@@ -221,29 +194,6 @@ namespace SqlServer
                 return 0;
             },
 
-            ["aspnet_UsersInRoles_RemoveUsersFromRoles"] = (e, c) =>
-            {
-                string app = e.App(c);
-                if (app == null) return 2;
-                var users = Names(c.S("UserNames")).Select(n => e.User(app, n)).ToList();
-                var roles = Names(c.S("RoleNames")).Select(n => e.Role(app, n)).ToList();
-                if (users.Contains(null)) return 1;
-                if (roles.Contains(null)) return 2;
-                foreach (string u in users)
-                    foreach (string r in roles)
-                        if (e.Scalar("SELECT 1 FROM aspnet_UsersInRoles WHERE UserId = @p0 AND RoleId = @p1", u, r) == null) return 3;
-                foreach (string u in users)
-                    foreach (string r in roles) e.Exec("DELETE FROM aspnet_UsersInRoles WHERE UserId = @p0 AND RoleId = @p1", u, r);
-                return 0;
-            },
-
-            ["aspnet_Roles_RoleExists"] = (e, c) => e.App(c) is string app && e.Role(app, c.S("RoleName")) != null ? 1 : 0,
-
-            ["aspnet_Roles_GetAllRoles"] = (e, c) =>
-            {
-                c.Results.Add(e.Query("SELECT r.RoleName FROM aspnet_Roles r JOIN aspnet_Applications a ON a.ApplicationId = r.ApplicationId WHERE a.LoweredApplicationName = lower(@p0) ORDER BY r.RoleName", c.S("ApplicationName")));
-                return 0;
-            },
         };
 
         static IEnumerable<string> Names(string list) => (list ?? "").Split(',').Select(x => x.Trim()).Where(x => x.Length > 0);
@@ -292,18 +242,7 @@ namespace SqlServer
             return 0;
         }
 
-        int SetPassword(string user, Call c) => Exec("UPDATE aspnet_Membership SET Password = @p1, PasswordSalt = @p2, PasswordFormat = @p3, LastPasswordChangedDate = @p4 WHERE UserId = @p0",
-            user, c.S("NewPassword"), c.S("PasswordSalt"), c.I("PasswordFormat"), c.D("CurrentTimeUtc")) * 0;
 
-        /// <summary>One page of users (GetAllUsers, FindUsersBy...): rows by user name, the total as return status.</summary>
-        int Page(Call c, string where, string match)
-        {
-            string from = Users + "JOIN aspnet_Applications a ON a.ApplicationId = u.ApplicationId WHERE a.LoweredApplicationName = lower(@p0)" + where;
-            int size = c.I("PageSize");
-            c.Results.Add(Query("SELECT u.UserName, " + string.Format(UserColumns, "u.UserId") + from + " ORDER BY u.UserName LIMIT @p2 OFFSET @p3",
-                c.S("ApplicationName"), match, size, size * c.I("PageIndex")));
-            return Convert.ToInt32(Scalar("SELECT COUNT(*)" + from, c.S("ApplicationName"), match));
-        }
 
         int UsersInRole(Call c, string where, string match)
         {
