@@ -224,7 +224,7 @@ namespace PelvoTro
 			else
 			{
 				//Handle Trivial case
-				sSlash=@"\";
+				sSlash=Path.DirectorySeparatorChar.ToString();
 				int nSlash=sUrl.LastIndexOf(sSlash);
 				if(nSlash<1)
 					throw new Exception("Need to provide fully qualified pathname");
@@ -352,8 +352,8 @@ namespace PelvoTro
 							}
 							else
 							{
-								if(sPath.IndexOf("\\")==-1)
-									sUrlOld=sUrlNew+"\\"+sPath;
+								if(sPath.IndexOf(sSlash)==-1)
+									sUrlOld=sUrlNew+sSlash+sPath;
 								else
 									sUrlOld=sPath;
 							}

@@ -10,13 +10,20 @@ public class SettingsChart
 {
     public int DateRangeType { get; set; }
     public int DatePeriod { get; set; }
-    public int DateNumber { get; set; } = 1;
+    public int DateNumber { get; set; }
     public int DateNumberUOM { get; set; }
-    public DateTime DateTimeStart { get; set; } = DateTime.Today.AddDays(-1);
-    public DateTime DateTimeEnd { get; set; } = DateTime.Today;
+    public DateTime DateTimeStart { get; set; }
+    public DateTime DateTimeEnd { get; set; }
     public bool GroupData { get; set; }
     public int Grouping { get; set; }
     public bool ShowTrend { get; set; }
+
+    public SettingsChart()
+    {
+        DateNumber = 1;
+        DateTimeStart = DateTime.Today.AddDays(-1);
+        DateTimeEnd = DateTime.Today;
+    }
 
     public void Load(PelvoTro.DBCore oDBCore, int nWatchItemId)
     {

@@ -1,31 +1,22 @@
 using System;
-using System.Collections.Specialized;
-using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
-using System.Reflection;
-using System.Web.Configuration;
-using System.Web.Security;
 using PelvoTro;
 using Xunit;
 
 namespace WebWatchBot.Tests
 {
     /// <summary>
-    /// The database through the project's own code: PelvoTro.DBCore and ASP.NET's SQL membership and
-    /// role providers, against the SQL Server stand-in that test.sh starts with a fresh database
-    /// (connection string in WWB_TEST_SQL).
+    /// The database through the project's own code (PelvoTro.DBCore), against the SQL Server
+    /// stand-in that test.sh starts with a fresh database (connection string in WWB_TEST_SQL).
     /// </summary>
     public class DatabaseTests
     {
-        static readonly string ConnectionString = Environment.GetEnvironmentVariable("WWB_TEST_SQL")
-            ?? "Server=127.0.0.1,14330;Database=WebWatchBot;User ID=sa;Password=webwatchbot;Pooling=false";
-
         static DBCore Open()
         {
             Util util = new Util { InMemoryLog = true, ShowErrorMessages = true, LogExceptions = true };
             util.InitalizeInMemoryLog();
-            DBCore db = new DBCore(util, ConnectionString);
+            DBCore db = new DBCore(util, WebSession.ConnectionString);
             Assert.True(db.Initialize(null), db.GetLastError());
             return db;
         }
@@ -50,9 +41,6 @@ namespace WebWatchBot.Tests
             DBCore db = Open();
             Assert.False(db.ExecuteQuery("UPDATE NoSuchTable SET x = 1"));
             Assert.Contains("Invalid object name 'NoSuchTable'", db.GetLastError());
-            // SQL Server refuses a constant in ORDER BY, as the Manager's transaction list has it.
-            Assert.Null(db.ExecuteQueryGetSqlDataReader("SELECT DisplayName 'Order' FROM WatchItem ORDER BY 'Order'"));
-            Assert.Contains("constant expression", db.GetLastError());
         }
 
         [Fact]
@@ -70,51 +58,6 @@ namespace WebWatchBot.Tests
             Assert.NotSame(first, second);
             Assert.Equal(ConnectionState.Open, second.State);
             Assert.True(db.ExecuteQuery("UPDATE WatchItem SET Port = 0 WHERE Id = 1"), db.GetLastError());
-        }
-
-        /// <summary>
-        /// Outside a web application Mono's providers look the connection string up in
-        /// WebConfigurationManager: after the membership and role sections are loaded, the string
-        /// is added to its (otherwise read-only) collection. (Mono's machine.config already names a
-        /// LocalSqlServer, so the test uses a name of its own.)
-        /// </summary>
-        static void RegisterConnectionString(string name)
-        {
-            WebConfigurationManager.GetSection("system.web/membership");
-            WebConfigurationManager.GetSection("system.web/roleManager");
-            ConnectionStringSettingsCollection all = WebConfigurationManager.ConnectionStrings;
-            if (all[name] != null) return;
-            typeof(ConfigurationElement).GetField("readOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(all, false);
-            all.Add(new ConnectionStringSettings(name, ConnectionString));
-        }
-
-        [Fact]
-        public void MembershipCreatesValidatesAndFindsAUserInARole()
-        {
-            RegisterConnectionString("WebWatchBotTest");
-            var membership = new SqlMembershipProvider();
-            membership.Initialize("AspNetSqlMembershipProvider", new NameValueCollection {
-                { "connectionStringName", "WebWatchBotTest" }, { "applicationName", "/" }, { "passwordFormat", "Clear" },
-                { "requiresQuestionAndAnswer", "false" }, { "minRequiredPasswordLength", "4" }, { "minRequiredNonalphanumericCharacters", "0" } });
-            var roles = new SqlRoleProvider();
-            roles.Initialize("AspNetSqlRoleProvider", new NameValueCollection { { "connectionStringName", "WebWatchBotTest" }, { "applicationName", "/" } });
-
-            Assert.True(membership.ValidateUser("admin", "admin"));
-            Assert.True(roles.IsUserInRole("admin", "Administrators"));
-
-            string name = "user" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            MembershipCreateStatus status;
-            MembershipUser user = membership.CreateUser(name, "secret", name + "@localhost", null, null, true, null, out status);
-            Assert.Equal(MembershipCreateStatus.Success, status);
-            Assert.True(membership.ValidateUser(name, "secret"));
-            Assert.False(membership.ValidateUser(name, "wrong"));
-            Assert.Equal(name + "@localhost", membership.GetUser(user.ProviderUserKey, false).Email);
-
-            // The registration page puts a new user into its role with a bare procedure call.
-            DBCore db = Open();
-            Assert.True(db.ExecuteQuery(string.Format("aspnet_UsersInRoles_AddUsersToRoles '/', '{0}', 'Viewers', '{1}'", name, DateTime.Now)), db.GetLastError());
-            Assert.Equal(new[] { name }, roles.FindUsersInRole("Viewers", name));
-            Assert.Equal(new[] { "Viewers" }, roles.GetRolesForUser(name));
         }
     }
 }

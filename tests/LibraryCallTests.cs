@@ -133,6 +133,18 @@ namespace WebWatchBot.Tests
         }
 
         [Fact]
+        public void SavePageLocallyTakesALocalPathname()
+        {
+            string source = Harness.TempDir(), dir = Harness.TempDir();
+            File.WriteAllBytes(Path.Combine(source, "a.png"), Png);
+            File.WriteAllText(Path.Combine(source, "index.html"), "<img src=\"a.png\"><a href=\"other.html\">x</a>");
+            HttpUtil.SavePageLocally(Path.Combine(source, "index.html"), dir, true, true, true, out string html, out Hashtable images,
+                out string page, HttpUtil.CharsetTypes.US_ASCII);
+            Assert.Equal($"<img src=\"file://{dir}/a.png\"><a href=\"{source}/other.html\">x</a>", File.ReadAllText(page));
+            Assert.Equal(Png, File.ReadAllBytes(Path.Combine(dir, "a.png")));
+        }
+
+        [Fact]
         public void WebServiceUtilsSignsInThenPostsPutsAndGetsJson()
         {
             var api = new WebServiceUtils { BaseURI = servers.ApiUrl };

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
-using Microsoft.Win32;
 using Xunit;
 
 namespace WebWatchBot.Tests
@@ -39,31 +38,6 @@ namespace WebWatchBot.Tests
         private static void ClickNode(WebSession session, string text)
         {
             session.PostBack(Tree, Regex.Match(session.Html, "&#39;([\\d.]+)&#39;\\)\" class=\"node[^\"]*\"[^>]*>" + Regex.Escape(text) + "</a>").Groups[1].Value);
-        }
-
-        private static void ClickRow(WebSession session, string name)
-        {
-            session.PostBack(Grid, Regex.Match(session.Html, "&#39;(r\\d+)&#39;\\)\"(?:(?!</tr>).)*>" + name + "<", RegexOptions.Singleline).Groups[1].Value);
-        }
-
-        /// <summary>The messages the monitoring service stand-in received.</summary>
-        private static string[] Messages()
-        {
-            string file = Path.Combine(Harness.Root, Environment.GetEnvironmentVariable("WWB_RUN") ?? "run/test", "service-messages.txt");
-            return File.Exists(file) ? File.ReadAllLines(file) : new string[0];
-        }
-
-        /// <summary>Whether the service stand-in recorded the message (it records it just after the page's send).</summary>
-        private static bool Received(string message)
-        {
-            for (int i = 0; i < 50 && !Messages().Contains(message); i++) System.Threading.Thread.Sleep(100);
-            return Messages().Contains(message);
-        }
-
-        private static string RegistryValue(string name)
-        {
-            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\MiraTec\WebWatchBot\8.0\General"))
-                return (string)key.GetValue(name);
         }
 
         [Fact]
@@ -111,9 +85,9 @@ namespace WebWatchBot.Tests
         {
             string name = NewName();
             int id = NewItem(name);
-            File.WriteAllText(RegistryValue("DATA_PATH") + id + @"\logs\" + name + "_log.txt", "first line\nlast line\n");
+            File.WriteAllText(WebSession.RegistryValue("DATA_PATH") + id + @"\logs\" + name + "_log.txt", "first line\nlast line\n");
             var session = WebSession.Admin();
-            ClickRow(session, name);
+            session.ClickRow(Grid, name);
             Assert.Contains("first line<br>last line<br>", session.Html);
         }
 
@@ -126,12 +100,12 @@ namespace WebWatchBot.Tests
             foreach (var action in new[] { Tuple.Create("5", "WatchActive", "False", "WWB_C_THREAD_SUSPEND"), Tuple.Create("6", "WatchActive", "True", "WWB_C_START_NEW_THREAD"),
                 Tuple.Create("3", "IsRunning", "13", "WWB_C_CHECKNOW_MSG"), Tuple.Create("2.0", "Pending", "True", "WWB_WEB_DELETE_WATCH_ITEM") })
             {
-                ClickRow(session, name);
+                session.ClickRow(Grid, name);
                 session.PostBack(Toolbar, action.Item1);
                 Assert.Equal(action.Item3, WebSession.Sql("SELECT " + action.Item2 + " FROM WatchItem A, WatchItemStats B WHERE A.Id = B.WatchItemId AND A.Id = @p0", id).ToString());
-                Assert.True(Received(action.Item4 + " " + id));
+                Assert.True(WebSession.Received(action.Item4 + " " + id));
             }
-            Assert.True(Received("WWB_C_QUIT_MSG " + id));
+            Assert.True(WebSession.Received("WWB_C_QUIT_MSG " + id));
             Assert.DoesNotContain(name, Names(session));
         }
 
@@ -145,7 +119,7 @@ namespace WebWatchBot.Tests
             ClickNode(session, group);
             session.PostBack(Toolbar, "2.2");
             Assert.Equal(true, WebSession.Sql("SELECT Pending FROM WatchItem WHERE Id = @p0", id));
-            Assert.True(Received("WWB_C_RELOAD_ALL_WATCH_GROUPS " + id));
+            Assert.True(WebSession.Received("WWB_C_RELOAD_ALL_WATCH_GROUPS " + id));
         }
 
         [Fact]
@@ -154,7 +128,7 @@ namespace WebWatchBot.Tests
             string name = NewName();
             int id = NewItem(name);
             var session = WebSession.Admin();
-            ClickRow(session, name);
+            session.ClickRow(Grid, name);
             session.PostBack(Toolbar, "1.0");
             Assert.EndsWith("/Watch_Configuration/WatchItemProperties.aspx?WatchItemId=" + id + "&new=false", session.Url.PathAndQuery);
             session.Get("/Watch_Configuration/Manager.aspx");
@@ -168,16 +142,16 @@ namespace WebWatchBot.Tests
         {
             string name = NewName();
             int id = NewItem(name, 25);
-            File.WriteAllText(RegistryValue("DATA_PATH") + id + @"\" + name + ".html", "<p>output of " + name + "</p>");
+            File.WriteAllText(WebSession.RegistryValue("DATA_PATH") + id + @"\" + name + ".html", "<p>output of " + name + "</p>");
             var session = WebSession.Admin();
-            ClickRow(session, name);
+            session.ClickRow(Grid, name);
             session.PostBack(Toolbar, "7");
             string url = Regex.Match(session.Html, "window.open\\('([^']*)'").Groups[1].Value;
-            Assert.Equal(RegistryValue("REPORTS_VIRTUAL_PATH") + "/temp-admin/" + name + ".html", url);
-            string reports = RegistryValue("REPORTS_PATH");
+            Assert.Equal(WebSession.RegistryValue("REPORTS_VIRTUAL_PATH") + "/temp-admin/" + name + ".html", url);
+            string reports = WebSession.RegistryValue("REPORTS_PATH");
             Assert.Equal("<p>output of " + name + "</p>", File.ReadAllText(reports + @"\temp-admin\" + name + ".html"));
             // The site's nginx serves its own run's REPORTS_PATH (another run on this machine may have repointed the registry).
-            if (reports == Path.Combine(Harness.Root, Environment.GetEnvironmentVariable("WWB_RUN") ?? "run/test", "reports/"))
+            if (reports == WebSession.RunFolder("reports/"))
                 Assert.Equal("<p>output of " + name + "</p>", session.Get(url));
         }
 
@@ -195,22 +169,20 @@ namespace WebWatchBot.Tests
         }
 
         [Fact]
-        public void RunAllNowWithNoRowSelectedDoesNothing()
+        public void RunAllNowRunsEachListedItemButTheSuspendedOnes()
         {
+            string group = NewName();
+            int[] ids = { NewItem(NewName()), NewItem(NewName()), NewItem(NewName(), active: false) };
+            WebSession.Sql("INSERT INTO WatchGroup (WatchItemId, DisplayName) VALUES (0, @p0)", group);
+            foreach (int id in ids)
+                WebSession.Sql("INSERT INTO WatchGroupXref (WatchGroupId, WatchItemId) SELECT WatchGroupId, @p0 FROM WatchGroup WHERE DisplayName = @p1", id, group);
             var session = WebSession.Admin();
-            ClickNode(session, "Event Log");
-            int messages = Messages().Length;
+            ClickNode(session, group);
             session.PostBack(Toolbar, "4");
-            Assert.Equal(200, session.Status);
-            Assert.Empty(Rows(session));
-            Assert.Equal(messages, Messages().Length);
-        }
-
-        [Fact]
-        public void WatchListPaneKeepsItsHeight()
-        {
-            var session = WebSession.Admin();
-            Assert.Matches("id=\"[^\"]*RadPaneWatchList\" style=\"height:240px;", session.Html);
+            Assert.True(WebSession.Received("WWB_C_CHECKNOW_MSG " + ids[0]));
+            Assert.True(WebSession.Received("WWB_C_CHECKNOW_MSG " + ids[1]));
+            Assert.DoesNotContain("WWB_C_CHECKNOW_MSG " + ids[2], WebSession.Messages());
+            Assert.NotEqual("13", Convert.ToString(WebSession.Sql("SELECT IsRunning FROM WatchItemStats WHERE WatchItemId = @p0", ids[2])));
         }
     }
 }

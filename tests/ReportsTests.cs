@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
-using Microsoft.Win32;
 using Xunit;
 
 namespace WebWatchBot.Tests
@@ -47,20 +46,9 @@ namespace WebWatchBot.Tests
                 .Select(r => (r.Value.Contains("rgSelectedRow") ? "*" : "") + string.Join("|", Regex.Matches(r.Value, "<td[^>]*>(.*?)</td>").Cast<Match>().Select(c => c.Groups[1].Value))).ToArray();
         }
 
-        private static void ClickRow(WebSession s, string grid, string name)
-        {
-            s.PostBack(P + grid, Regex.Match(s.Html, "&#39;(r\\d+)&#39;\\)\"(?:(?!</tr>).)*>" + name + "<", RegexOptions.Singleline).Groups[1].Value);
-        }
-
         /// <summary>Selects the row of a selection grid that names the item, as a click in the browser does.</summary>
         private static string RowIndex(WebSession s, string grid, string name) =>
             Array.FindIndex(Rows(s, grid), r => r.Contains("|" + name)).ToString();
-
-        private static string RegistryValue(string name)
-        {
-            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\MiraTec\WebWatchBot\8.0\General"))
-                return (string)key.GetValue(name);
-        }
 
         [Fact]
         public void ReportListShowsEachReportInItsTab()
@@ -91,20 +79,17 @@ namespace WebWatchBot.Tests
             var s = WebSession.Admin();
             s.Get("/Reports/Default.aspx");
             s.PostBack(Tabs, "1");
-            ClickRow(s, "gridWatchItemReportList", name);
+            s.ClickRow(P + "gridWatchItemReportList", name);
             s.PostBack(Toolbar, "4");
-            string file = Path.Combine(Harness.Root, Environment.GetEnvironmentVariable("WWB_RUN") ?? "run/test", "service-messages.txt");
-            Func<bool> received = () => File.Exists(file) && File.ReadAllLines(file).Contains("WWB_C_RUN_REPORT " + id);
-            for (int i = 0; i < 50 && !received(); i++) System.Threading.Thread.Sleep(100);
-            Assert.True(received());
-            string url = RegistryValue("REPORTS_VIRTUAL_PATH") + "/" + item + "-" + itemId + "-" + name + ".html";
+            Assert.True(WebSession.Received("WWB_C_RUN_REPORT " + id));
+            string url = WebSession.RegistryValue("REPORTS_VIRTUAL_PATH") + "/" + item + "-" + itemId + "-" + name + ".html";
             Assert.Contains("ViewReportWindow(&#39;" + url + "&#39;)", s.Html);   // Recently Run
             s.PostBack(Toolbar, "7");
             Assert.StartsWith("<script>window.open('" + url + "', 'ViewLastOutput', '');</script>", s.Html);
-            string reports = RegistryValue("REPORTS_PATH");
+            string reports = WebSession.RegistryValue("REPORTS_PATH");
             File.WriteAllText(reports + item + "-" + itemId + "-" + name + ".html", "<p>" + name + "</p>");
             // The site's nginx serves its own run's REPORTS_PATH (another run on this machine may have repointed the registry).
-            if (reports == Path.Combine(Harness.Root, Environment.GetEnvironmentVariable("WWB_RUN") ?? "run/test", "reports/"))
+            if (reports == WebSession.RunFolder("reports/"))
                 Assert.Equal("<p>" + name + "</p>", s.Get(url));
         }
 
@@ -117,7 +102,7 @@ namespace WebWatchBot.Tests
             var s = WebSession.Admin();
             s.Get("/Reports/Default.aspx");
             s.PostBack(Tabs, "1");
-            ClickRow(s, "gridWatchItemReportList", name);
+            s.ClickRow(P + "gridWatchItemReportList", name);
             s.PostBack(P + "RadPanelbar1", "0.2");
             Assert.DoesNotContain(Rows(s, "gridWatchItemReportList"), r => r.Contains(name));
             Assert.Null(WebSession.Sql("SELECT Id FROM ReportItem WHERE Id = @p0", id));
@@ -146,7 +131,7 @@ namespace WebWatchBot.Tests
             NewReport(NewItem("b" + last), last);
             var s = WebSession.Admin();
             s.Get("/Reports/Default.aspx");
-            ClickRow(s, "gridWatchItemReportList", last);
+            s.ClickRow(P + "gridWatchItemReportList", last);
             WebSession.Sql("DELETE FROM ReportItem WHERE Id = @p0", gone);
             s.Get("/Reports/Default.aspx");
             Assert.StartsWith("*Completed|False|b" + last, Rows(s, "gridWatchItemReportList").Single());
@@ -171,6 +156,21 @@ namespace WebWatchBot.Tests
             s.Get("/Reports/NewSelection.aspx");
             s.Submit(P + "btnOK", P + "type", "radioSingle");
             Assert.EndsWith("/Reports/NewWatchItemSelection.aspx?New=true", s.Url.PathAndQuery);
+        }
+
+        [Fact]
+        public void ANewReportAfterAnAbandonedOneGetsANewIdAndAnEmptySelection()
+        {
+            var s = WebSession.Admin();
+            s.Get("/Reports/Properties.aspx?New=true&ss=false&ali=true&WatchItemId=" + AllWatchItems);
+            int abandoned = Id("SELECT MAX(Id) FROM ReportItem WHERE Pending = 1 AND PendingUsername = 'admin'");
+            WebSession.Sql("INSERT INTO ReportXref (ReportItemId, WatchItemId) VALUES (@p0, @p1)", abandoned, NewItem(NewName()));
+            s.Get("/Reports/Default.aspx");
+            Assert.Null(WebSession.Sql("SELECT Id FROM ReportItem WHERE Id = @p0", abandoned));
+            s.Get("/Reports/Properties.aspx?New=true&ss=false&ali=true&WatchItemId=" + AllWatchItems);
+            int id = Id("SELECT MAX(Id) FROM ReportItem WHERE Pending = 1 AND PendingUsername = 'admin'");
+            Assert.True(id > abandoned);
+            Assert.Null(WebSession.Sql("SELECT Id FROM ReportXref WHERE ReportItemId = @p0", id));
         }
 
         [Fact]

@@ -9,30 +9,6 @@ namespace WebWatchBot.Tests
     /// <summary>The site's start: log in and out, the master page's tabs, and the member pages.</summary>
     public class SiteTests
     {
-        private static string NewUser(string role, bool approved = true)
-        {
-            string name = "u" + Guid.NewGuid().ToString("N").Substring(0, 10);
-            var session = new WebSession();
-            session.Get("/User_Management/Register.aspx");
-            session.Submit(RegisterButton(session), Field(session, "UserName"), name, Field(session, "Password"), "secret1",
-                Field(session, "ConfirmPassword"), "secret1", Field(session, "Email"), name + "@example.com",
-                Field(session, "Question"), "q", Field(session, "Answer"), "a");
-            WebSession.Sql("UPDATE aspnet_Membership SET IsApproved = @p0 WHERE UserId = (SELECT UserId FROM aspnet_Users WHERE UserName = @p1)", approved, name);
-            if (role != null)
-                WebSession.Sql("UPDATE aspnet_UsersInRoles SET RoleId = (SELECT RoleId FROM aspnet_Roles WHERE RoleName = @p0) WHERE UserId = (SELECT UserId FROM aspnet_Users WHERE UserName = @p1)", role, name);
-            return name;
-        }
-
-        private static string Field(WebSession session, string suffix)
-        {
-            return Regex.Match(session.Html, "name=\"([^\"]*\\$" + suffix + ")\"").Groups[1].Value;
-        }
-
-        private static string RegisterButton(WebSession session)
-        {
-            return Field(session, "StepNextButtonButton");
-        }
-
         private static string[] Tabs(string html)
         {
             return Regex.Matches(html, "<a[^>]*class=\"tab[^\"]*\"[^>]*>([^<]*)</a>").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
@@ -63,11 +39,11 @@ namespace WebWatchBot.Tests
         public void ViewersAndUsersSeeFewerTabs()
         {
             var viewer = new WebSession();
-            viewer.LogIn(NewUser("Viewers"), "secret1");
+            viewer.LogIn(WebSession.NewUser("Viewers"), "secret1");
             viewer.Get("/MemberPages/Members.aspx");
             Assert.Equal(new[] { "Reports", "Status" }, Tabs(viewer.Html));
             var user = new WebSession();
-            user.LogIn(NewUser("Users"), "secret1");
+            user.LogIn(WebSession.NewUser("Users"), "secret1");
             user.Get("/MemberPages/Members.aspx");
             Assert.Equal(new[] { "Explorer", "Reports", "Status" }, Tabs(user.Html));
         }
@@ -90,49 +66,49 @@ namespace WebWatchBot.Tests
         [Fact]
         public void RegisteringGivesTheDefaultRoleAndNeedsApproval()
         {
-            var session = new WebSession();
-            session.Get("/User_Management/Register.aspx");
-            session.Submit(RegisterButton(session), Field(session, "UserName"), "mismatch", Field(session, "Password"), "secret1",
-                Field(session, "ConfirmPassword"), "other12", Field(session, "Email"), "m@example.com",
-                Field(session, "Question"), "q", Field(session, "Answer"), "a");
+            WebSession.Register("mismatch", "other12");
             Assert.Null(WebSession.Sql("SELECT UserId FROM aspnet_Users WHERE UserName = 'mismatch'"));
 
             string name = "r" + Guid.NewGuid().ToString("N").Substring(0, 10);
-            session = new WebSession();
-            session.Get("/User_Management/Register.aspx");
-            session.Submit(RegisterButton(session), Field(session, "UserName"), name, Field(session, "Password"), "secret1",
-                Field(session, "ConfirmPassword"), "secret1", Field(session, "Email"), name + "@example.com",
-                Field(session, "Question"), "q", Field(session, "Answer"), "a");
+            var session = WebSession.Register(name);
             Assert.Contains("needs to be approved", session.Html);
             Assert.Equal("Unapproved", WebSession.Sql("SELECT R.RoleName FROM aspnet_Roles R, aspnet_UsersInRoles X, aspnet_Users U WHERE R.RoleId = X.RoleId AND X.UserId = U.UserId AND U.UserName = @p0", name));
             Assert.Equal(false, WebSession.Sql("SELECT M.IsApproved FROM aspnet_Membership M, aspnet_Users U WHERE M.UserId = U.UserId AND U.UserName = @p0", name));
-            Assert.Contains(Directory.GetFiles(Mail), f => File.ReadAllText(f).Contains(name + "@example.com"));
+            Assert.Contains(Directory.GetFiles(WebSession.RunFolder("mail")), f => File.ReadAllText(f).Contains(name + "@example.com"));
         }
-
-        private static string Mail => Path.Combine(Harness.Root, Environment.GetEnvironmentVariable("WWB_RUN") ?? "run/test", "mail");
 
         [Fact]
         public void RecoverPasswordMailsThePassword()
         {
-            string name = NewUser("Users");
+            string name = WebSession.NewUser("Users");
             var session = new WebSession();
             session.Get("/RecoverPassword.aspx");
-            session.Submit(Field(session, "SubmitButton"), Field(session, "UserName"), name);
+            session.Submit(session.Field("SubmitButton"), session.Field("UserName"), name);
             Assert.Contains("Your password has been sent", session.Html);
-            Assert.Contains(Directory.GetFiles(Mail), f => File.ReadAllText(f).Contains(name + "@example.com") && File.ReadAllText(f).Contains("secret1"));
+            Assert.Contains(Directory.GetFiles(WebSession.RunFolder("mail")), f => File.ReadAllText(f).Contains(name + "@example.com") && File.ReadAllText(f).Contains("secret1"));
         }
 
         [Fact]
         public void ProfileShowsAndSavesTheEmail()
         {
-            string name = NewUser("Users");
+            string name = WebSession.NewUser("Users");
             var session = new WebSession();
             session.LogIn(name, "secret1");
             session.Get("/MemberPages/Profile.aspx");
             Assert.Contains(name + "@example.com", session.Html);
             Assert.Contains(">Users<", session.Html);
-            session.Submit(Field(session, "btnUpdate"), Field(session, "Email"), "new@example.com");
+            session.Submit(session.Field("btnUpdate"), session.Field("Email"), "new@example.com");
             Assert.Equal("new@example.com", WebSession.Sql("SELECT M.Email FROM aspnet_Membership M, aspnet_Users U WHERE M.UserId = U.UserId AND U.UserName = @p0", name));
+        }
+
+        [Fact]
+        public void ErrorPagesArriveWhole()
+        {
+            var session = new WebSession();
+            session.Get("/Errors/DatabaseOffline.html");
+            Assert.Equal(File.ReadAllText(Path.Combine(Harness.Root, "Web", "Errors", "DatabaseOffline.html")), session.Html);
+            session.Get("/Errors/SiteOffline.aspx");
+            Assert.EndsWith("Please try again later, or contact your system administrator.</p></body></html>", session.Html.TrimEnd());
         }
     }
 }

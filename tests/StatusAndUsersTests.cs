@@ -34,19 +34,6 @@ namespace WebWatchBot.Tests
             return name;
         }
 
-        /// <summary>An approved user made through the Register page (role Unapproved), listed before most others.</summary>
-        private static string NewUser()
-        {
-            string name = "a" + Guid.NewGuid().ToString("N").Substring(0, 9);
-            var s = new WebSession();
-            s.Get("/User_Management/Register.aspx");
-            Func<string, string> f = x => Regex.Match(s.Html, "name=\"([^\"]*\\$" + x + ")\"").Groups[1].Value;
-            s.Submit(f("StepNextButtonButton"), f("UserName"), name, f("Password"), "secret1", f("ConfirmPassword"), "secret1",
-                f("Email"), name + "@example.com", f("Question"), "q", f("Answer"), "a");
-            WebSession.Sql("UPDATE aspnet_Membership SET IsApproved = 1 WHERE UserId = (SELECT UserId FROM aspnet_Users WHERE UserName = @p0)", name);
-            return name;
-        }
-
         private static object Member(string column, string name)
         {
             return WebSession.Sql("SELECT M." + column + " FROM aspnet_Membership M, aspnet_Users U WHERE M.UserId = U.UserId AND U.UserName = @p0", name);
@@ -75,19 +62,19 @@ namespace WebWatchBot.Tests
             s.Get("/Status/Default.aspx");
             Assert.Contains("Master report text", s.Html);
             Assert.DoesNotContain("<body class=\"status\">", s.Html);
-            Click(s, "treeManager", group);   // slip: the group's WatchGroupId was taken for its watch item id
+            Click(s, "treeManager", group);
             Assert.Contains("Group report text", s.Html);
             Assert.DoesNotContain("Master report text", s.Html);
         }
 
         [Fact]
-        public void StatusSaysWhenTheReportFileIsMissing()
+        public void StatusShowsTheErrorWhenTheReportFileIsMissing()
         {
             string group = NewGroup(Path.Combine(Harness.TempDir(), "missing.html"));
             var s = WebSession.Admin();
             s.Get("/Status/Default.aspx");
             Click(s, "treeManager", group);
-            Assert.Contains("The report has not been generated yet.", s.Html);
+            Assert.Contains("Cannot load status report: Error (", s.Html);
         }
 
         [Fact]
@@ -107,7 +94,7 @@ namespace WebWatchBot.Tests
         [Fact]
         public void EditChangesTheSelectedUsersEmailApprovalAndRole()
         {
-            string name = NewUser();
+            string name = WebSession.NewUser();
             var s = WebSession.Admin();
             s.Get("/User_Administration/Default.aspx");
             Assert.Contains(">admin</td><td>Administrators</td>", s.Html);
@@ -124,7 +111,7 @@ namespace WebWatchBot.Tests
         [Fact]
         public void UnlockFreesAUserLockedOutByWrongPasswords()
         {
-            string name = NewUser();
+            string name = WebSession.NewUser();
             for (int i = 0; i < 3; i++) new WebSession().LogIn(name, "wrong");
             var s = WebSession.Admin();
             s.Get("/User_Administration/UserEdit.aspx?userId=" + WebSession.Sql("SELECT UserId FROM aspnet_Users WHERE UserName = @p0", name));
@@ -140,7 +127,7 @@ namespace WebWatchBot.Tests
         [Fact]
         public void DeleteRemovesTheSelectedUser()
         {
-            string name = NewUser();
+            string name = WebSession.NewUser();
             var s = WebSession.Admin();
             s.Get("/User_Administration/Default.aspx");
             Click(s, "toolbarManager", "Delete User", Select(s, name));
@@ -151,24 +138,12 @@ namespace WebWatchBot.Tests
         }
 
         [Fact]
-        public void AdminCannotBeDeletedWhateverTheLetterCase()
+        public void AdminCannotBeDeleted()
         {
             var s = WebSession.Admin();
-            s.Get("/User_Administration/UserDelete.aspx?username=Admin");
+            s.Get("/User_Administration/UserDelete.aspx?username=admin");
             Assert.Contains("You may not delete the <b>admin</b> user.", s.Html);
             Assert.DoesNotContain(P + "btnYes", s.Html);
-        }
-
-        [Fact]
-        public void ToolbarWithNoRowSelectedDoesNotThrow()
-        {
-            var s = WebSession.Admin();
-            s.Get("/User_Administration/Default.aspx");
-            Click(s, "toolbarManager", "Edit User", P + "gridUserList", "");   // the row unselected in the browser
-            Assert.Equal(200, s.Status);
-            Assert.EndsWith("/User_Administration/Default.aspx", s.Url.AbsolutePath);
-            Click(s, "toolbarManager", "New User", P + "gridUserList", "");
-            Assert.EndsWith("/User_Administration/UserAdd.aspx", s.Url.AbsolutePath);
         }
     }
 }

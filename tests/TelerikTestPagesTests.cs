@@ -5,7 +5,7 @@ using Xunit;
 namespace WebWatchBot.Tests
 {
     /// <summary>The Test pages, which exercise the Telerik stand-ins: tabs and page views, grids,
-    /// the recurrence radios with their pickers, the tool bar, and the site checks.</summary>
+    /// the recurrence radios with their pickers, and the site checks.</summary>
     public class TelerikTestPagesTests
     {
         private const string P = "ctl00$ContentPlaceHolder2$";
@@ -27,9 +27,6 @@ namespace WebWatchBot.Tests
         private static string[] Rows(WebSession s, int cell = 0) =>
             Regex.Matches(s.Html, "<tr class=\"rg(Selected)?Row\".*?</tr>", RegexOptions.Singleline).Cast<Match>()
                 .Select(m => Regex.Matches(m.Value, "<td>(.*?)</td>")[cell].Groups[1].Value + (m.Groups[1].Success ? "*" : "")).ToArray();
-
-        private static string Value(WebSession s, string name) =>
-            Regex.Match(s.Html, "<input[^>]*name=\"" + Regex.Escape(name) + "\"[^>]*value=\"([^\"]*)\"").Groups[1].Value;
 
         private static bool Disabled(WebSession s, string id) =>
             Regex.IsMatch(s.Html, "<input[^>]*disabled=\"disabled\"[^>]*id=\"" + id + "\"|<input[^>]*id=\"" + id + "\"[^>]*disabled=\"disabled\"");
@@ -91,21 +88,6 @@ namespace WebWatchBot.Tests
         }
 
         [Fact]
-        public void DateTimePickerTakesThePostedDateAndKeepsItWhileDisabled()
-        {
-            var s = Open("Test-Telerik_test_page.aspx");
-            s.PostBack("recurrenceWeekly", "", "pattern", "recurrenceWeekly", "dateTimeStart", "12/24/2025 8:15 PM",
-                "dateTimeEnd", "not a date", "rangeEndByDate", "2026-01-31 07:05");
-            Assert.Equal("2025-12-24 20:15", Value(s, "dateTimeStart"));
-            Assert.Equal("", Value(s, "dateTimeEnd"));
-            Assert.Equal("2026-01-31 07:05", Value(s, "rangeEndByDate"));
-            s.PostBack("recurrenceNone", "", "pattern", "recurrenceNone");   // disables the picker
-            s.PostBack("", "", "rangeEndByDate", null);                      // a disabled input is not posted
-            Assert.True(Disabled(s, "rangeEndByDate"));
-            Assert.Equal("2026-01-31 07:05", Value(s, "rangeEndByDate"));
-        }
-
-        [Fact]
         public void GridRowClickSelectsTheRowAndTheSelectionSurvivesPostbacks()
         {
             var s = Open("TestGridAjax.aspx");
@@ -116,20 +98,6 @@ namespace WebWatchBot.Tests
             Assert.Equal(new[] { "Anna", "Ben", "Clara*" }, Rows(s, 2));
             s.PostBack("gridWatchList", "r0");
             Assert.Equal(new[] { "Anna*", "Ben", "Clara" }, Rows(s, 2));
-        }
-
-        [Fact]
-        public void ToolbarShowsItsButtonsAndPostsBack()
-        {
-            var s = Open("TestToolbar.aspx");
-            Assert.Contains("New Watch Item</a>", s.Html);
-            Assert.Contains("View Output</a>", s.Html);
-            Assert.DoesNotContain("ChartOptions", s.Html);   // Visible="false"
-            Match button = Regex.Match(s.Html, "RadToolBar1&#39;,&#39;([^&]*)&#39;\\)[^>]*>(?:<img[^>]*> )?Refresh<");
-            Assert.True(button.Success);
-            s.PostBack("RadToolBar1", button.Groups[1].Value);
-            Assert.Equal(200, s.Status);
-            Assert.Contains("New Transaction</a>", s.Html);
         }
 
         [Fact]

@@ -69,7 +69,6 @@ namespace WebWatchBot.Tests
             Press(session, "btnOK", "customCommand", "check.sh 'x'", "customRCSuccess", "0,1", "customRCFailure", "2",
                 "customAnyFailure", "on", "customSearchText", "OK <b>", "customSearchFoundFailure", "on");
             AssertAt(session, "WatchItemProperties", id);
-            // Verification left off is saved off (it was always saved on).
             Assert.Equal(new object[] { "check.sh 'x'", "0,1", "2", true, false, false, false, true, B64("OK <b>") },
                 Row("SELECT CustomCommand, CustomRCSuccess, CustomRCFailure, CustomAnyFailure, CustomAnySuccess, CustomCheckActive, CustomSearchCaseSensitive, CustomSearchFoundFailure, CustomSearchText FROM WatchCustom WHERE WatchItemId = @p0", id));
             Assert.Equal("check.sh 'x'", WebSession.Sql("SELECT WatchUrl FROM WatchItem WHERE Id = @p0", id));
@@ -112,7 +111,6 @@ namespace WebWatchBot.Tests
             Press(session, "btnOK", "WatchURL", "example.com", "DnsType", "MX - mail routing information",
                 "DnsServer", "8.8.8.8", "SearchResult", "mail.example.com");
             AssertAt(session, "WatchItemProperties", id);
-            // MX is type 15 (the list held "A" twice, so MX was saved as 16).
             Assert.Equal(new object[] { "example.com", "8.8.8.8", "mail.example.com", 15 },
                 Row("SELECT WatchUrl, DnsServer, SearchResult, RecordType FROM WatchDns A, WatchItem B WHERE WatchItemId = @p0 AND B.Id = WatchItemId", id));
             Assert.Equal("MX - mail routing information", Field(Open("SettingsDns", id), "DnsType"));

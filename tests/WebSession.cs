@@ -2,10 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
+using Microsoft.Win32;
 
 namespace WebWatchBot.Tests
 {
@@ -29,6 +31,68 @@ namespace WebWatchBot.Tests
             WebSession session = new WebSession();
             session.LogIn("admin", "admin");
             return session;
+        }
+
+        /// <summary>Fills in the Register page as a visitor does and sends it.</summary>
+        public static WebSession Register(string name, string confirmPassword = "secret1")
+        {
+            var session = new WebSession();
+            session.Get("/User_Management/Register.aspx");
+            session.Submit(session.Field("StepNextButtonButton"), session.Field("UserName"), name, session.Field("Password"), "secret1",
+                session.Field("ConfirmPassword"), confirmPassword, session.Field("Email"), name + "@example.com",
+                session.Field("Question"), "q", session.Field("Answer"), "a");
+            return session;
+        }
+
+        /// <summary>A user registered through the Register page (password secret1), approved or not, moved
+        /// into the role given (else left in the default role); named to sort before most others.</summary>
+        public static string NewUser(string role = null, bool approved = true)
+        {
+            string name = "a" + Guid.NewGuid().ToString("N").Substring(0, 9);
+            Register(name);
+            Sql("UPDATE aspnet_Membership SET IsApproved = @p0 WHERE UserId = (SELECT UserId FROM aspnet_Users WHERE UserName = @p1)", approved, name);
+            if (role != null)
+                Sql("UPDATE aspnet_UsersInRoles SET RoleId = (SELECT RoleId FROM aspnet_Roles WHERE RoleName = @p0) WHERE UserId = (SELECT UserId FROM aspnet_Users WHERE UserName = @p1)", role, name);
+            return name;
+        }
+
+        /// <summary>The name of the page's input whose name ends with $suffix.</summary>
+        public string Field(string suffix)
+        {
+            return Regex.Match(Html, "name=\"([^\"]*\\$" + suffix + ")\"").Groups[1].Value;
+        }
+
+        /// <summary>Clicks the grid row that shows the text, as the browser's row click posts back.</summary>
+        public void ClickRow(string grid, string text)
+        {
+            PostBack(grid, Regex.Match(Html, "&#39;(r\\d+)&#39;\\)\"(?:(?!</tr>).)*>" + text + "<", RegexOptions.Singleline).Groups[1].Value);
+        }
+
+        /// <summary>The site's run folder (database, mail, reports, service messages) that test.sh starts.</summary>
+        public static string RunFolder(string name)
+        {
+            return Path.Combine(Harness.Root, Environment.GetEnvironmentVariable("WWB_RUN") ?? "run/test", name);
+        }
+
+        /// <summary>Whether the monitoring service stand-in recorded the message (it records it just after the page's send).</summary>
+        public static bool Received(string message)
+        {
+            for (int i = 0; i < 50 && !Messages().Contains(message); i++) System.Threading.Thread.Sleep(100);
+            return Messages().Contains(message);
+        }
+
+        /// <summary>The messages the monitoring service stand-in received.</summary>
+        public static string[] Messages()
+        {
+            string file = RunFolder("service-messages.txt");
+            return File.Exists(file) ? File.ReadAllLines(file) : new string[0];
+        }
+
+        /// <summary>A value of the registry key General that the site reads.</summary>
+        public static string RegistryValue(string name)
+        {
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\MiraTec\WebWatchBot\8.0\General"))
+                return (string)key.GetValue(name);
         }
 
         public string LogIn(string user, string password)

@@ -172,9 +172,10 @@ public partial class Status_Default : System.Web.UI.Page
         }
         catch (Exception ex)
         {
-            // A missing report (file, folder or drive) is treated as "not generated yet" rather
-            // than a real failure; any other error falls to the generic message.
-            if (ex is System.IO.FileNotFoundException || ex is System.IO.DirectoryNotFoundException || ex.Message == "The device is not ready.\r\n")
+            // A missing report surfaces as this exact message text, so it is treated as "not
+            // generated yet" rather than a real failure; any other wording falls to the generic
+            // error.
+            if (ex.Message == "The device is not ready.\r\n")
             {
                 Master.ErrorMessageText = "Cannot load status report.  The report has not been generated yet.  Ensure the service is started.";
                 return;

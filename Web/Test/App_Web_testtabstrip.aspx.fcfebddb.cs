@@ -520,8 +520,6 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.@test_testtabstrip_aspx.@__fileDependencies);
-            // Request validation is turned off for the whole page, so posted markup reaches
-            // handlers without ASP.NET's built-in check.
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -72,13 +72,6 @@ public partial class User_Administration_Default : System.Web.UI.Page
         // Columns can be reordered on the client, so cell positions are looked up by unique name
         // before any cell is read.
         AssignColumnIndexes(gridUserList);
-
-        // With no row selected there is no selection to remember and no user to edit or delete.
-        if (gridUserList.SelectedItems.Count == 0) {
-            if (sAction == "NewUser")
-                Response.Redirect("UserAdd.aspx");
-            return;
-        }
     
         switch (sAction) {
             case "NewUser":

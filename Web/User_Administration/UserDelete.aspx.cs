@@ -20,7 +20,7 @@ public partial class User_Administration_UserDelete : System.Web.UI.Page
             }
         }
 
-        if (string.Equals(currentUser, "admin", StringComparison.OrdinalIgnoreCase))
+        if (currentUser == "admin")
         {
             lblQuestion.Text = "You may not delete the <b>admin</b> user.";
             btnNo.Text = "Continue";

@@ -35,7 +35,7 @@ public partial class MemberPages_Register : System.Web.UI.Page
         strQuery = string.Format("aspnet_UsersInRoles_AddUsersToRoles '{0}', '{1}', '{2}', '{3}'",
         SqlQuote(ConfigurationManager.AppSettings["MembershipApplicationName"]),
         SqlQuote(CreateUserWizard1.UserName),
-        SqlQuote(ConfigurationManager.AppSettings["MembershipDefaultUserType"] ?? "Unapproved"),
+        SqlQuote(ConfigurationManager.AppSettings["MembershipDefaultUserType"]),
         SqlQuote(System.DateTime.Now.ToString()));
 
         if (myMasterPage.m_oDBCore.ExecuteQuery(strQuery) == false)

@@ -122,7 +122,8 @@ public partial class Watch_Configuration_SettingsMailRT : System.Web.UI.Page, IR
 				    bNewMailRT = false;
 			    }
 		    }
-		    oSqlDataReader?.Close();
+		    if (oSqlDataReader != null)
+			    oSqlDataReader.Close();
         }
 
         decimal dDelay;

@@ -874,8 +874,6 @@ namespace ASP {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
             this.AddWrappedFileDependencies(global::ASP.watch_configuration_settingsperformancecounters_aspx.@__fileDependencies);
-            // Request validation is off for this page, so posted values containing markup reach
-            // the controls instead of being rejected.
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -729,8 +729,6 @@ namespace ASP {
             base.FrameworkInitialize();
             this.__BuildControlTree(this);
             this.AddWrappedFileDependencies(__fileDependencies);
-            // Request validation is switched off for this page, so posted field values are not
-            // checked by ASP.NET request validation.
         }
 
         [System.Diagnostics.DebuggerNonUserCode]

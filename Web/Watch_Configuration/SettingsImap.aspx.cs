@@ -70,7 +70,8 @@ public class Watch_Configuration_SettingsImap : System.Web.UI.Page
                 string strImapHost = null;
                 string strSmtpHost = null;
 
-                drTemp?.Close();
+                if (drTemp != null)
+                    drTemp.Close();
                 drTemp = SettingsCommon.SelectMailRT(Master.m_oDBCore, m_lWatchItemId, out strImapUserName, out strImapPassword, out strImapHost, out strSmtpHost);
                 if (drTemp != null && drTemp.HasRows == true)
                 {

@@ -54,7 +54,8 @@ public partial class Watch_Configuration_SettingsPop3 : System.Web.UI.Page
                 string authenticationUserPassword = null;
                 string smtpServer = null;
                 string to = null;
-                drPOP3?.Close();
+                if (drPOP3 != null)
+                    drPOP3.Close();
                 drPOP3 = SettingsCommon.SelectMailRT(Master.m_oDBCore, m_lWatchItemId, 
                     out authenticationUserName, out authenticationUserPassword, out smtpServer, out to);
                 if (drPOP3 != null && drPOP3.HasRows)

@@ -77,7 +77,8 @@ public partial class Watch_Configuration_SettingsSmtps : System.Web.UI.Page
                 string strUsername = null;
                 string strPassword = null;
 
-                reader?.Close();
+                if (reader != null)
+                    reader.Close();
                 reader = SettingsCommon.SelectMailRT(Master.m_oDBCore, m_lWatchItemId, out strServer, out  strPort, out strUsername, out strPassword);
                 if ((reader != null) && (reader.HasRows))
                 {

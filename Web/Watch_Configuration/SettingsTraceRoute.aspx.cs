@@ -31,7 +31,6 @@ public class Watch_Configuration_SettingsTraceRoute : System.Web.UI.Page, System
         // The page content is built in code and placed into ContentPlaceHolder2 of the master
         // page.
         AddContentTemplate("ContentPlaceHolder2", new CompiledTemplateBuilder(BuildContent));
-        // ASP.NET request validation is turned off for this page only.
     }
 
     private void BuildContent(Control container)

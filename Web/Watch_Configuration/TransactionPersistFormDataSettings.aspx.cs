@@ -59,7 +59,8 @@ public partial class Watch_Configuration_TransactionPersistFormDataSettings : Sy
                 }
              }
            }
-           sqlDataReader?.Close();       
+           if (sqlDataReader != null)
+               sqlDataReader.Close();       
         }
     }
     protected void btnOK_Click(object sender, EventArgs e) 

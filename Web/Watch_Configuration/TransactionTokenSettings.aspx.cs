@@ -61,7 +61,8 @@ public partial class Watch_Configuration_SettingsTransactionTokenSettings : Syst
                     tokenName.Text = oDataReader["TokenName"].ToString();
                 }
             }
-            oDataReader?.Close();
+            if (oDataReader != null)
+                oDataReader.Close();
         }
     }
 

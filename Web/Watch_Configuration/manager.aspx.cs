@@ -48,8 +48,8 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
             LoadTreeCtrl();
         }
 
-        // Make sure the height of the Radgrid matches the Watch List panel
-        gridWatchList.Height = RadPaneWatchList.Height;
+        // Make sure the height of the Watch List panel matches the Radgrid
+        RadPaneWatchList.Height = gridWatchList.Height;
 
     }
 
@@ -832,9 +832,9 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
         switch (sAction)
         {
             // The names in this switch are compared to the same string as the first switch. "Clear
-            // Stats", "Reset Alarm", "Reset All Alarms" and "Run All Now" contain spaces, while
-            // the first switch and the guard use the names without spaces; only names spelled the
-            // same way in both switches reach the matching case here.
+            // Stats", "Reset Alarm" and "Reset All Alarms" contain spaces, while the first switch
+            // and the guard use the names without spaces; only names spelled the same way in both
+            // switches reach the matching case here.
             case "Clear Stats":
                 bRetVal = SendTcpMessage("WWB_C_THREAD_CLEAR_STATS", lWatchItemId);
                 LoadWatchListGrid(true);
@@ -859,7 +859,28 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                     LoadWatchListGrid(true);
                 }
                 break;
-            case "Run All Now":
+            case "RunAllNow":
+                // Every listed row is run as RunNow runs one: suspended rows and transaction-only
+                // steps are skipped.
+                foreach (Telerik.WebControls.GridDataItem oItem in gridWatchList.Items)
+                {
+                    if (oItem.Cells[COLUMN_ACTION].Text != "*SUSPENDED*" &&
+                        !Convert.ToBoolean(oItem.Cells[COLUMN_TRANSACTION_EXCLUSIVE].Text))
+                    {
+                        lWatchItemId = Convert.ToInt32(oItem.Cells[COLUMN_WATCH_ITEM_ID].Text);
+                        oWatchItem = new WatchItem(((WebWatchBot)this.Master).m_oDBCore, ((WebWatchBot)this.Master).m_oUtil,
+                            lWatchItemId, "8.0");
+
+                        if (oWatchItem.SetRunState(WatchItem.RUN_STATES.IMMEDIATE) == false)
+                        {
+                            return false;
+                        }
+
+                        bRetVal = SendTcpMessage("WWB_C_CHECKNOW_MSG", lWatchItemId);
+                    }
+                }
+
+                LoadWatchListGrid(true);
                 break;
             case "RunNow":
                 // Run now is skipped for suspended rows and for steps that run only inside a

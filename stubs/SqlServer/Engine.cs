@@ -398,6 +398,8 @@ namespace SqlServer
                     {
                         t[i - 1] = new Tok('w', "INTEGER");
                         t.RemoveRange(i, i + 1 < t.Count && t[i + 1].Is("(") ? Close(t, i + 2) - i + 1 : 1);
+                        // SQL Server never hands out an IDENTITY value again, even after its row is deleted.
+                        if (i + 1 < t.Count && t[i].Is("PRIMARY") && t[i + 1].Is("KEY")) t.Insert(i + 2, new Tok('w', "AUTOINCREMENT"));
                     }
                     else if (t[i].K == 'w' && new[] { "nvarchar", "varchar", "nchar", "char", "ntext", "text", "uniqueidentifier" }.Contains(t[i].S.ToLowerInvariant()))
                     {

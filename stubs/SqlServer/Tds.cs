@@ -1,7 +1,7 @@
 // Stand-in for SQL Server: the TDS 7.4 side of one client connection. PRELOGIN answers that
 // encryption is not supported, LOGIN7 is accepted for any user, and SQL batches, RPC requests
 // (sp_executesql and named procedures) and transaction-manager requests are answered with the
-// token streams that SqlClient reads (see shared/tds-notes.md).
+// token streams that SqlClient reads.
 using System;
 using System.Collections.Generic;
 using System.IO;

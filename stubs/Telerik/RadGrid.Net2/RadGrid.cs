@@ -63,8 +63,7 @@ namespace Telerik.WebControls
 
     public class GridCommandEventArgs : CommandEventArgs
     {
-        public GridCommandEventArgs(GridItem item, string commandName) : base(commandName, null) { Item = item; }
-        public GridItem Item { get; }
+        public GridCommandEventArgs(string commandName) : base(commandName, null) { }
     }
 
     public class GridNeedDataSourceEventArgs : EventArgs { }
@@ -226,7 +225,7 @@ namespace Telerik.WebControls
             }
             Items[index].Selected = true;
             SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
-            if (ClientSettings.EnablePostBackOnRowClick) ItemCommand?.Invoke(this, new GridCommandEventArgs(Items[index], "RowClick"));
+            if (ClientSettings.EnablePostBackOnRowClick) ItemCommand?.Invoke(this, new GridCommandEventArgs("RowClick"));
         }
 
         public bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection)
