@@ -48,7 +48,7 @@ nginx -c "$RUN/nginx.conf" -e "$RUN/nginx-error.log" &
 echo $! >> "$RUN/pids"
 
 for i in $(seq 1 120); do
-    curl -s -o /dev/null "http://127.0.0.1:$PORT/Login.aspx" && break
+    curl -sf -o /dev/null "http://127.0.0.1:$PORT/Login.aspx" && break
     sleep 1
 done
 echo "WebWatchBot Online: http://127.0.0.1:$PORT/  (log in as admin, password admin)"
