@@ -27,8 +27,8 @@ public class SettingsChart
 
     public void Load(PelvoTro.DBCore oDBCore, int nWatchItemId)
     {
-        SqlCommand oCommand = new SqlCommand("SELECT DateRangeType, DatePeriod, DateNumber, DateNumberUOM, DateTimeStart, DateTimeEnd, GroupData, [Grouping], ShowTrend FROM SettingsChart WHERE WatchItemId = @WatchItemId", oDBCore.GetSqlConnection());
-        oCommand.Parameters.AddWithValue("@WatchItemId", nWatchItemId);
+        SqlCommand oCommand = SettingsCommon.CreateCommand(oDBCore, "SELECT DateRangeType, DatePeriod, DateNumber, DateNumberUOM, DateTimeStart, DateTimeEnd, GroupData, [Grouping], ShowTrend FROM SettingsChart WHERE WatchItemId = @WatchItemId",
+            "@WatchItemId", nWatchItemId);
         using (SqlDataReader oReader = oCommand.ExecuteReader())
         {
             if (!oReader.Read())
@@ -48,19 +48,12 @@ public class SettingsChart
     /// <summary>Replaces the item's row; false when the database refuses it.</summary>
     public bool Save(PelvoTro.DBCore oDBCore, int nWatchItemId)
     {
-        SqlCommand oCommand = new SqlCommand("DELETE FROM SettingsChart WHERE WatchItemId = @WatchItemId; " +
+        SqlCommand oCommand = SettingsCommon.CreateCommand(oDBCore, "DELETE FROM SettingsChart WHERE WatchItemId = @WatchItemId; " +
             "INSERT INTO SettingsChart (WatchItemId, DateRangeType, DatePeriod, DateNumber, DateNumberUOM, DateTimeStart, DateTimeEnd, GroupData, [Grouping], ShowTrend) " +
-            "VALUES (@WatchItemId, @DateRangeType, @DatePeriod, @DateNumber, @DateNumberUOM, @DateTimeStart, @DateTimeEnd, @GroupData, @Grouping, @ShowTrend)", oDBCore.GetSqlConnection());
-        oCommand.Parameters.AddWithValue("@WatchItemId", nWatchItemId);
-        oCommand.Parameters.AddWithValue("@DateRangeType", DateRangeType);
-        oCommand.Parameters.AddWithValue("@DatePeriod", DatePeriod);
-        oCommand.Parameters.AddWithValue("@DateNumber", DateNumber);
-        oCommand.Parameters.AddWithValue("@DateNumberUOM", DateNumberUOM);
-        oCommand.Parameters.AddWithValue("@DateTimeStart", DateTimeStart);
-        oCommand.Parameters.AddWithValue("@DateTimeEnd", DateTimeEnd);
-        oCommand.Parameters.AddWithValue("@GroupData", GroupData);
-        oCommand.Parameters.AddWithValue("@Grouping", Grouping);
-        oCommand.Parameters.AddWithValue("@ShowTrend", ShowTrend);
+            "VALUES (@WatchItemId, @DateRangeType, @DatePeriod, @DateNumber, @DateNumberUOM, @DateTimeStart, @DateTimeEnd, @GroupData, @Grouping, @ShowTrend)",
+            "@WatchItemId", nWatchItemId, "@DateRangeType", DateRangeType, "@DatePeriod", DatePeriod, "@DateNumber", DateNumber,
+            "@DateNumberUOM", DateNumberUOM, "@DateTimeStart", DateTimeStart, "@DateTimeEnd", DateTimeEnd, "@GroupData", GroupData,
+            "@Grouping", Grouping, "@ShowTrend", ShowTrend);
         try
         {
             oCommand.ExecuteNonQuery();

@@ -8,6 +8,15 @@ using PelvoTro;
 /// </summary>
 public static class SettingsCommon
 {
+    /// <summary>A command of new SQL on the connection of oDBCore, with its parameters given as name, value, name, value, ...</summary>
+    public static SqlCommand CreateCommand(DBCore oDBCore, string sSQL, params object[] aParameters)
+    {
+        SqlCommand oCommand = new SqlCommand(sSQL, oDBCore.GetSqlConnection());
+        for (int i = 0; i + 1 < aParameters.Length; i += 2)
+            oCommand.Parameters.AddWithValue((string)aParameters[i], aParameters[i + 1] ?? DBNull.Value);
+        return oCommand;
+    }
+
     /// <summary>
     /// Opens a reader on the item's WatchMailRT row, already moved onto the row (HasRows is false
     /// when there is none), and gives the row's incoming and outgoing accounts (null without a
@@ -19,9 +28,8 @@ public static class SettingsCommon
         SqlDataReader oReader;
         try
         {
-            SqlCommand oCommand = new SqlCommand("SELECT * FROM [WatchMailRT] WHERE WatchItemId = @WatchItemId", oDBCore.GetSqlConnection());
-            oCommand.Parameters.AddWithValue("@WatchItemId", lWatchItemId);
-            oReader = oCommand.ExecuteReader(CommandBehavior.CloseConnection);
+            oReader = CreateCommand(oDBCore, "SELECT * FROM [WatchMailRT] WHERE WatchItemId = @WatchItemId", "@WatchItemId", lWatchItemId)
+                .ExecuteReader(CommandBehavior.CloseConnection);
         }
         catch (Exception)
         {

@@ -1,4 +1,3 @@
-using System.Data.SqlClient;
 using System.IO;
 using Microsoft.Win32;
 using MelneTro.WebWatchBotObjects;
@@ -15,9 +14,8 @@ public class SettingsStatus
 
     public void Load(PelvoTro.DBCore oDBCore, long lWatchItemId)
     {
-        SqlCommand oCommand = new SqlCommand("SELECT SaveFilename FROM WatchStatus WHERE WatchItemId = @WatchItemId", oDBCore.GetSqlConnection());
-        oCommand.Parameters.AddWithValue("@WatchItemId", lWatchItemId);
-        object oFilename = oCommand.ExecuteScalar();
+        object oFilename = SettingsCommon.CreateCommand(oDBCore, "SELECT SaveFilename FROM WatchStatus WHERE WatchItemId = @WatchItemId",
+            "@WatchItemId", lWatchItemId).ExecuteScalar();
         object oReportsPath = Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + WatchItem.GetRegistryPath("8.0") + "General", "REPORTS_PATH", "");
 
         if (oFilename != null)

@@ -14,8 +14,8 @@ namespace WebWatchBot.Tests
     {
         static DBCore Open()
         {
-            Util util = new Util { InMemoryLog = true, ShowErrorMessages = true, LogExceptions = true };
-            util.InitalizeInMemoryLog();
+            Util util = Harness.MemoryUtil();
+            util.LogExceptions = true;
             DBCore db = new DBCore(util, WebSession.ConnectionString);
             Assert.True(db.Initialize(null), db.GetLastError());
             return db;

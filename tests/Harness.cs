@@ -19,6 +19,14 @@ namespace WebWatchBot.Tests
             }
         }
 
+        /// <summary>A PelvoTro.Util that keeps its log in memory and shows error messages.</summary>
+        public static PelvoTro.Util MemoryUtil()
+        {
+            var util = new PelvoTro.Util { InMemoryLog = true, ShowErrorMessages = true };
+            util.InitalizeInMemoryLog();
+            return util;
+        }
+
         public static string TempDir()
         {
             string dir = Path.Combine(Path.GetTempPath(), "wwbtest-" + Guid.NewGuid().ToString("N"));

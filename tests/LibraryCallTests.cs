@@ -187,8 +187,7 @@ namespace WebWatchBot.Tests
         [Fact]
         public void MonitorServerCertificateLogsTheGetAndTheLicenceRefusal()
         {
-            var util = new Util { InMemoryLog = true, ShowErrorMessages = true };
-            util.InitalizeInMemoryLog();
+            var util = Harness.MemoryUtil();
             var cert = new MonitorServerCertificate(util);
             Assert.False(cert.Initialize("https://127.0.0.1/", "user", "password"));
             Assert.Contains("]GET https://127.0.0.1/ HTTP/1.0 CRLF", cert.LastErrorLog);
@@ -220,8 +219,7 @@ namespace WebWatchBot.Tests
             Assert.Contains("]disk &lt;full&gt;", util.GetLogFileString(true));
             util.CloseLogFile();
             Assert.Contains("Total Operation Time: ", File.ReadAllText(Path.Combine(dir, "log.txt")));
-            var memory = new Util { InMemoryLog = true, ShowErrorMessages = true };
-            memory.InitalizeInMemoryLog();
+            var memory = Harness.MemoryUtil();
             memory.WriteToLogFile("kept in memory");
             Assert.True(memory.SaveInMemoryLog(Path.Combine(dir, "memory.txt")));
             Assert.EndsWith("]kept in memory\r\n", File.ReadAllText(Path.Combine(dir, "memory.txt")));

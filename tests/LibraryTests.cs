@@ -26,7 +26,7 @@ namespace WebWatchBot.Tests
         }
 
         [Fact]
-        public void Base64RoundTripHasNoPadding()
+        public void Base64RoundTripLeavesNoTrailingNulls()
         {
             string encoded = Base64.ToBase64("search text&more&");
             Assert.Equal("c2VhcmNoIHRleHQmbW9yZSY=", encoded);
@@ -36,8 +36,7 @@ namespace WebWatchBot.Tests
         [Fact]
         public void UtilKeepsErrorsInItsLog()
         {
-            Util util = new Util { InMemoryLog = true, ShowErrorMessages = true };
-            util.InitalizeInMemoryLog();
+            Util util = Harness.MemoryUtil();
             util.CaptureError("a <bad> thing");
             Assert.Equal("a <bad> thing", util.LastError);
             Assert.Contains("a &lt;bad&gt; thing<br>", util.GetLogFileString(true));
@@ -85,8 +84,7 @@ namespace WebWatchBot.Tests
         [Fact]
         public void DBCoreReportsWhenNoServerAnswers()
         {
-            Util util = new Util { InMemoryLog = true, ShowErrorMessages = true };
-            util.InitalizeInMemoryLog();
+            Util util = Harness.MemoryUtil();
             DBCore db = new DBCore(util, "Server=127.0.0.1,1;Database=WebWatchBot;User ID=sa;Password=x;Connect Timeout=2");
             Assert.False(db.Initialize(null));
             Assert.False(db.IsConnected);

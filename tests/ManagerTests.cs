@@ -35,11 +35,6 @@ namespace WebWatchBot.Tests
 
         private static string[] Names(WebSession session) => Rows(session, 2);
 
-        private static void ClickNode(WebSession session, string text)
-        {
-            session.PostBack(Tree, Regex.Match(session.Html, "&#39;([\\d.]+)&#39;\\)\" class=\"node[^\"]*\"[^>]*>" + Regex.Escape(text) + "</a>").Groups[1].Value);
-        }
-
         [Fact]
         public void GridListsTheItemsAndEachTreeFilterNarrowsIt()
         {
@@ -59,7 +54,7 @@ namespace WebWatchBot.Tests
             foreach (var filter in new[] { Tuple.Create("Active", up, down), Tuple.Create("Suspended", down, up), Tuple.Create("Up", up, down),
                 Tuple.Create("Down", down, up), Tuple.Create("Ping", down, up), Tuple.Create(group, down, up) })
             {
-                ClickNode(session, filter.Item1);
+                session.ClickNode(Tree, filter.Item1);
                 Assert.Contains(filter.Item2, Names(session));
                 Assert.DoesNotContain(filter.Item3, Names(session));
             }
@@ -76,7 +71,7 @@ namespace WebWatchBot.Tests
             WebSession.Sql("INSERT INTO TransactionsXref (TransactionId, WatchItemId, ExecutionOrder) VALUES (@p0, @p1, 1)", transactionId, NewItem(second, 1, exclusive: true));
             WebSession.Sql("INSERT INTO TransactionsXref (TransactionId, WatchItemId, ExecutionOrder) VALUES (@p0, @p1, 0)", transactionId, NewItem(first, 1, exclusive: true));
             var session = WebSession.Admin();
-            ClickNode(session, transaction);
+            session.ClickNode(Tree, transaction);
             Assert.Equal(new[] { transaction, first, second }, Rows(session, 3));
         }
 
@@ -116,7 +111,7 @@ namespace WebWatchBot.Tests
             int id = NewItem(name, 1);
             WebSession.Sql("INSERT INTO WatchGroup (WatchItemId, DisplayName) VALUES (@p0, @p1)", id, group);
             var session = WebSession.Admin();
-            ClickNode(session, group);
+            session.ClickNode(Tree, group);
             session.PostBack(Toolbar, "2.2");
             Assert.Equal(true, WebSession.Sql("SELECT Pending FROM WatchItem WHERE Id = @p0", id));
             Assert.True(WebSession.Received("WWB_C_RELOAD_ALL_WATCH_GROUPS " + id));
@@ -132,7 +127,7 @@ namespace WebWatchBot.Tests
             session.PostBack(Toolbar, "1.0");
             Assert.EndsWith("/Watch_Configuration/WatchItemProperties.aspx?WatchItemId=" + id + "&new=false", session.Url.PathAndQuery);
             session.Get("/Watch_Configuration/Manager.aspx");
-            ClickNode(session, "HTTPS");
+            session.ClickNode(Tree, "HTTPS");
             session.PostBack(Toolbar, "0.0");
             Assert.EndsWith("/Watch_Configuration/WatchItemProperties.aspx?new=true&watchType=2", session.Url.PathAndQuery);
         }
@@ -150,8 +145,7 @@ namespace WebWatchBot.Tests
             Assert.Equal(WebSession.RegistryValue("REPORTS_VIRTUAL_PATH") + "/temp-admin/" + name + ".html", url);
             string reports = WebSession.RegistryValue("REPORTS_PATH");
             Assert.Equal("<p>output of " + name + "</p>", File.ReadAllText(reports + @"\temp-admin\" + name + ".html"));
-            // The site's nginx serves its own run's REPORTS_PATH (another run on this machine may have repointed the registry).
-            if (reports == WebSession.RunFolder("reports/"))
+            if (WebSession.ServesReports(reports))
                 Assert.Equal("<p>output of " + name + "</p>", session.Get(url));
         }
 
@@ -177,7 +171,7 @@ namespace WebWatchBot.Tests
             foreach (int id in ids)
                 WebSession.Sql("INSERT INTO WatchGroupXref (WatchGroupId, WatchItemId) SELECT WatchGroupId, @p0 FROM WatchGroup WHERE DisplayName = @p1", id, group);
             var session = WebSession.Admin();
-            ClickNode(session, group);
+            session.ClickNode(Tree, group);
             session.PostBack(Toolbar, "4");
             Assert.True(WebSession.Received("WWB_C_CHECKNOW_MSG " + ids[0]));
             Assert.True(WebSession.Received("WWB_C_CHECKNOW_MSG " + ids[1]));

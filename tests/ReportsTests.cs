@@ -88,8 +88,7 @@ namespace WebWatchBot.Tests
             Assert.StartsWith("<script>window.open('" + url + "', 'ViewLastOutput', '');</script>", s.Html);
             string reports = WebSession.RegistryValue("REPORTS_PATH");
             File.WriteAllText(reports + item + "-" + itemId + "-" + name + ".html", "<p>" + name + "</p>");
-            // The site's nginx serves its own run's REPORTS_PATH (another run on this machine may have repointed the registry).
-            if (reports == WebSession.RunFolder("reports/"))
+            if (WebSession.ServesReports(reports))
                 Assert.Equal("<p>" + name + "</p>", s.Get(url));
         }
 
@@ -230,7 +229,7 @@ namespace WebWatchBot.Tests
 
             s.Get(url);
             s.PostBack(Tabs, "4");
-            s.PostBack(P + "treeManager", Regex.Match(s.Html, "&#39;([\\d.]+)&#39;\\)\" class=\"node\"[^>]*>" + group + "</a>").Groups[1].Value);
+            s.ClickNode(P + "treeManager", group);
             Assert.Equal(2, Rows(s, "gridAvailable").Length);
             s.Submit(P + "btnSelectionAddAll");
             s.Submit(P + "btnSelectionRemove", P + "gridSelection", RowIndex(s, "gridSelection", y));

@@ -72,8 +72,8 @@ namespace WebWatchBot.Tests
             string name = "r" + Guid.NewGuid().ToString("N").Substring(0, 10);
             var session = WebSession.Register(name);
             Assert.Contains("needs to be approved", session.Html);
-            Assert.Equal("Unapproved", WebSession.Sql("SELECT R.RoleName FROM aspnet_Roles R, aspnet_UsersInRoles X, aspnet_Users U WHERE R.RoleId = X.RoleId AND X.UserId = U.UserId AND U.UserName = @p0", name));
-            Assert.Equal(false, WebSession.Sql("SELECT M.IsApproved FROM aspnet_Membership M, aspnet_Users U WHERE M.UserId = U.UserId AND U.UserName = @p0", name));
+            Assert.Equal("Unapproved", WebSession.Role(name));
+            Assert.Equal(false, WebSession.Member("IsApproved", name));
             Assert.Contains(Directory.GetFiles(WebSession.RunFolder("mail")), f => File.ReadAllText(f).Contains(name + "@example.com"));
         }
 
@@ -98,7 +98,7 @@ namespace WebWatchBot.Tests
             Assert.Contains(name + "@example.com", session.Html);
             Assert.Contains(">Users<", session.Html);
             session.Submit(session.Field("btnUpdate"), session.Field("Email"), "new@example.com");
-            Assert.Equal("new@example.com", WebSession.Sql("SELECT M.Email FROM aspnet_Membership M, aspnet_Users U WHERE M.UserId = U.UserId AND U.UserName = @p0", name));
+            Assert.Equal("new@example.com", WebSession.Member("Email", name));
         }
 
         [Fact]

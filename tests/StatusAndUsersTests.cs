@@ -34,11 +34,6 @@ namespace WebWatchBot.Tests
             return name;
         }
 
-        private static object Member(string column, string name)
-        {
-            return WebSession.Sql("SELECT M." + column + " FROM aspnet_Membership M, aspnet_Users U WHERE M.UserId = U.UserId AND U.UserName = @p0", name);
-        }
-
         /// <summary>Clicks the tree node or tool bar button of control that shows text, posting fields with it.</summary>
         private static void Click(WebSession s, string control, string text, params string[] fields)
         {
@@ -103,9 +98,9 @@ namespace WebWatchBot.Tests
             Assert.EndsWith("/UserEdit.aspx", s.Url.AbsolutePath);
             string viewers = WebSession.Sql("SELECT RoleId FROM aspnet_Roles WHERE RoleName = 'Viewers'").ToString();
             s.Submit(P + "Submit", P + "Email", "changed@example.com", P + "IsApproved", null, P + "UserType", viewers);
-            Assert.Equal("changed@example.com", Member("Email", name));
-            Assert.Equal(false, Member("IsApproved", name));
-            Assert.Equal("Viewers", WebSession.Sql("SELECT R.RoleName FROM aspnet_Roles R, aspnet_UsersInRoles X, aspnet_Users U WHERE R.RoleId = X.RoleId AND X.UserId = U.UserId AND U.UserName = @p0", name));
+            Assert.Equal("changed@example.com", WebSession.Member("Email", name));
+            Assert.Equal(false, WebSession.Member("IsApproved", name));
+            Assert.Equal("Viewers", WebSession.Role(name));
         }
 
         [Fact]
@@ -118,7 +113,7 @@ namespace WebWatchBot.Tests
             Assert.Contains("Locked out (3 failed attempts)", s.Html);
             s.Submit(P + "UnlockUser");
             Assert.Contains("The user account has been unlocked.", s.Html);
-            Assert.Equal(false, Member("IsLockedOut", name));
+            Assert.Equal(false, WebSession.Member("IsLockedOut", name));
             var user = new WebSession();
             user.LogIn(name, "secret1");
             Assert.DoesNotContain("Login.aspx", user.Url.AbsolutePath);

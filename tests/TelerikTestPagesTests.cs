@@ -12,9 +12,7 @@ namespace WebWatchBot.Tests
 
         private static WebSession Open(string page)
         {
-            var s = WebSession.Admin();
-            s.Get("/Test/" + page);
-            Assert.Equal(200, s.Status);
+            var s = WebSession.Open("/Test/" + page);
             Assert.EndsWith("/Test/" + page, s.Url.AbsolutePath);
             return s;
         }

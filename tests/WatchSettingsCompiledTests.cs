@@ -34,10 +34,7 @@ namespace WebWatchBot.Tests
 
         private static WebSession Open(string page)
         {
-            var session = WebSession.Admin();
-            session.Get("/Watch_Configuration/" + page);
-            Assert.Equal(200, session.Status);
-            return session;
+            return WebSession.Open("/Watch_Configuration/" + page);
         }
 
         private static void AssertRedirected(WebSession session, string pathAndQuery)

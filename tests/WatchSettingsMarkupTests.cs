@@ -22,10 +22,7 @@ namespace WebWatchBot.Tests
 
         private static WebSession Open(string page, long id, string query = "")
         {
-            var session = WebSession.Admin();
-            session.Get("/Watch_Configuration/" + page + ".aspx?WatchItemId=" + id + query);
-            Assert.Equal(200, session.Status);
-            return session;
+            return WebSession.Open("/Watch_Configuration/" + page + ".aspx?WatchItemId=" + id + query);
         }
 
         /// <summary>Presses a button of the page with its fields set (null unchecks a box).</summary>

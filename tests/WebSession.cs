@@ -33,6 +33,15 @@ namespace WebWatchBot.Tests
             return session;
         }
 
+        /// <summary>The administrator's session on a page that opened (200).</summary>
+        public static WebSession Open(string path)
+        {
+            WebSession session = Admin();
+            session.Get(path);
+            Xunit.Assert.Equal(200, session.Status);
+            return session;
+        }
+
         /// <summary>Fills in the Register page as a visitor does and sends it.</summary>
         public static WebSession Register(string name, string confirmPassword = "secret1")
         {
@@ -44,13 +53,13 @@ namespace WebWatchBot.Tests
             return session;
         }
 
-        /// <summary>A user registered through the Register page (password secret1), approved or not, moved
-        /// into the role given (else left in the default role); named to sort before most others.</summary>
-        public static string NewUser(string role = null, bool approved = true)
+        /// <summary>A user registered through the Register page (password secret1), approved, moved into the
+        /// role given (else left in the default role); named to sort before most others.</summary>
+        public static string NewUser(string role = null)
         {
             string name = "a" + Guid.NewGuid().ToString("N").Substring(0, 9);
             Register(name);
-            Sql("UPDATE aspnet_Membership SET IsApproved = @p0 WHERE UserId = (SELECT UserId FROM aspnet_Users WHERE UserName = @p1)", approved, name);
+            Sql("UPDATE aspnet_Membership SET IsApproved = 1 WHERE UserId = (SELECT UserId FROM aspnet_Users WHERE UserName = @p0)", name);
             if (role != null)
                 Sql("UPDATE aspnet_UsersInRoles SET RoleId = (SELECT RoleId FROM aspnet_Roles WHERE RoleName = @p0) WHERE UserId = (SELECT UserId FROM aspnet_Users WHERE UserName = @p1)", role, name);
             return name;
@@ -66,6 +75,31 @@ namespace WebWatchBot.Tests
         public void ClickRow(string grid, string text)
         {
             PostBack(grid, Regex.Match(Html, "&#39;(r\\d+)&#39;\\)\"(?:(?!</tr>).)*>" + text + "<", RegexOptions.Singleline).Groups[1].Value);
+        }
+
+        /// <summary>Clicks the node of the tree that shows the text.</summary>
+        public void ClickNode(string tree, string text)
+        {
+            PostBack(tree, Regex.Match(Html, "&#39;([\\d.]+)&#39;\\)\" class=\"node[^\"]*\"[^>]*>" + Regex.Escape(text) + "</a>").Groups[1].Value);
+        }
+
+        /// <summary>A column of the user's aspnet_Membership row.</summary>
+        public static object Member(string column, string name)
+        {
+            return Sql("SELECT M." + column + " FROM aspnet_Membership M, aspnet_Users U WHERE M.UserId = U.UserId AND U.UserName = @p0", name);
+        }
+
+        /// <summary>The name of the user's role.</summary>
+        public static object Role(string name)
+        {
+            return Sql("SELECT R.RoleName FROM aspnet_Roles R, aspnet_UsersInRoles X, aspnet_Users U WHERE R.RoleId = X.RoleId AND X.UserId = U.UserId AND U.UserName = @p0", name);
+        }
+
+        /// <summary>Whether this run's nginx serves the REPORTS_PATH given (another run on this machine may have
+        /// repointed the registry).</summary>
+        public static bool ServesReports(string reportsPath)
+        {
+            return reportsPath == RunFolder("reports/");
         }
 
         /// <summary>The site's run folder (database, mail, reports, service messages) that test.sh starts.</summary>

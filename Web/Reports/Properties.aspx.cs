@@ -83,15 +83,6 @@ public partial class Reports_Properties : System.Web.UI.Page
     }
 
     #region Database
-    /// <summary>A command of new SQL on the page's connection, with its parameters given as name, value, name, value, ...</summary>
-    private SqlCommand CreateCommand(string sSQL, params object[] aParameters)
-    {
-        SqlCommand oCommand = new SqlCommand(sSQL, Master.m_oDBCore.GetSqlConnection());
-        for (int i = 0; i + 1 < aParameters.Length; i += 2)
-            oCommand.Parameters.AddWithValue((string)aParameters[i], aParameters[i + 1] ?? DBNull.Value);
-        return oCommand;
-    }
-
     /// <summary>Runs a command; on failure the database's message is shown and false returned.</summary>
     private bool ExecuteCommand(SqlCommand oCommand)
     {
@@ -125,7 +116,7 @@ public partial class Reports_Properties : System.Web.UI.Page
     /// <summary>Adds the new report's row, pending for the signed-in user, with the name the page shows.</summary>
     private bool CreateReportItem()
     {
-        SqlCommand oCommand = CreateCommand(@"
+        SqlCommand oCommand = SettingsCommon.CreateCommand(Master.m_oDBCore, @"
             INSERT INTO ReportItem (WatchItemId, [name], Pending, PendingUsername)
             VALUES (@WatchItemId, @Name, 1, @PendingUsername);
             SELECT SCOPE_IDENTITY()",
@@ -144,16 +135,13 @@ public partial class Reports_Properties : System.Web.UI.Page
 
     private void LoadReportItem()
     {
-        foreach (DataRow oXref in GetTable(CreateCommand("SELECT WatchItemId FROM ReportXref WHERE ReportItemId = @Id", "@Id", m_lReportItemId)).Rows)
+        foreach (DataRow oXref in GetTable(SettingsCommon.CreateCommand(Master.m_oDBCore, "SELECT WatchItemId FROM ReportXref WHERE ReportItemId = @Id", "@Id", m_lReportItemId)).Rows)
             Included.Add(Convert.ToInt32(oXref["WatchItemId"]));
 
-        DataTable oTable = GetTable(CreateCommand("SELECT * FROM ReportItem WHERE Id = @Id AND WatchItemId = @WatchItemId",
+        DataTable oTable = GetTable(SettingsCommon.CreateCommand(Master.m_oDBCore, "SELECT * FROM ReportItem WHERE Id = @Id AND WatchItemId = @WatchItemId",
             "@Id", m_lReportItemId, "@WatchItemId", m_lWatchItemId));
         if (oTable.Rows.Count == 0)
-        {
-            Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
             return;
-        }
         DataRow oRow = oTable.Rows[0];
 
         // General
@@ -213,7 +201,7 @@ public partial class Reports_Properties : System.Web.UI.Page
             return false;
         }
 
-        SqlCommand oCommand = CreateCommand(@"
+        SqlCommand oCommand = SettingsCommon.CreateCommand(Master.m_oDBCore, @"
             UPDATE ReportItem
                SET [name] = @Name, DisplayType = @DisplayType, ReportType = @ReportType,
                    EmailAddresses = @EmailAddresses, EmailActive = @EmailActive, EmailZipCompress = @EmailZipCompress,
@@ -244,7 +232,7 @@ public partial class Reports_Properties : System.Web.UI.Page
 
         foreach (int nWatchItemId in Included)
         {
-            if (!ExecuteCommand(CreateCommand("INSERT INTO ReportXref (ReportItemId, WatchItemId) VALUES (@Id, @WatchItemId)",
+            if (!ExecuteCommand(SettingsCommon.CreateCommand(Master.m_oDBCore, "INSERT INTO ReportXref (ReportItemId, WatchItemId) VALUES (@Id, @WatchItemId)",
                 "@Id", m_lReportItemId, "@WatchItemId", nWatchItemId)))
                 return false;
         }
@@ -352,11 +340,11 @@ public partial class Reports_Properties : System.Web.UI.Page
     private void LoadFilters()
     {
         instanceList.Items.Add(new ListItem("All Instances", ""));
-        foreach (DataRow oRow in GetTable(CreateCommand("SELECT DISTINCT InstanceId FROM WatchItem ORDER BY InstanceId")).Rows)
+        foreach (DataRow oRow in GetTable(SettingsCommon.CreateCommand(Master.m_oDBCore, "SELECT DISTINCT InstanceId FROM WatchItem ORDER BY InstanceId")).Rows)
             instanceList.Items.Add(oRow["InstanceId"].ToString());
 
         RadTreeNode oGroups = treeManager.FindNodeByText("Groups");
-        foreach (DataRow oRow in GetTable(CreateCommand("SELECT DisplayName FROM WatchGroup WHERE visible = 1 ORDER BY DisplayOrder, DisplayName")).Rows)
+        foreach (DataRow oRow in GetTable(SettingsCommon.CreateCommand(Master.m_oDBCore, "SELECT DisplayName FROM WatchGroup WHERE visible = 1 ORDER BY DisplayOrder, DisplayName")).Rows)
             oGroups.Nodes.Add(new RadTreeNode(oRow["DisplayName"].ToString()));
     }
 
@@ -407,7 +395,7 @@ public partial class Reports_Properties : System.Web.UI.Page
         if (!bIncluded && instanceList.SelectedValue != "")
             sSQL += " AND InstanceId = @InstanceId ";
 
-        DataTable oTable = GetTable(CreateCommand(sSQL + " ORDER BY DisplayName",
+        DataTable oTable = GetTable(SettingsCommon.CreateCommand(Master.m_oDBCore, sSQL + " ORDER BY DisplayName",
             "@Invisible", (int)WatchItem.WATCH_TYPES.INVISIBLE, "@WatchType", nWatchType,
             "@Group", oNode == null ? "" : oNode.Text, "@InstanceId", instanceList.SelectedValue));
 
@@ -566,7 +554,7 @@ public partial class Reports_Properties : System.Web.UI.Page
     #region Schedule
     protected void scheduleList_NeedDataSource(object source, GridNeedDataSourceEventArgs e)
     {
-        scheduleList.DataSource = GetTable(CreateCommand(@"SELECT ScheduleItemId, [Type], [Description], DateTimeStart, DateTimeEnd
+        scheduleList.DataSource = GetTable(SettingsCommon.CreateCommand(Master.m_oDBCore, @"SELECT ScheduleItemId, [Type], [Description], DateTimeStart, DateTimeEnd
                                                              FROM ScheduleItem
                                                             WHERE ReportItemId = @Id", "@Id", m_lReportItemId));
     }
@@ -601,7 +589,7 @@ public partial class Reports_Properties : System.Web.UI.Page
     protected void btnDelete_Click(object sender, EventArgs e)
     {
         if (scheduleList.SelectedItems.Count > 0 &&
-            ExecuteCommand(CreateCommand("DELETE FROM ScheduleItem WHERE ScheduleItemId = @Id", "@Id",
+            ExecuteCommand(SettingsCommon.CreateCommand(Master.m_oDBCore, "DELETE FROM ScheduleItem WHERE ScheduleItemId = @Id", "@Id",
                 Convert.ToInt32(scheduleList.SelectedItems[0]["ScheduleItemId"].Text))))
             scheduleList.Rebind();
     }
@@ -618,7 +606,7 @@ public partial class Reports_Properties : System.Web.UI.Page
     protected void OK_Click(object sender, EventArgs e)
     {
         if (!UpdateReportItem() ||
-            !ExecuteCommand(CreateCommand("UPDATE ReportItem SET Pending = 0, PendingUsername = NULL WHERE Id = @Id", "@Id", m_lReportItemId)))
+            !ExecuteCommand(SettingsCommon.CreateCommand(Master.m_oDBCore, "UPDATE ReportItem SET Pending = 0, PendingUsername = NULL WHERE Id = @Id", "@Id", m_lReportItemId)))
             return;
         Return();
     }

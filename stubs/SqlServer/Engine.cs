@@ -1,8 +1,8 @@
 // Stand-in for SQL Server: runs T-SQL batches on SQLite. It rewrites only what the project's SQL
 // and db/WebWatchBot.sql need: dbo. prefixes, TOP n, N'..' literals, m/d/yyyy date literals,
-// GETDATE/ISNULL/LEN/SCOPE_IDENTITY, IDENTITY and T-SQL types in CREATE TABLE (text kept case-insensitive, as
+// GETDATE/ISNULL/SCOPE_IDENTITY, IDENTITY and T-SQL types in CREATE TABLE (text kept case-insensitive, as
 // SQL Server's default collation compares), scalar functions declared with CREATE FUNCTION
-// (expanded in place), bare procedure calls, and SQL Server's refusal of a constant in ORDER BY.
+// (expanded in place) and bare procedure calls.
 // Result columns are typed from the declared column types (bit, int, bigint, float, datetime,
 // uniqueidentifier, nvarchar).
 using System;
@@ -55,7 +55,6 @@ namespace SqlServer
         static readonly HashSet<string> Keywords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
             { "SELECT", "INSERT", "UPDATE", "DELETE", "CREATE", "DROP", "ALTER", "WITH", "BEGIN", "COMMIT", "ROLLBACK", "SET", "DECLARE", "IF", "PRINT", "TRUNCATE", "USE" };
         readonly SqliteConnection conn;
-        SqliteTransaction tx;
 
         public Engine()
         {
@@ -63,7 +62,7 @@ namespace SqlServer
             conn.Open();
         }
 
-        public void Dispose() { tx?.Dispose(); conn.Dispose(); }
+        public void Dispose() { conn.Dispose(); }
 
         public bool IsEmpty() => Convert.ToInt64(Scalar("SELECT COUNT(*) FROM sqlite_master")) == 0;
 
@@ -76,11 +75,6 @@ namespace SqlServer
                 foreach (object[] f in Query("SELECT Name, Params, Body FROM _stub_functions").Rows)
                     Functions[(string)f[0]] = (((string)f[1]).Split(',', StringSplitOptions.RemoveEmptyEntries), (string)f[2]);
         }
-
-        public void Begin() { tx?.Rollback(); tx = conn.BeginTransaction(); }
-        public void Commit() { tx?.Commit(); tx = null; }
-        public void Rollback() { tx?.Rollback(); tx = null; }
-        public void Reset() => Rollback();
 
         /// <summary>Runs a batch; stops at the first error and returns what ran before it.</summary>
         public List<Result> ExecBatch(string sql, Dictionary<string, object> args, out SqlError err)
@@ -100,7 +94,6 @@ namespace SqlServer
                 }
                 List<Tok> all = Lex(sql);
                 Undbo(all);
-                if (all.Count > 0 && (all[0].Is("EXEC") || all[0].Is("EXECUTE"))) all.RemoveAt(0);
                 if (all.Count > 0 && all[0].K != 'p' && !Keywords.Contains(all[0].S))
                 {
                     results.AddRange(BareCall(all, out err));
@@ -159,7 +152,6 @@ namespace SqlServer
                     throw new SqlError(137, "Must declare the scalar variable \"" + x.S + "\".");
             using (SqliteCommand cmd = conn.CreateCommand())
             {
-                cmd.Transaction = tx;
                 cmd.CommandText = Translate(t);
                 if (args != null)
                     foreach (var a in args)
@@ -199,7 +191,7 @@ namespace SqlServer
 
         static T TypeOf(string decl, List<object> values)
         {
-            switch ((decl ?? "").ToLowerInvariant())
+            switch (Regex.Match(decl ?? "", @"^\w+").Value.ToLowerInvariant())
             {
                 case "bit": return T.Bit;
                 case "int": case "smallint": case "tinyint": return T.Int;
@@ -361,37 +353,19 @@ namespace SqlServer
                     t.InsertRange(i, Lex("(strftime('%Y-%m-%d %H:%M:%f', 'now', 'localtime'))"));
                 }
                 else if (call && x.Is("ISNULL")) t[i] = new Tok('w', "IFNULL");
-                else if (call && x.Is("LEN")) t[i] = new Tok('w', "LENGTH");
                 else if (call && x.Is("SCOPE_IDENTITY")) t[i] = new Tok('w', "last_insert_rowid");
                 else if (x.K == '\'' && Regex.IsMatch(x.S, @"^\d{1,2}/\d{1,2}/\d{4}( \d{1,2}:\d\d(:\d\d)?( ?[AP]M)?)?$")
                          && DateTime.TryParse(x.S, CI, DateTimeStyles.None, out DateTime d))
                     t[i] = new Tok('\'', d.ToString("yyyy-MM-dd HH:mm:ss.fff", CI));
-                else if (x.Is("SELECT"))
+                else if (x.Is("SELECT") && i + 2 < t.Count && t[i + 1].Is("TOP"))
                 {
-                    int j = i + 1 < t.Count && (t[i + 1].Is("DISTINCT") || t[i + 1].Is("ALL")) ? i + 2 : i + 1;
-                    if (j >= t.Count || !t[j].Is("TOP")) continue;
-                    bool paren = j + 1 < t.Count && t[j + 1].Is("(");
-                    Tok n = t[j + (paren ? 2 : 1)];
-                    t.RemoveRange(j, paren ? 4 : 2);
-                    int end = Close(t, i);
-                    t.InsertRange(end, new[] { new Tok('w', "LIMIT"), n });
-                }
-                else if (x.Is("ORDER") && i + 1 < t.Count && t[i + 1].Is("BY"))
-                {
-                    // SQL Server refuses a constant (such as a 'quoted' alias) in ORDER BY.
-                    int end = Close(t, i), position = 1;
-                    for (int k = i + 2, depth = 0; k < end; k++)
-                    {
-                        if (t[k].Is("(")) depth++; else if (t[k].Is(")")) depth--;
-                        else if (depth == 0 && t[k].Is(",")) position++;
-                        else if (depth == 0 && t[k].K == '\'' && (t[k - 1].Is(",") || t[k - 1].Is("BY")))
-                            throw new SqlError(408, "A constant expression was encountered in the ORDER BY list, position " + position + ".");
-                    }
+                    Tok n = t[i + 2];
+                    t.RemoveRange(i + 1, 2);
+                    t.InsertRange(Close(t, i), new[] { new Tok('w', "LIMIT"), n });
                 }
             }
             if (t.Count > 1 && t[0].Is("CREATE") && t[1].Is("TABLE"))
             {
-                t.RemoveAll(x => x.Is("CLUSTERED") || x.Is("NONCLUSTERED"));
                 for (int i = 2; i < t.Count; i++)
                 {
                     if (t[i].Is("IDENTITY"))
@@ -418,7 +392,6 @@ namespace SqlServer
         SqliteCommand Cmd(string sql, object[] args)
         {
             SqliteCommand cmd = conn.CreateCommand();
-            cmd.Transaction = tx;
             cmd.CommandText = sql;
             for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, Bind(args[i]));
             return cmd;

@@ -149,22 +149,6 @@ namespace SqlServer
                 return 0;
             },
 
-            ["aspnet_UsersInRoles_IsUserInRole"] = (e, c) =>
-            {
-                string app = e.App(c), user = app == null ? null : e.User(app, c.S("UserName")), role = app == null ? null : e.Role(app, c.S("RoleName"));
-                if (user == null) return 2;
-                if (role == null) return 3;
-                return e.Scalar("SELECT 1 FROM aspnet_UsersInRoles WHERE UserId = @p0 AND RoleId = @p1", user, role) != null ? 1 : 0;
-            },
-
-            ["aspnet_UsersInRoles_GetRolesForUser"] = (e, c) =>
-            {
-                string app = e.App(c), user = app == null ? null : e.User(app, c.S("UserName"));
-                if (user == null) return 1;
-                c.Results.Add(e.Query("SELECT r.RoleName FROM aspnet_Roles r JOIN aspnet_UsersInRoles ur ON ur.RoleId = r.RoleId WHERE ur.UserId = @p0 ORDER BY r.RoleName", user));
-                return 0;
-            },
-
             ["aspnet_UsersInRoles_FindUsersInRole"] = (e, c) => e.UsersInRole(c, " AND u.LoweredUserName LIKE lower(@p1)", c.S("UserNameToMatch")),
 
             ["aspnet_UsersInRoles_AddUsersToRoles"] = (e, c) =>

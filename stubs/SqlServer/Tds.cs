@@ -1,7 +1,6 @@
 // Stand-in for SQL Server: the TDS 7.4 side of one client connection. PRELOGIN answers that
-// encryption is not supported, LOGIN7 is accepted for any user, and SQL batches, RPC requests
-// (sp_executesql and named procedures) and transaction-manager requests are answered with the
-// token streams that SqlClient reads.
+// encryption is not supported, LOGIN7 is accepted for any user, and SQL batches and RPC requests
+// (sp_executesql and named procedures) are answered with the token streams that SqlClient reads.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -43,7 +42,6 @@ namespace SqlServer
         readonly NetworkStream net;
         readonly Engine db = new Engine();
         int packetSize = 4096;
-        long transaction;
 
         public Session(TcpClient c) { client = c; net = c.GetStream(); }
 
@@ -51,9 +49,8 @@ namespace SqlServer
         {
             try
             {
-                while (Read(out byte type, out byte[] data, out bool reset))
+                while (Read(out byte type, out byte[] data))
                 {
-                    if (reset) db.Reset();
                     var w = new W();
                     switch (type)
                     {
@@ -65,7 +62,6 @@ namespace SqlServer
                             Results(w, db.ExecBatch(sql, null, out SqlError err), err, DONE);
                             break;
                         case 0x03: Rpc(w, data); break;
-                        case 0x0E: Tm(w, data); break;
                         case 0x06: w.Done(DONE, 0x20, 0, 0); break;
                         default: throw new IOException("unexpected packet type " + type);
                     }
@@ -76,16 +72,15 @@ namespace SqlServer
             finally { db.Dispose(); client.Close(); }
         }
 
-        bool Read(out byte type, out byte[] data, out bool reset)
+        bool Read(out byte type, out byte[] data)
         {
             var ms = new MemoryStream();
             var head = new byte[8];
-            type = 0; data = null; reset = false;
+            type = 0; data = null;
             while (true)
             {
                 if (!Fill(head)) return false;
                 type = head[0];
-                reset |= (head[1] & 0x08) != 0;
                 var body = new byte[((head[2] << 8) | head[3]) - 8];
                 if (!Fill(body)) return false;
                 ms.Write(body, 0, body.Length);
@@ -146,20 +141,6 @@ namespace SqlServer
             w.Tok(0xE3, t => t.B(2).BVar("us_english").BVar(""));
             w.Tok(0xAD, t => t.B(1).B(0x74).B(0).B(0).B(4).BVar("Microsoft SQL Server").B(16).B(0).B(0x07).B(0xD0));
             w.Tok(0xE3, t => t.B(4).BVar(packetSize.ToString()).BVar(old.ToString()));
-            w.Done(DONE, 0, 0, 0);
-        }
-
-        void Tm(W w, byte[] data)
-        {
-            int h = BitConverter.ToInt32(data, 0);
-            int request = BitConverter.ToUInt16(data, h);
-            byte[] desc = BitConverter.GetBytes(request == 5 ? ++transaction : transaction);
-            if (request == 5) { db.Begin(); w.Tok(0xE3, t => t.B(8).B(8).Bytes(desc).B(0)); }
-            else if (request == 7 || request == 8)
-            {
-                if (request == 7) db.Commit(); else db.Rollback();
-                w.Tok(0xE3, t => t.B(request == 7 ? 9 : 10).B(0).B(8).Bytes(desc));
-            }
             w.Done(DONE, 0, 0, 0);
         }
 
