@@ -158,6 +158,23 @@ namespace WebWatchBot.Tests
         }
 
         [Fact]
+        public void GroupSelectionWithNoVisibleGroupStaysOnOk()
+        {
+            WebSession.Sql("UPDATE WatchGroup SET visible = 0, DisplayOrder = DisplayOrder + 100000 WHERE visible = 1");
+            try
+            {
+                var s = WebSession.Open("/Reports/NewGroupSelection.aspx");
+                s.Submit(P + "btnOK");
+                Assert.Equal(200, s.Status);
+                Assert.EndsWith("/Reports/NewGroupSelection.aspx", s.Url.AbsolutePath);
+            }
+            finally
+            {
+                WebSession.Sql("UPDATE WatchGroup SET visible = 1, DisplayOrder = DisplayOrder - 100000 WHERE DisplayOrder >= 100000");
+            }
+        }
+
+        [Fact]
         public void ANewReportAfterAnAbandonedOneGetsANewIdAndAnEmptySelection()
         {
             var s = WebSession.Admin();

@@ -84,6 +84,9 @@ namespace WebWatchBot.Tests
             Assert.Contains("Master report text", s.Html);
             s.Get("/Status/Default.aspx");
             Assert.Contains("Master report text", s.Html);
+            Click(s, "treeManager", "Watch Groups");
+            s.Get("/Status/Default.aspx");
+            Assert.Contains("Master report text", s.Html);
         }
 
         [Fact]

@@ -57,10 +57,10 @@ namespace WebWatchBot.Tests
         }
 
         [Fact]
-        public void PageViewGridShowsTheThreeRows()
+        public void PageViewGridsEachShowTheThreeRows()
         {
             var s = Open("TestPageview.aspx");
-            Assert.Equal(new[] { "Alex", "Jordan", "Taylor" }, Rows(s));
+            Assert.Equal(new[] { "Alex", "Jordan", "Taylor", "Alex", "Jordan", "Taylor" }, Rows(s));
             Assert.Contains("<th>FirstName</th><th>LastName</th>", s.Html);
         }
 

@@ -39,6 +39,8 @@ public partial class Reports_CSVSettings : System.Web.UI.Page
             if (rdr == null || ! rdr.HasRows || ! rdr.Read())
             {
                 Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
+                if (rdr != null)
+                    rdr.Close();
                 return;
             }
 
@@ -70,6 +72,7 @@ public partial class Reports_CSVSettings : System.Web.UI.Page
                 btnOther.Checked = true;
 
             txtOther.Text = rdr["FieldDelimiter"].ToString();
+            rdr.Close();
 
         }
         CheckOtherField();

@@ -742,12 +742,14 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
                 if (!rs.Read())
                 {
                     ((WebWatchBot)Master).ErrorMessageText = ((WebWatchBot)Master).m_oDBCore.GetLastError();
+                    rs.Close();
                     return false;
                 }
 
                 if (rs["IsAWatchGroup"].ToString() == "1" ||
                     rs["DisplayName"].ToString() == WatchItem.ALL_WATCH_ITEMS)
                     bShowSchedule = false;
+                rs.Close();
 
                 // Response.Redirect(string) ends the response, so the break that follows is not
                 // reached when the redirect succeeds.

@@ -67,10 +67,15 @@ protected void Page_Load(object sender, EventArgs e)
           if ((oAllWatchItemsReader == null) || !oAllWatchItemsReader.HasRows || !oAllWatchItemsReader.Read())
           {
             this.Master.ErrorMessageText = this.Master.m_oDBCore.GetLastError(); 
+            if (oAllWatchItemsReader != null)
+            {
+              oAllWatchItemsReader.Close();
+            }
             return; 
           }
          
           m_lWatchItemId = Convert.ToInt32(oAllWatchItemsReader["Id"].ToString()); 
+          oAllWatchItemsReader.Close();
          // redirect to the report properties page
            Response.Redirect(string.Format("~/Reports/Properties.aspx?New=true&ss=false&ali=true&WatchItemId={0}", m_lWatchItemId));
            Response.End();

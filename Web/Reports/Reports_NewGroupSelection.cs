@@ -63,6 +63,10 @@ public class Reports_NewGroupSelection : System.Web.UI.Page, IRequiresSessionSta
             if ((sqlReader == null) || (sqlReader.HasRows == false))
             {
                 Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
+                if (sqlReader != null)
+                {
+                    sqlReader.Close();
+                }
                 return;
             } 
             groupList.DataTextField = "DisplayName";
@@ -72,6 +76,7 @@ public class Reports_NewGroupSelection : System.Web.UI.Page, IRequiresSessionSta
             // The reader is forward-only, so DataBind can consume it just once.
             groupList.DataSource = sqlReader;
             groupList.DataBind();
+            sqlReader.Close();
         } 
 
     }
@@ -79,6 +84,10 @@ public class Reports_NewGroupSelection : System.Web.UI.Page, IRequiresSessionSta
     protected void btnOK_Click(object sender, EventArgs e)
     {
         ListItem li = groupList.SelectedItem;
+        if (li == null)
+        {
+            return;
+        }
         // Passes the chosen group's WatchItemId to the property page, with New=true marking a new
         // report.
         Response.Redirect(string.Format("~/Reports/Properties.aspx?New=true&WatchItemId={0}&ss=false", li.Value));

@@ -143,15 +143,15 @@ public partial class Status_Default : System.Web.UI.Page
     protected void treeManager_NodeClick(object sender, RadTreeNodeEventArgs e)
     {
         // "Master Status Report" is watch item 1. GetWatchItemId returns -1 for names with no
-        // WatchGroup row, such as "Watch Groups"; the shown report is then left unchanged.
+        // WatchGroup row, such as "Watch Groups"; the shown and saved report are then left unchanged.
         long lWatchItemId = e.Node.Text == "Master Status Report" ? 1 : GetWatchItemId(e.Node.Text);
         if (lWatchItemId > -1)
         {
             LoadStatusReport(lWatchItemId);
+            // save watch item id and tree view selection for next time this page is loaded
+            this.Session["StatusWatchItemId"] = lWatchItemId;
         }
 
-        // save watch item id and tree view selection for next time this page is loaded
-        this.Session["StatusWatchItemId"] = lWatchItemId;
         // The selected node's text is stored, not its id, because Page_Load restores the selection
         // with FindNodeByText on the next non-postback load.
         this.Session["StatusTreeManagerSelected"] = this.treeManager.SelectedNode.Text;

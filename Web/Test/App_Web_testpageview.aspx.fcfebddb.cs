@@ -116,9 +116,9 @@ namespace ASP {
                 Console.WriteLine(dr["FirstName"]);
             }
 
-            // The DataTable is handed to the grid here; the grid binds it after this handler
-            // returns.
-            gridAvailableWatchItems.DataSource = dt;
+            // The DataTable is handed to the grid that asked for it here; the grid binds it after
+            // this handler returns.
+            ((Telerik.WebControls.RadGrid)source).DataSource = dt;
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ using System.Web.UI.WebControls.WebParts;
 namespace ASP {
 public partial class test_testradioajax_aspx : System.Web.UI.Page
 {
-    protected void Page_UnLoad(object sender, EventArgs e)
+    protected void Page_Load(object sender, EventArgs e)
     {
         if (!IsPostBack)
         {

@@ -52,6 +52,9 @@ public partial class Test_Default : System.Web.UI.Page
             int iValue = Convert.ToInt32(oReader[0].ToString());
         }
 
+        if (oReader != null)
+            oReader.Close();
+
         string sValue = null;
 
         ExRegistry oRegistry = new ExRegistry(oUtil);

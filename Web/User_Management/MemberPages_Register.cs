@@ -36,7 +36,7 @@ public partial class MemberPages_Register : System.Web.UI.Page
         SqlQuote(ConfigurationManager.AppSettings["MembershipApplicationName"]),
         SqlQuote(CreateUserWizard1.UserName),
         SqlQuote(ConfigurationManager.AppSettings["MembershipDefaultUserType"]),
-        SqlQuote(System.DateTime.Now.ToString()));
+        SqlQuote(System.DateTime.UtcNow.ToString("s")));
 
         if (myMasterPage.m_oDBCore.ExecuteQuery(strQuery) == false)
         {

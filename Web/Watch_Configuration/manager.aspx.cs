@@ -775,7 +775,7 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                 // Group actions work on the selected tree node, not on the grid. If the node is
                 // not under Groups, lWatchGroupId stays 0 and oWatchItem stays null, so
                 // PropertiesWatchGroup does not redirect and DeleteWatchGroup skips the delete.
-                if (treeManager.SelectedNode.Parent != null)
+                if (treeManager.SelectedNode.ParentNode != null)
                 {
                     if (treeManager.SelectedNode.ParentNode.Text == "Groups")
                     {
@@ -831,20 +831,16 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
 
         switch (sAction)
         {
-            // The names in this switch are compared to the same string as the first switch. "Clear
-            // Stats", "Reset Alarm" and "Reset All Alarms" contain spaces, while the first switch
-            // and the guard use the names without spaces; only names spelled the same way in both
-            // switches reach the matching case here.
-            case "Clear Stats":
+            case "ClearStats":
                 bRetVal = SendTcpMessage("WWB_C_THREAD_CLEAR_STATS", lWatchItemId);
                 LoadWatchListGrid(true);
                 break;
-            case "Reset All Alarms":
+            case "ResetAllAlarms":
                 break;
-            case "Reset Alarm":
-                // The Alarm Status cell was changed to "UP" or "DOWN" during binding, so this text
-                // is parsed back into a boolean.
-                if (!Convert.ToBoolean(gridWatchList.SelectedItems[0].Cells[COLUMN_ALARM_STATUS].Text))
+            case "ResetAlarm":
+                // The Alarm Status cell was changed to "UP" or "DOWN" during binding; DOWN stands
+                // for an alarm status of 0.
+                if (gridWatchList.SelectedItems[0].Cells[COLUMN_ALARM_STATUS].Text == "DOWN")
                 {
                     bRetVal = SendTcpMessage("WWB_C_THREAD_PAUSE_RESET", lWatchItemId);
                     LoadWatchListGrid(true);
