@@ -119,6 +119,14 @@ namespace WebWatchBot.Tests
         }
 
         [Fact]
+        public void TraceRouteWithoutSavedSettingsShowsTheDefaults()
+        {
+            var s = Open("SettingsTraceRoute.aspx?WatchItemId=" + Item() + "&New=False");
+            Assert.Equal("64", s.FormFields()[F("tracertHopLimit")]);
+            Assert.Equal("10", s.FormFields()[F("tracertHopTimeout")]);
+        }
+
+        [Fact]
         public void SessionIdIsTakenFromTheStepTheUserPicks()
         {
             int id = Item(), first = Item("http://shop/login.aspx"), second = Item("http://shop/cart.aspx?sessionId=123498&name=one");

@@ -156,6 +156,17 @@ namespace WebWatchBot.Tests
         }
 
         [Fact]
+        public void MailRoundTripWithABadPortStaysWithTheError()
+        {
+            long id = NewItem();
+            var session = Open("SettingsMailRT", id);
+            Press(session, "btnOK", "delay", "30", "outgoingPort", "x25", "incomingPort", "110");
+            Assert.Equal("/Watch_Configuration/SettingsMailRT.aspx", session.Url.AbsolutePath);
+            Assert.Contains("Invalid numeric value.", session.Html);
+            Assert.Equal("x25", Field(session, "outgoingPort"));
+        }
+
+        [Fact]
         public void MailRoundTripMoreButtonsOpenTheAccountPages()
         {
             long id = NewItem();

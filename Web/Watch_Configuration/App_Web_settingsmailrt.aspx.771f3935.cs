@@ -89,6 +89,8 @@ public partial class Watch_Configuration_SettingsMailRT : System.Web.UI.Page, IR
                 incomingServer.Text = oSqlDataReader["serverIncoming"].ToString(); 
                 incomingPort.Text = oSqlDataReader["portIncoming"].ToString();
             }
+            if (oSqlDataReader != null)
+                oSqlDataReader.Close();
         }
 
     }
@@ -199,9 +201,9 @@ public partial class Watch_Configuration_SettingsMailRT : System.Web.UI.Page, IR
 
     protected void btnOK_Click(object sender, EventArgs e)
     {
-        OnUpdateWatchItem();
         // The new flag is passed back so the properties page keeps its mode.
-        Response.Redirect(String.Format("WatchItemProperties.aspx?watchItemId={0}&new={1}", m_lWatchItemId, m_bNew));
+        if (OnUpdateWatchItem())
+            Response.Redirect(String.Format("WatchItemProperties.aspx?watchItemId={0}&new={1}", m_lWatchItemId, m_bNew));
     }
 
     protected void btnCancel_Click(object sender, EventArgs e)

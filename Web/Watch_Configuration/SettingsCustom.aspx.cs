@@ -62,6 +62,8 @@ public partial class Watch_Configuration_SettingsCustom : System.Web.UI.Page
                 // on save.
                 customSearchText.Text = Base64.FromBase64(sda["CustomSearchText"].ToString());
             }
+            if (sda != null)
+                sda.Close();
         }
     }
 

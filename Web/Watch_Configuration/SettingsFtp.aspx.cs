@@ -57,6 +57,8 @@ public partial class Watch_Configuration_SettingsFtp : System.Web.UI.Page
                 username.Text = sqlReader["Username"].ToString();
                 password.Text = sqlReader["Password"].ToString();
             }
+            if (sqlReader != null)
+                sqlReader.Close();
         }
     }
 

@@ -79,6 +79,8 @@ public class Watch_Configuration_SettingsImap : System.Web.UI.Page
                     this.password.Text = strImapPassword;
                 }
             }
+            if (drTemp != null)
+                drTemp.Close();
         }
     }
 

@@ -73,6 +73,7 @@ public partial class Watch_Configuration_SettingsPerformanceCounters : System.We
 				    }
 				}
 			}
+			reader.Close();
         }
     }	
 
@@ -128,9 +129,9 @@ public partial class Watch_Configuration_SettingsPerformanceCounters : System.We
         }
 
 		// Update WatchItem
-		sSql = String.Format("UPDATE WatchItem " +
+		sSql = "UPDATE WatchItem " +
 						"SET [WatchUrl] = '" + sComputer + sCounterName + "' " +
-						"WHERE Id = " + m_lWatchItemId);
+						"WHERE Id = " + m_lWatchItemId;
 
 		if (!Master.m_oDBCore.ExecuteQuery(sSql))
 		{

@@ -65,6 +65,8 @@ public partial class Watch_Configuration_SettingsPop3 : System.Web.UI.Page
                 }
                 
             }
+            if (drPOP3 != null)
+                drPOP3.Close();
         }
     }
     protected void btnOK_Click(object sender, EventArgs e)

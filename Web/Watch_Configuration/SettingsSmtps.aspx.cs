@@ -87,6 +87,8 @@ public partial class Watch_Configuration_SettingsSmtps : System.Web.UI.Page
                 }
 
             }
+            if (reader != null)
+                reader.Close();
 
         } // End Not Ispostback
     }

@@ -82,6 +82,7 @@ public partial class Watch_Configuration_SettingsSNMP : System.Web.UI.Page, IReq
 					snmpCheckValue.Text = oData["SnmpCheckValue"].ToString();
                     snmpCheckActive.Checked = Convert.ToBoolean(oData["SnmpCheckActive"].ToString());  
 				}
+				oData.Close();
 			}
 		}			
     }

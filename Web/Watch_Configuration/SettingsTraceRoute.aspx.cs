@@ -154,9 +154,10 @@ public class Watch_Configuration_SettingsTraceRoute : System.Web.UI.Page, System
         }
         else
         {
-            tracertHopLimit.Text = "10";
-            tracertHopTimeout.Text = "64";
+            tracertHopLimit.Text = "64";
+            tracertHopTimeout.Text = "10";
         }
+        sdReader.Close();
     }
 
 
@@ -173,8 +174,8 @@ public class Watch_Configuration_SettingsTraceRoute : System.Web.UI.Page, System
             (Convert.ToInt32(this.tracertHopLimit.Text) > 999))
             return;
         int hopTimeout;
-        // A non-numeric timeout ends the click with no change to the database.
-        if (!int.TryParse(this.tracertHopTimeout.Text, out hopTimeout))
+        // A non-numeric timeout, or one outside 1–999, ends the click with no change to the database.
+        if (!int.TryParse(this.tracertHopTimeout.Text, out hopTimeout) || hopTimeout < 1 || hopTimeout > 999)
             return;
         // Delete-then-insert keeps at most one WatchTracert row per item. If the delete fails,
         // nothing is inserted and the database error is shown through the master page. If the

@@ -40,6 +40,8 @@ public partial class Watch_Configuration_SettingsDns : System.Web.UI.Page
                     DnsType.SelectedIndex = Convert.ToInt32(oReader["RecordType"].ToString()) - 1;
                 }
             }
+            if (oReader != null)
+                oReader.Close();
         }
     }
 
