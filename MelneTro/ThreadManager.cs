@@ -148,11 +148,12 @@ namespace MelneTro
                 // redirects.
                 httpObject.FollowRedirects = nsoftware.IPWorks.HttpFollowRedirects.frAlways;
                 // An exception thrown by Get (here the licence refusal) is logged and ends the loop.
-                try { httpObject.Get(m_sUrl); } catch (Exception e) { m_oUtil.CaptureException(e); break; }
+                try { httpObject.Get(m_sUrl); } catch (Exception e) { m_oUtil.CaptureException(e); components.Dispose(); break; }
                 httpResultString = httpObject.TransferredData;     //Gets the data
                 m_oUtil.WriteToLogFile(httpResultString);
                 m_oUtil.WriteToLogFile("Loading web page");
                 iCounter++;
+                components.Dispose();
 
                 // Simulate work...
                 for (long iDelayCounter = 0; iDelayCounter < upperBound; iDelayCounter++)

@@ -157,20 +157,9 @@ namespace PelvoTro
             byte[] buffer = mmcStream.GetBuffer();
 
             byte[] bytStringBuffer = Convert.FromBase64String(Source);
-            byte bytPrevious = Convert.ToByte(1);
 
-            for (int i = 0; i < buffer.Length; i++)
-            {
-                if(bytPrevious == 0)
-                {
-                    if(buffer[i] == 0)
-                    {
-                        nLength = i-1;
-                        break;
-                    }
-                }
-                bytPrevious = buffer[i];
-            }
+            // The decoded bytes are the first mmcStream.Length bytes of buffer.
+            nLength = (int)mmcStream.Length;
 
             string sOut = Encoding.ASCII.GetString(buffer, 0, buffer.Length);
 

@@ -80,7 +80,10 @@ namespace PelvoTro
 
       CreateReadStream(sPathname, out oFileStream, out oStreamReader);
 
-      return oStreamReader.ReadToEnd();		// return single string value
+      string sBuffer = oStreamReader.ReadToEnd();
+      oStreamReader.Close();
+      oFileStream.Close();
+      return sBuffer;		// return single string value
     }
 
 		public static string FileToString(string sPathname, long lLines, string sEndOfLine, int nDirection)
@@ -134,6 +137,11 @@ namespace PelvoTro
 			{
 				sBuffer+=string.Format("--** {0} **--", oException.Message);
 			}		
+			finally
+			{
+				if(oStreamReader!=null)
+					oStreamReader.Close();
+			}
 			return sBuffer;
 		}
     public static string GetTempFilename(string sPrefix, string sDirectory, string sExtension)

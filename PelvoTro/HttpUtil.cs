@@ -61,7 +61,16 @@ namespace PelvoTro
 			FileUtil.CreateBinaryStream(sPathname, false, out oFileStream, out oBinaryWriter);
 			oWebRequest=WebRequest.Create(sUrl);
 			oWebRequest.ContentType="image/gif";
-			oWebResponse=oWebRequest.GetResponse();
+			try
+			{
+				oWebResponse=oWebRequest.GetResponse();
+			}
+			catch(Exception)
+			{
+				oFileStream.Close();
+				oBinaryWriter.Close();
+				return false;
+			}
 
 			//Streaming this data out is the hard part
 			oStream=oWebResponse.GetResponseStream();
@@ -202,7 +211,7 @@ namespace PelvoTro
 			StringCollection colImages = new StringCollection();
 			StringCollection colFailedDownloads = new StringCollection();
 			
-			bool bInternetPath=(sUrl.IndexOf("http://")>-1);
+			bool bInternetPath=(sUrl.IndexOf("http://")>-1 || sUrl.IndexOf("https://")>-1);
 			string sSlash;
 			if(bInternetPath)
 			{
@@ -214,7 +223,7 @@ namespace PelvoTro
 				{
 					sUrlToUse=sUrl.Substring(0, nSlash);
 
-					nSlash=sUrl.IndexOf(sSlash, 7);
+					nSlash=sUrl.IndexOf(sSlash, sUrl.IndexOf("//")+2);
 					if(nSlash>-1)
 						sUrlRoot=sUrl.Substring(0, nSlash);
 					else
@@ -340,7 +349,7 @@ namespace PelvoTro
 							if(bInternetPath)
 							{
 								//Find out if its a absolute or relative URL
-								if(sPath.ToLower().IndexOf("http://")==-1)
+								if(sPath.ToLower().IndexOf("http://")==-1 && sPath.ToLower().IndexOf("https://")==-1)
 								{
 									sUrlOld=sUrlNew;
 									if(!sPath.StartsWith(sSlash))
@@ -421,6 +430,9 @@ namespace PelvoTro
 							}
 
 							colFailedDownloads.Add(sUrlOld);
+							//A failed download leaves the path in place, so the tag end stays where it is
+							if(!bSuccess)
+								sUrlNew=sPath;
 						}
 						else
 						{

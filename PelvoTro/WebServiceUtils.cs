@@ -260,7 +260,7 @@ namespace PelvoTro
 
         /// <summary>
         /// Returns true only when a non-empty access token is held after the call; a failed request
-        /// leaves any earlier LoginData in place, so an older token can still count as logged in.
+        /// drops any earlier LoginData, so an older token does not count as logged in.
         /// </summary>
         public bool LoginUser(string username, string password)
         {
@@ -309,6 +309,7 @@ namespace PelvoTro
             catch (WebException webEx)
             {
                 CaptureException(webEx);
+                this.LoginData = new ServerLoginData();
                 string message = webEx.Message;
                 if (webEx.Response != null)
                 {

@@ -63,7 +63,7 @@ namespace PelvoTro
 
         /// <summary>
         /// Packs every key of oFiles as a file path into one archive; the values are not used. A
-        /// missing file throws with ZippedFile left open and incomplete.
+        /// missing file throws with ZippedFile closed and incomplete.
         /// </summary>
         public static void ZipFiles(PelvoTro.HashtableEx oFiles, string ZippedFile, int CompressionLevel, int BlockSize)
         {
@@ -82,6 +82,7 @@ namespace PelvoTro
                 //Check that our file exists
                 if (!File.Exists(strFile))
                 {
+                    ZipFile.Close();
                     throw new FileNotFoundException("The specified file " + strFile + " could not be found.");
                 }
 
@@ -112,6 +113,8 @@ namespace PelvoTro
                 }
                 catch (Exception ex)
                 {
+                    StreamToZip.Close();
+                    ZipFile.Close();
                     throw ex;
                 }
                 StreamToZip.Close();

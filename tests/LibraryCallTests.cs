@@ -107,6 +107,7 @@ namespace WebWatchBot.Tests
             Assert.True(HttpUtil.SaveWebImage(url, out string base64));
             Assert.Equal(Convert.ToBase64String(Png), base64);
             Assert.False(HttpUtil.SaveWebImage(servers.SiteUrl + "missing.png", out base64));
+            Assert.False(HttpUtil.SaveWebImage(servers.SiteUrl + "missing.png", file));
         }
 
         [Fact]
@@ -133,6 +134,27 @@ namespace WebWatchBot.Tests
         }
 
         [Fact]
+        public void SavePageLocallyLeavesABrokenImageAndRewritesTheNextOne()
+        {
+            Serve("broken/img/a.png", Png);
+            string url = Serve("broken/index.html", Encoding.ASCII.GetBytes("<img src=\"img/gone.png\"><img src=\"img/a.png\">"));
+            string dir = Harness.TempDir();
+            HttpUtil.SavePageLocally(url, dir, true, true, true, out string html, out Hashtable images, out string page,
+                HttpUtil.CharsetTypes.US_ASCII);
+            Assert.Equal($"<img src=\"img/gone.png\"><img src=\"file://{dir}/a.png\">", html);
+            Assert.Single(images.Keys.Cast<string>());
+        }
+
+        [Fact]
+        public void FixHtmlResolvesTheLinksOfAnHttpsPage()
+        {
+            string html = "<a href=\"/x.html\"><a href=\"y.html\">";
+            var images = new Hashtable();
+            HttpUtil.FixHtml("href=", "https://127.0.0.1/site/index.html", Harness.TempDir(), false, false, false, ref html, ref images);
+            Assert.Equal("<a href=\"https://127.0.0.1/x.html\"><a href=\"https://127.0.0.1/site/y.html\">", html);
+        }
+
+        [Fact]
         public void SavePageLocallyTakesALocalPathname()
         {
             string source = Harness.TempDir(), dir = Harness.TempDir();
@@ -155,6 +177,14 @@ namespace WebWatchBot.Tests
             Assert.Equal("caf\u00e9", WebServiceUtils.Deserialize<Dictionary<string, string>>(api.HttpGet("items/7"))["name"]);
             api.HttpPut("notes/1", "hello");
             Assert.Equal("hello", WebServiceUtils.Deserialize<string>(api.HttpGet("notes/1")));
+        }
+
+        [Fact]
+        public void WebServiceUtilsReportsAFailedSignInAfterAnEarlierOne()
+        {
+            var api = new WebServiceUtils { BaseURI = servers.ApiUrl };
+            Assert.True(api.LoginUser("admin", "secret"));
+            Assert.False(api.LoginUser("admin", "wrong"));
         }
 
         [Fact]
@@ -196,6 +226,27 @@ namespace WebWatchBot.Tests
             Assert.Null(cert.GetIssuer());
             Assert.Equal(-1, cert.GetPublicKeyLength());
             Assert.Equal("Class is not initialized ", cert.LastError);
+        }
+
+        [Fact]
+        public void WatchItemShortensOutputAndLogPathsOverMaxPath()
+        {
+            string name = new string('n', 200), data = "/tmp/" + new string('d', 60) + "/";
+            long id = Convert.ToInt64(WebSession.Sql("INSERT INTO WatchItem (DisplayName, WatchURL) VALUES (@p0, ''); SELECT MAX(Id) FROM WatchItem", name));
+            var db = new DBCore(Harness.MemoryUtil(), WebSession.ConnectionString);
+            Assert.True(db.Initialize(null), db.GetLastError());
+            var item = new WatchItem(db, Harness.MemoryUtil(), id, "test-" + Guid.NewGuid().ToString("N"));
+            using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(item.RegistryPath + "General"))
+            {
+                key.SetValue("DATA_PATH", data);
+                key.SetValue("LOG_TYPE", "1");
+            }
+            string full = data + id + @"\" + name;
+            Assert.Equal(full.Substring(0, 255) + ".html", item.GetOutputFilename((uint)WatchItem.WATCH_TYPES.HTTP));
+            Assert.Equal(full.Substring(0, 256) + ".txt", item.GetOutputFilename((uint)WatchItem.WATCH_TYPES.PING));
+            Assert.Equal(name + ".txt", item.GetOutputFilename((uint)WatchItem.WATCH_TYPES.PING, false));
+            Assert.Equal((data + id + @"\logs\" + name).Substring(0, 259), item.GetLogFilename());
+            Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(item.RegistryPath.TrimEnd('\\'));
         }
 
         [Fact]

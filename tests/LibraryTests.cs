@@ -34,6 +34,14 @@ namespace WebWatchBot.Tests
         }
 
         [Fact]
+        public void Base64GivesTheLengthOfDecodedBytesWithZeros()
+        {
+            byte[] bytes = Base64.FromBase64("AAABAA==", out int length);
+            Assert.Equal(4, length);
+            Assert.Equal("AAABAA==", Convert.ToBase64String(bytes, 0, length));
+        }
+
+        [Fact]
         public void UtilKeepsErrorsInItsLog()
         {
             Util util = Harness.MemoryUtil();
@@ -65,6 +73,23 @@ namespace WebWatchBot.Tests
             Assert.Equal("one\r\ntwo\r\nthree\r\n", FileUtil.FileToString(file));
             Assert.Equal("one|two|", FileUtil.FileToString(file, 2, "|", 0));
             Assert.Contains("--** ", FileUtil.FileToString(file + ".missing", 2, "|", 0));
+        }
+
+        [Fact]
+        public void FileUtilClosesTheFileItRead()
+        {
+            string file = Path.Combine(Harness.TempDir(), "f.txt");
+            File.WriteAllText(file, "one\r\ntwo\r\n");
+            Action released = () => { using (File.Open(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { } };
+            FileUtil.FileToString(file);
+            released();
+            FileUtil.FileToString(file, 1, "|", 0);
+            released();
+            FileUtil.FileToString(file, 1, "|", 1);
+            released();
+            File.WriteAllText(file, "");
+            Assert.Null(FileUtil.FileToString(file, 1, "|", 1));
+            released();
         }
 
         [Fact]

@@ -658,11 +658,11 @@ namespace MelneTro.WebWatchBotObjects
                 case (UInt32)WATCH_TYPES.HTTPS:
                 case (UInt32)WATCH_TYPES.TRANSACTION:
                     sOutFilename = String.Format(@"{0}{1}.html" , sDataPath,sSafeFileName);
-                    // Only the name part is shortened, to its first MAX_PATH - 5 = 255 characters.
-                    // The directory prefix and the extension are kept.
+                    // Only the name part is shortened, by as many characters as the whole name is
+                    // over MAX_PATH. The directory prefix and the extension are kept.
                     if (sOutFilename.Length > MAX_PATH)
                     {
-                        sOutFilename = String.Format(@"{0}{1}.html", sDataPath, sSafeFileName.Substring(0, MAX_PATH - 5));
+                        sOutFilename = String.Format(@"{0}{1}.html", sDataPath, sSafeFileName.Substring(0, sSafeFileName.Length - (sOutFilename.Length - MAX_PATH)));
                     }
                     break;
 
@@ -686,7 +686,7 @@ namespace MelneTro.WebWatchBotObjects
                     sOutFilename = String.Format(@"{0}{1}.txt", sDataPath, sSafeFileName);
                     if (sOutFilename.Length > MAX_PATH)
                     {
-                        sOutFilename = String.Format(@"{0}{1}.txt", sDataPath, sSafeFileName.Substring(0, MAX_PATH - 5));
+                        sOutFilename = String.Format(@"{0}{1}.txt", sDataPath, sSafeFileName.Substring(0, sSafeFileName.Length - (sOutFilename.Length - MAX_PATH)));
                     }
                     break;
 
@@ -741,7 +741,7 @@ namespace MelneTro.WebWatchBotObjects
 
             if (sOutFilename.Length > MAX_PATH)
             {
-                sOutFilename = sOutFilename.Substring(1, MAX_PATH - 1);
+                sOutFilename = sOutFilename.Substring(0, MAX_PATH - 1);
             }
 
             return sOutFilename;

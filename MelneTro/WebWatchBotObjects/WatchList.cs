@@ -34,6 +34,8 @@ namespace MelneTro.WebWatchBotObjects
             if (results != null && results.Read() && results.HasRows)
             {
             }
+            if (results != null)
+                results.Close();
 
             return true;
         }
