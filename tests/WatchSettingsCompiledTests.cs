@@ -109,6 +109,25 @@ namespace WebWatchBot.Tests
         }
 
         [Fact]
+        public void DriveUnitChangesWithAnEmptySizeAndRefusesAFractionBeforeDeleting()
+        {
+            int id = Item();
+            var s = Open("SettingsDrive.aspx?WatchItemId=" + id + "&New=True");
+            foreach (string size in new[] { "total", "free", "available" })
+            {
+                s.PostBack(F(size + "UOM"), null, F(size + "UOM"), "1", F(size), "");
+                Assert.Equal(200, s.Status);
+                Assert.Equal("0", s.FormFields()[F(size)]);
+            }
+            s.Submit(F("btnOK"), P("letter", "D:", "total", "10"));
+            s.Get("/Watch_Configuration/SettingsDrive.aspx?WatchItemId=" + id);
+            s.Submit(F("btnOK"), P("total", "1.5"));
+            Assert.Equal(200, s.Status);
+            Assert.Contains("Sizes must be whole numbers.", s.Html);
+            Assert.Equal(10L << 10, Convert.ToInt64(Q("SELECT Total FROM WatchDrive WHERE WatchItemId = @p0", id)));
+        }
+
+        [Fact]
         public void TraceRouteSettingsAreSaved()
         {
             int id = Item();
@@ -151,6 +170,21 @@ namespace WebWatchBot.Tests
         }
 
         [Fact]
+        public void ChartOptionsNeedTheNumberAndDatesOnlyForTheirOwnRange()
+        {
+            int id = Item();
+            var s = Open("ChartOptions.aspx?WatchItemId=" + id);
+            s.Submit(F("btnOK"), P("DateRange", "DateRangeLast", "DateNumber", "many"));
+            Assert.Contains("The number of the date range must be a whole number.", s.Html);
+            s.Submit(F("btnOK"), P("DateRange", "DateRangeSpecific", "DateNumber", "", "DateTimeStart", ""));
+            Assert.Contains("The start and end of the date range must be dates.", s.Html);
+            Assert.Equal(0, Convert.ToInt32(Q("SELECT COUNT(*) FROM SettingsChart WHERE WatchItemId = @p0", id)));
+            s.Submit(F("btnOK"), P("DateRange", "DateRangeTimePeriod", "DateNumber", "", "DateTimeStart", ""));
+            Assert.Equal("/Watch_Configuration/Manager.aspx", s.Url.AbsolutePath);
+            Assert.Equal(1, Convert.ToInt32(Q("SELECT COUNT(*) FROM SettingsChart WHERE WatchItemId = @p0 AND DateRangeType = 0 AND DateNumber = 1", id)));
+        }
+
+        [Fact]
         public void DatabaseMaintenanceIsScheduled()
         {
             int id = Item();
@@ -190,6 +224,26 @@ namespace WebWatchBot.Tests
         }
 
         [Fact]
+        public void SwitchedOffEmailWithAddressesIsNotListedAsAnAction()
+        {
+            int id = Item();
+            Rule(id, 0, 2, 30, 2, ", AlertEmailActive, AlertEmailAddresses", ", 0, 'ops@example.com'");
+            var s = Open(Rules(id));
+            Assert.Matches(">2</td><td>30 minute\\(s\\)</td><td></td>", s.Html);
+        }
+
+        [Fact]
+        public void EditAndDeleteOnAnEmptyGridKeepThePage()
+        {
+            var s = Open(Rules(Item()));
+            s.Submit(F("btnEdit"));
+            Assert.Equal(200, s.Status);
+            s.Submit(F("btnDelete"));
+            Assert.Equal(200, s.Status);
+            Assert.Contains("Escalation Rules", s.Html);
+        }
+
+        [Fact]
         public void SelectedRuleIsEdited()
         {
             int id = Item();
@@ -215,6 +269,22 @@ namespace WebWatchBot.Tests
             s.Submit(F("btnOK"), P("interval", "45", "intervalUOM", "Seconds"));
             Assert.Matches(">1</td><td>45 second\\(s\\)</td><td>Send Email Alert</td>", s.Html);
             Assert.Equal(1, Convert.ToInt32(Q("SELECT COUNT(*) FROM WatchAlarm WHERE WatchItemId = @p0 AND AlarmAmt = 1 AND [Interval] = 45 AND IntervalUOM = 1", id)));
+        }
+
+        [Fact]
+        public void RulesAreAddedAndEditedForTheAlarmTypeShown()
+        {
+            int id = Item();
+            Rule(id, 1, 3, 1, 1);
+            Rule(id, 0, 2, 1, 1);
+            var s = Open(Rules(id));
+            s.Submit(F("btnEdit"));
+            s.Submit(F("btnOK"), P("alarmAmt", "3"));
+            Assert.Contains("Consecutive Failures", s.Html);
+            s.Submit(F("btnNew"));
+            s.Submit(F("btnOK"), P("alarmAmt", "4"));
+            Assert.Contains("Consecutive Failures", s.Html);
+            Assert.Equal(2, Convert.ToInt32(Q("SELECT COUNT(*) FROM WatchAlarm WHERE WatchItemId = @p0 AND [Type] = 0 AND AlarmAmt IN (3, 4)", id)));
         }
 
         [Fact]

@@ -125,10 +125,23 @@ public partial class Watch_Configuration_ChartOptions : System.Web.UI.Page, Syst
             settings.DateRangeType = 2;
         }
         settings.DatePeriod = DatePeriod.SelectedIndex;
-        settings.DateNumber = System.Convert.ToInt32(DateNumber.Text);
+        // The number and the dates are required only by their own range type; otherwise an
+        // empty or invalid one keeps the default of SettingsChart.
+        int nDateNumber;
+        if (int.TryParse(DateNumber.Text, out nDateNumber)) {
+            settings.DateNumber = nDateNumber;
+        }
+        else if (DateRangeLast.Checked) {
+            Master.ErrorMessageText = "The number of the date range must be a whole number.";
+            return;
+        }
         settings.DateNumberUOM = DateNumberUOM.SelectedIndex;
-        settings.DateTimeStart = DateTimeStart.SelectedDate.Value;
-        settings.DateTimeEnd = DateTimeEnd.SelectedDate.Value;
+        if (DateRangeSpecific.Checked && (!DateTimeStart.SelectedDate.HasValue || !DateTimeEnd.SelectedDate.HasValue)) {
+            Master.ErrorMessageText = "The start and end of the date range must be dates.";
+            return;
+        }
+        settings.DateTimeStart = DateTimeStart.SelectedDate.GetValueOrDefault(settings.DateTimeStart);
+        settings.DateTimeEnd = DateTimeEnd.SelectedDate.GetValueOrDefault(settings.DateTimeEnd);
         settings.GroupData = GroupData.Checked;
         if (GroupingDailyByHour.Checked) {
             settings.Grouping = 0;

@@ -19,7 +19,7 @@ public partial class Watch_Configuration_ReportManager : System.Web.UI.Page
         // Import properties from QueryString
         //
         m_bNew = Convert.ToBoolean(Request["New"]);
-        m_lWatchItemId = Convert.ToInt32(Request["WatchItemId"]);
+        long.TryParse(Request["WatchItemId"], out m_lWatchItemId);
         // A missing or non-numeric id leaves no item to edit, so the user is sent back to the
         // properties page.
         if ( m_lWatchItemId == 0 )
@@ -49,6 +49,8 @@ public partial class Watch_Configuration_ReportManager : System.Web.UI.Page
                 // unchecked.
                 echoCount.Text = "3";
             }
+            if (reader != null)
+                reader.Close();
         }
     }
 

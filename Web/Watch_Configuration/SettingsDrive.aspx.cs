@@ -144,6 +144,15 @@ public partial class Watch_Configuration_SettingsDrive : System.Web.UI.Page
     protected void btnOK_Click(object sender, EventArgs e)
     {
         string sSql = null;
+        // The sizes are checked before the saved row is deleted, so a refused size keeps it.
+        ulong uSize;
+        if ((total.Text != "" && !ulong.TryParse(total.Text, out uSize)) ||
+            (free.Text != "" && !ulong.TryParse(free.Text, out uSize)) ||
+            (available.Text != "" && !ulong.TryParse(available.Text, out uSize)))
+        {
+            Master.ErrorMessageText = "Sizes must be whole numbers.";
+            return;
+        }
         sSql = string.Format("DELETE FROM WatchDrive WHERE WatchItemId = {0}", m_lWatchItemId);
         if (Master.m_oDBCore.ExecuteQuery(sSql) == false)
         {
@@ -220,8 +229,8 @@ public partial class Watch_Configuration_SettingsDrive : System.Web.UI.Page
             Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
             return;
         }
-        sSql = "UPDATE WatchItem SET [WatchUrl] = '" + sLetter + "' WHERE Id = " + m_lWatchItemId + "";
-        sSql = string.Format(sSql);
+        sSql = "UPDATE WatchItem SET [WatchUrl] = '{0}' WHERE Id = {1}";
+        sSql = string.Format(sSql, sLetter, m_lWatchItemId);
         if (Master.m_oDBCore.ExecuteQuery(sSql) == false)
         {
             Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
@@ -236,7 +245,11 @@ public partial class Watch_Configuration_SettingsDrive : System.Web.UI.Page
 
     protected void totalUOM_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ulong uTotal = Convert.ToUInt64(total.Text);
+        ulong uTotal = 0;
+        if (total.Text != "")
+        {
+            uTotal = Convert.ToUInt64(total.Text);
+        }
         uint uOldUOM = Convert.ToUInt32(totalUOM.SelectedIndex);
         if (ViewState["totalUOM"] != null)
         {
@@ -262,7 +275,11 @@ public partial class Watch_Configuration_SettingsDrive : System.Web.UI.Page
 
     protected void freeUOM_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ulong uFree = Convert.ToUInt64(free.Text);
+        ulong uFree = 0;
+        if (free.Text != "")
+        {
+            uFree = Convert.ToUInt64(free.Text);
+        }
         uint uOldUOM = Convert.ToUInt32(freeUOM.SelectedIndex);
         if (ViewState["freeUOM"] != null)
         {
@@ -288,7 +305,11 @@ public partial class Watch_Configuration_SettingsDrive : System.Web.UI.Page
 
     protected void availableUOM_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ulong uAvailable = Convert.ToUInt64(available.Text);
+        ulong uAvailable = 0;
+        if (available.Text != "")
+        {
+            uAvailable = Convert.ToUInt64(available.Text);
+        }
         uint uOldUOM = Convert.ToUInt32(availableUOM.SelectedIndex);
         if (ViewState["availableUOM"] != null)
         {

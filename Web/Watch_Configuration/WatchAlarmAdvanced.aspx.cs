@@ -130,24 +130,36 @@ public partial class Watch_Configuration_WatchAlarmAdvanced : System.Web.UI.Page
         Session["escalationRulesSelIndex"] = EscalationRulesGrid.SelectedItems.Count > 0 ? (object)EscalationRulesGrid.SelectedItems[0].ItemIndex : null;
         // The return URL is passed along so the configure page can come back here and then on to
         // the original caller.
-        Response.Redirect(string.Format("~/Watch_Configuration/WatchAlarmAdvancedConfigure.aspx?watchItemId={0}&new={1}&alarmType=1&interval={2}&intervalUOM={3}&alarmAmt={4}&watchAlarmId=0&retUrl={5}", 
-            m_lWatchItemId, m_bNew, m_nInterval, m_nIntervalUOM, m_nAlarmAmt, m_sReturnUrl));
+        Response.Redirect(string.Format("~/Watch_Configuration/WatchAlarmAdvancedConfigure.aspx?watchItemId={0}&new={1}&alarmType={6}&interval={2}&intervalUOM={3}&alarmAmt={4}&watchAlarmId=0&retUrl={5}", 
+            m_lWatchItemId, m_bNew, m_nInterval, m_nIntervalUOM, m_nAlarmAmt, m_sReturnUrl, m_nAlarmType));
     }
 
     protected void btnEdit_Click(object sender, EventArgs e)
     {   
+        // An empty grid has no rule to edit.
+        if (EscalationRulesGrid.SelectedItems.Count == 0)
+        {
+            return;
+        }
+
         // Save the row selected for when user goes back to "Escalation Rules Grid"
         Session["escalationRulesSelIndex"] = EscalationRulesGrid.SelectedItems[0].ItemIndex;
 
         // Get the id of the selected escalation rule
         long lWatchAlarmId = Convert.ToInt32(((TableRow)EscalationRulesGrid.SelectedItems[0]).Cells[2].Text);        
         // The grid's third cell holds the WatchAlarmId of the selected rule.
-        Response.Redirect(string.Format("~/Watch_Configuration/WatchAlarmAdvancedConfigure.aspx?watchItemId={0}&new={1}&alarmType=1&interval={2}&intervalUOM={3}&alarmAmt={4}&watchAlarmId={5}&retUrl={6}",
-            m_lWatchItemId, m_bNew, m_nInterval, m_nIntervalUOM, m_nAlarmAmt, lWatchAlarmId, m_sReturnUrl));
+        Response.Redirect(string.Format("~/Watch_Configuration/WatchAlarmAdvancedConfigure.aspx?watchItemId={0}&new={1}&alarmType={7}&interval={2}&intervalUOM={3}&alarmAmt={4}&watchAlarmId={5}&retUrl={6}",
+            m_lWatchItemId, m_bNew, m_nInterval, m_nIntervalUOM, m_nAlarmAmt, lWatchAlarmId, m_sReturnUrl, m_nAlarmType));
     }   
 
     protected void btnDelete_Click(object sender, EventArgs e)
     {
+        // An empty grid has no rule to delete.
+        if (EscalationRulesGrid.SelectedItems.Count == 0)
+        {
+            return;
+        }
+
         // Delete the selected escalation rule
         long lWatchAlarmId = Convert.ToInt32(((TableRow)EscalationRulesGrid.SelectedItems[0]).Cells[2].Text);
         
@@ -224,7 +236,7 @@ public partial class Watch_Configuration_WatchAlarmAdvanced : System.Web.UI.Page
             string sActions = null;
             // The action names are joined with "; ", for example "Visual Alert; Play a Sound". If
             // no action applies, sActions stays null and the cell is left empty.
-            if (dataItem["AlertEmailActive"].Text == "True" || dataItem["AlertEmailAddresses"].Text != "")
+            if (dataItem["AlertEmailActive"].Text == "True")
             {
                 sActions += "Send Email Alert";
             }

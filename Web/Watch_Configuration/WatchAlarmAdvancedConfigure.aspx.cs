@@ -127,8 +127,8 @@ public partial class Watch_Configuration_WatchAlarmAdvancedConfigure : System.We
             return;
         }
 
-        Response.Redirect(string.Format("~/Watch_Configuration/WatchAlarmAdvanced.aspx?watchItemId={0}&new={1}&alarmType=1&interval={2}&intervalUOM={3}&alarmAmt={4}&retUrl={5}",
-            m_lWatchItemId, m_bNew, m_nInterval, m_nIntervalUOM, m_nAlarmAmt, Request["retUrl"]));
+        Response.Redirect(string.Format("~/Watch_Configuration/WatchAlarmAdvanced.aspx?watchItemId={0}&new={1}&alarmType={6}&interval={2}&intervalUOM={3}&alarmAmt={4}&retUrl={5}",
+            m_lWatchItemId, m_bNew, m_nInterval, m_nIntervalUOM, m_nAlarmAmt, Request["retUrl"], m_nAlarmType));
     }
 
     /// <summary>
@@ -201,8 +201,8 @@ public partial class Watch_Configuration_WatchAlarmAdvancedConfigure : System.We
 
     protected void btnCancel_Click(object sender, EventArgs e)
     {
-        Response.Redirect(string.Format("~/Watch_Configuration/WatchAlarmAdvanced.aspx?watchItemId={0}&new={1}&alarmType=1&interval={2}&intervalUOM={3}&alarmAmt={4}&retUrl={5}",
-            m_lWatchItemId, m_bNew, m_nInterval, m_nIntervalUOM, m_nAlarmAmt, Request["retUrl"]));
+        Response.Redirect(string.Format("~/Watch_Configuration/WatchAlarmAdvanced.aspx?watchItemId={0}&new={1}&alarmType={6}&interval={2}&intervalUOM={3}&alarmAmt={4}&retUrl={5}",
+            m_lWatchItemId, m_bNew, m_nInterval, m_nIntervalUOM, m_nAlarmAmt, Request["retUrl"], m_nAlarmType));
     }
 
     protected void btnActions_Click(object sender, EventArgs e)
@@ -226,7 +226,8 @@ public partial class Watch_Configuration_WatchAlarmAdvancedConfigure : System.We
     }
 
     /// <summary>
-    /// Checks whether another rule of the same alarm type already uses the entered amount.
+    /// Checks whether another rule of the same alarm type already uses the entered amount; a failed
+    /// check also counts as used.
     /// </summary>
     protected bool AlarmAmountUsed()
     {
@@ -245,6 +246,11 @@ public partial class Watch_Configuration_WatchAlarmAdvancedConfigure : System.We
             nAlarmAmt, m_lWatchItemId, m_nAlarmType, m_lWatchAlarmId);
 
         oReader = ((WebWatchBot)Master).m_oDBCore.ExecuteQueryGetSqlDataReader(sQuery);
+        if (oReader == null)
+        {
+            ((WebWatchBot)Master).ErrorMessageText = ((WebWatchBot)Master).m_oDBCore.GetLastError();
+            return true;
+        }
         if (!oReader.HasRows)
         {
             lblAlarmAmtError.Text = "";
