@@ -56,7 +56,6 @@ namespace Telerik.Web.UI
         public bool Checkable { get; set; }
         public RadTreeNodeCollection Nodes { get; }
         public RadTreeNode ParentNode { get; internal set; }
-        public new RadTreeNode Parent => ParentNode;
         internal RadTreeNodeCollection Siblings;
         public void Remove() => Siblings?.Remove(this);
     }
