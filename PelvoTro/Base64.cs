@@ -35,8 +35,7 @@ namespace PelvoTro
             // example, 3 input bytes give 4 characters.
             foreach (byte b in buffer)
             {
-                char cChar = (char)b;
-                if (cChar == 0)
+                if (b == 0)
                 {
                     break;
                 }
@@ -72,8 +71,7 @@ namespace PelvoTro
 
             foreach (byte b in buffer)
             {
-                char cChar = (char)b;
-                if (cChar == 0)
+                if (b == 0)
                 {
                     break;
                 }
@@ -160,8 +158,6 @@ namespace PelvoTro
 
             // The decoded bytes are the first mmcStream.Length bytes of buffer.
             nLength = (int)mmcStream.Length;
-
-            string sOut = Encoding.ASCII.GetString(buffer, 0, buffer.Length);
 
             return buffer;
         }

@@ -64,7 +64,7 @@ namespace PelvoTro
                     }
                     catch (Exception e)
                     {
-                        m_oUtil.CaptureError("Initializing Database Connection"); ;
+                        m_oUtil.CaptureError("Initializing Database Connection");
                         m_oUtil.CaptureException(e);
                         m_bIsConnected = false;
                         return false;

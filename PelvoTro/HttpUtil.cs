@@ -114,9 +114,8 @@ namespace PelvoTro
 			{
 				oWebResponse=oWebRequest.GetResponse();
 			}
-			catch(Exception oException)
+			catch(Exception)
 			{
-				string sException = oException.Message;
 				return false;
 			}
 			

@@ -46,8 +46,7 @@ namespace PelvoTro
                 Directory.CreateDirectory(logDirectory);
             }
 
-            string logFilePath = "";
-            logFilePath = Path.Combine(logDirectory, _logFilename);
+            string logFilePath = Path.Combine(logDirectory, _logFilename);
 
             lock (g_LogLockCS)
             {
@@ -137,8 +136,7 @@ namespace PelvoTro
                 Directory.CreateDirectory(_logDirectory);
             }
 
-            string logFilePath = "";
-            logFilePath = Path.Combine(_logDirectory, _logFilename);
+            string logFilePath = Path.Combine(_logDirectory, _logFilename);
 
             switch (LogCat)
             {

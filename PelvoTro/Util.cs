@@ -170,8 +170,7 @@ namespace PelvoTro
 	{				
 		if((m_sLogFilename!=null && m_oStreamWriter!=null) || InMemoryLog)
 		{
-			DateTime oNow = new DateTime();
-			oNow=DateTime.Now;
+			DateTime oNow=DateTime.Now;
 
 			sBuffer=string.Format("[{2}/{1}/{3} {4:d2}:{5:d2}:{6:d2}:{7}]{0}", sBuffer, 
 				oNow.Day.ToString(), oNow.Month.ToString(), oNow.Year.ToString(),
@@ -263,9 +262,8 @@ namespace PelvoTro
       {
         WriteToEventLog(GetLogFileString(false));      
       }
-      catch(Exception oException2)
+      catch(Exception)
       {
-        string sError=oException2.Message;
       }	
   }
 
@@ -288,7 +286,6 @@ namespace PelvoTro
       }
       catch(Exception oException2)
       {
-        string sError2=string.Format("(01024) CaptureError failed while trying to add error to collectionDetail: {0}", oException2.Message);
         throw oException2;
       }
     }

@@ -88,7 +88,7 @@ namespace PelvoTro
                     {
                         ThrowOnHTTPError(response, new HttpStatusCode[] { HttpStatusCode.OK, HttpStatusCode.Unauthorized });
 
-                        HttpStatusCode responseCode = (HttpStatusCode)response.StatusCode;
+                        HttpStatusCode responseCode = response.StatusCode;
                         switch (responseCode)
                         {
                             case HttpStatusCode.Unauthorized:
@@ -151,7 +151,7 @@ namespace PelvoTro
                     using (HttpWebResponse response = request.GetResponse() as HttpWebResponse)
                     {
                         ThrowOnHTTPError(response, new HttpStatusCode[] { HttpStatusCode.OK, HttpStatusCode.Unauthorized });
-                        HttpStatusCode responseCode = (HttpStatusCode)response.StatusCode;
+                        HttpStatusCode responseCode = response.StatusCode;
                         if (responseCode == HttpStatusCode.Unauthorized)
                             ReAuthorize();
                         else
@@ -204,7 +204,7 @@ namespace PelvoTro
                     using (HttpWebResponse response = request.GetResponse() as HttpWebResponse)
                     {
                         ThrowOnHTTPError(response, new HttpStatusCode[] { HttpStatusCode.OK, HttpStatusCode.Unauthorized });
-                        HttpStatusCode responseCode = (HttpStatusCode)response.StatusCode;
+                        HttpStatusCode responseCode = response.StatusCode;
                         if (responseCode == HttpStatusCode.Unauthorized)
                             ReAuthorize();
                         else
