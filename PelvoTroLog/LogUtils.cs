@@ -45,8 +45,7 @@ namespace PelvoTroLog
                 // the caller.
                 Directory.CreateDirectory(LogDirectory);
             }
-            string sLogFileFill = "";
-            sLogFileFill = System.IO.Path.Combine(LogDirectory, LogFilename);
+            string sLogFilePath = System.IO.Path.Combine(LogDirectory, LogFilename);
 
             lock (_logLock)
             {
@@ -54,7 +53,7 @@ namespace PelvoTroLog
                 {
                     // Throws if the log file does not exist yet; the empty catch below turns that
                     // into "nothing to archive".
-                    System.IO.FileStream oFileStr = File.Open(sLogFileFill, System.IO.FileMode.Open);                    
+                    System.IO.FileStream oFileStr = File.Open(sLogFilePath, System.IO.FileMode.Open);                    
                     long oFileLength = oFileStr.Length;
                     oFileStr.Close();
                     // Limit is 1,000,000 bytes, not 1,048,576; only one archive copy is kept, so
@@ -68,8 +67,8 @@ namespace PelvoTroLog
                         }
                         // Copy then delete, both under the lock, so a concurrent Log call in this
                         // process cannot append between them.
-                        File.Copy(sLogFileFill, sLogFileArchiveFile);
-                        File.Delete(sLogFileFill);
+                        File.Copy(sLogFilePath, sLogFileArchiveFile);
+                        File.Delete(sLogFilePath);
                     }
                 }
                 catch (Exception)
@@ -116,8 +115,7 @@ namespace PelvoTroLog
             {
                 Directory.CreateDirectory(LogDirectory);
             }
-            string sLogFileFill = "";
-            sLogFileFill = System.IO.Path.Combine(LogDirectory, LogFilename);
+            string sLogFilePath = System.IO.Path.Combine(LogDirectory, LogFilename);
 
             switch (LogCat)
             {
@@ -138,16 +136,16 @@ namespace PelvoTroLog
 
             // A null methodName throws NullReferenceException from PadRight here, before the try
             // block; the padding to 40 characters keeps the message column aligned.
-            string _logString = string.Format("{0:MM/dd/yy HH:mm:ss} : {1} : {2} : {3}{4}",
+            string sLogString = string.Format("{0:MM/dd/yy HH:mm:ss} : {1} : {2} : {3}{4}",
                 DateTime.Now,sLogCategory, methodName.PadRight(40), logString, Environment.NewLine);
             lock (_logLock)
             {
                 try
                 {
-                    System.IO.FileStream oFileStr = File.Open(sLogFileFill, System.IO.FileMode.Append);
+                    System.IO.FileStream oFileStr = File.Open(sLogFilePath, System.IO.FileMode.Append);
                     // UTF8Encoding(true) only affects GetPreamble; GetBytes emits no byte-order
                     // mark.
-                    byte[] oInfo = new UTF8Encoding(true).GetBytes(_logString);
+                    byte[] oInfo = new UTF8Encoding(true).GetBytes(sLogString);
                     oFileStr.Write(oInfo, 0, oInfo.Length);
                     oFileStr.Close();
                 }
