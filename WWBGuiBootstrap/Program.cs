@@ -12,7 +12,7 @@ namespace WWBGuiBootstrap
             try {
                 LogUtils.LogFilename = "";
                 bootStrap.StartInfo.UseShellExecute = false;
-                bootStrap.StartInfo.FileName = string.Format("WWBGui{0}", ".exe");
+                bootStrap.StartInfo.FileName = "WWBGui.exe";
                 // CreateNoWindow only takes effect because UseShellExecute is false above.
                 bootStrap.StartInfo.CreateNoWindow = true;
                 // The launcher does not wait for the child process; Main returns right after

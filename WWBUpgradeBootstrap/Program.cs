@@ -17,7 +17,7 @@ namespace WWBUpgradeBootstrap
                 process.StartInfo.UseShellExecute = false;
                 // With UseShellExecute false, the relative name resolves against the application
                 // directory, current directory and PATH.
-                process.StartInfo.FileName = $"WWBUpgrade.exe";
+                process.StartInfo.FileName = "WWBUpgrade.exe";
                 process.StartInfo.CreateNoWindow = false;
                 process.Start();
                 started = true;
