@@ -16,7 +16,7 @@ namespace MelneTro.Models
         private string effectiveDate;
         private string fingerprint;
         private string issuer;
-        private string privateKey;
+        private string publicKey;
         private string publicKeyAlgorithm;
         private string serialNumber;
         private string signatureAlgorithm;
@@ -49,8 +49,8 @@ namespace MelneTro.Models
         }
         public string PublicKey
         {
-            get { return privateKey; }
-            set { privateKey = value; }
+            get { return publicKey; }
+            set { publicKey = value; }
         }
         public string PublicKeyAlgorithm
         {

@@ -73,11 +73,11 @@ namespace MelneTro.WebWatchBotObjects
         protected String GetDataPath()
         {
             String pathName = null;
-            PelvoTro.ExRegistry m_oExRegistry = new PelvoTro.ExRegistry(m_oUtil);
+            PelvoTro.ExRegistry oExRegistry = new PelvoTro.ExRegistry(m_oUtil);
 
             // The value is read from the "General" subkey under RegistryPath. Returns null and
             // sets LastError when the value cannot be read.
-            if (!m_oExRegistry.GetHKLMValueString(String.Format(@"{0}General", RegistryPath), "DATA_PATH", ref pathName))
+            if (!oExRegistry.GetHKLMValueString(String.Format(@"{0}General", RegistryPath), "DATA_PATH", ref pathName))
             {
                 m_sLastError = MelneTro.Resources.en_us.DataPathEmpty;
                 return null;

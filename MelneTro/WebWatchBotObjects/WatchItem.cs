@@ -170,9 +170,9 @@ namespace MelneTro.WebWatchBotObjects
                 // Each probe leaves out this watch's own row, so keeping a watch's current name
                 // never counts as a clash. Single quotes are doubled so the name stays one SQL
                 // string literal.
-                var parm = string.Format(@"SELECT DisplayName FROM WatchItem WHERE DisplayName = '{0}' AND Id != {1} "
+                var sSQL = string.Format(@"SELECT DisplayName FROM WatchItem WHERE DisplayName = '{0}' AND Id != {1} "
                     , sDisplayNameToTest == null ? null : sDisplayNameToTest.Replace("'", "''"), lWatchItemId);
-                results = m_oDBCore.ExecuteQueryGetSqlDataReader(parm);
+                results = m_oDBCore.ExecuteQueryGetSqlDataReader(sSQL);
                 if (results != null && results.HasRows)
                 {
                     // Close this reader before the next probe opens another one.
@@ -560,37 +560,37 @@ namespace MelneTro.WebWatchBotObjects
         /// <param name="sName">The output text or name of the status</param>
         static public WATCH_STATUS GetWatchStatusByName(String sName)
         {
-            WATCH_STATUS nWatchType = (WATCH_STATUS)(-1);
+            WATCH_STATUS nWatchStatus = (WATCH_STATUS)(-1);
 
             // Unrecognised names fall through with the same -1 as "ALL". A null name throws
             // NullReferenceException.
             switch (sName.ToUpper())
             {
                 case @"ALL":
-                    nWatchType = (WATCH_STATUS)(-1);
+                    nWatchStatus = (WATCH_STATUS)(-1);
                     break;
 
                 case @"ACTIVE":
-                    nWatchType = WATCH_STATUS.ACTIVE;
+                    nWatchStatus = WATCH_STATUS.ACTIVE;
                     break;
 
                 case @"SUSPENDED":
-                    nWatchType = WATCH_STATUS.SUSPENDED;
+                    nWatchStatus = WATCH_STATUS.SUSPENDED;
                     break;
 
                 case @"UP":
-                    nWatchType = WATCH_STATUS.UP;
+                    nWatchStatus = WATCH_STATUS.UP;
                     break;
 
                 case @"DOWN":
-                    nWatchType = WATCH_STATUS.DOWN;
+                    nWatchStatus = WATCH_STATUS.DOWN;
                     break;
 
                 default:
                     break;
             }
 
-            return nWatchType;
+            return nWatchStatus;
         }
 
         /// <summary>
