@@ -11,6 +11,7 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Web.Profile;
 using System.Diagnostics.CodeAnalysis;
+using MelneTro.WebWatchBotObjects;
 
 /// <summary>
 /// Edits the mail round-trip settings of one watch item, identified by the WatchItemId query value.
@@ -69,12 +70,12 @@ public partial class Watch_Configuration_SettingsMailRT : System.Web.UI.Page, IR
         {
 
 
-            string strId = null;
-            string strWatchItemId = null;
-            string strDelay = null;
-            string strMailRTId = null;
+            string strUsernameIncoming = null;
+            string strPasswordIncoming = null;
+            string strUsernameOutgoing = null;
+            string strPasswordOutgoing = null;
 
-            SqlDataReader oSqlDataReader = SettingsCommon.SelectMailRT(Master.m_oDBCore, m_lWatchItemId, out strId, out strWatchItemId, out strDelay, out strMailRTId);
+            SqlDataReader oSqlDataReader = SettingsCommon.SelectMailRT(Master.m_oDBCore, m_lWatchItemId, out strUsernameIncoming, out strPasswordIncoming, out strUsernameOutgoing, out strPasswordOutgoing);
 
 
             if ((oSqlDataReader != null) && (oSqlDataReader.HasRows))
@@ -219,13 +220,13 @@ public partial class Watch_Configuration_SettingsMailRT : System.Web.UI.Page, IR
 
         switch (typeOutgoing)
         {
-            case 3:     //          SMTP
+            case (int)WatchItem.WATCH_TYPES.SMTP:     //          SMTP
                 // Saves first, so the protocol page finds the row; on a failed save it stays here
                 // with the error text set.
                 if (OnUpdateWatchItem())
                     Response.Redirect(String.Format("SettingsSmtp.aspx?watchItemId={0}&new={1}&mailrt=true", m_lWatchItemId, m_bNew));
                 break;
-            case 20:    //          SMTPS
+            case (int)WatchItem.WATCH_TYPES.SMTPS:    //          SMTPS
                 if (OnUpdateWatchItem())
                     Response.Redirect(String.Format("SettingsSmtps.aspx?watchItemId={0}&new={1}&mailrt=true", m_lWatchItemId, m_bNew));
                 break;
@@ -244,15 +245,15 @@ public partial class Watch_Configuration_SettingsMailRT : System.Web.UI.Page, IR
 
         switch (typeIncoming)
         {
-            case 4:     //          Settings (pop3)
+            case (int)WatchItem.WATCH_TYPES.POP3:     //          Settings (pop3)
                 if (OnUpdateWatchItem())
                     Response.Redirect(String.Format("SettingsPop3.aspx?watchItemId={0}&new={1}&mailrt=true", m_lWatchItemId, m_bNew));
                 break;
-            case 22:     //         Settings (imaps)
+            case (int)WatchItem.WATCH_TYPES.IMAPS:     //         Settings (imaps)
                 if (OnUpdateWatchItem())
                     Response.Redirect(String.Format("SettingsImaps.aspx?watchItemId={0}&new={1}&mailrt=true", m_lWatchItemId, m_bNew));
                 break;            
-            case 21:    //          Settings (imap)
+            case (int)WatchItem.WATCH_TYPES.IMAP:    //          Settings (imap)
                 if (OnUpdateWatchItem())
                     Response.Redirect(String.Format("SettingsImap.aspx?watchItemId={0}&new={1}&mailrt=true", m_lWatchItemId, m_bNew));
                 break;

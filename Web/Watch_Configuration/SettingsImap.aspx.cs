@@ -65,18 +65,18 @@ public class Watch_Configuration_SettingsImap : System.Web.UI.Page
 
             if (Request["MailRT"] != null)
             {
-                string strImapUserName = null;
-                string strImapPassword = null;
-                string strImapHost = null;
-                string strSmtpHost = null;
+                string strUsernameIncoming = null;
+                string strPasswordIncoming = null;
+                string strUsernameOutgoing = null;
+                string strPasswordOutgoing = null;
 
                 if (drTemp != null)
                     drTemp.Close();
-                drTemp = SettingsCommon.SelectMailRT(Master.m_oDBCore, m_lWatchItemId, out strImapUserName, out strImapPassword, out strImapHost, out strSmtpHost);
+                drTemp = SettingsCommon.SelectMailRT(Master.m_oDBCore, m_lWatchItemId, out strUsernameIncoming, out strPasswordIncoming, out strUsernameOutgoing, out strPasswordOutgoing);
                 if (drTemp != null && drTemp.HasRows == true)
                 {
-                    this.username.Text = strImapUserName;
-                    this.password.Text = strImapPassword;
+                    this.username.Text = strUsernameIncoming;
+                    this.password.Text = strPasswordIncoming;
                 }
             }
             if (drTemp != null)

@@ -50,18 +50,18 @@ public partial class Watch_Configuration_SettingsPop3 : System.Web.UI.Page
             
             if (Request["MailRT"] != null)
             {
-                string authenticationUserName = null;
-                string authenticationUserPassword = null;
-                string smtpServer = null;
-                string to = null;
+                string usernameIncoming = null;
+                string passwordIncoming = null;
+                string usernameOutgoing = null;
+                string passwordOutgoing = null;
                 if (drPOP3 != null)
                     drPOP3.Close();
                 drPOP3 = SettingsCommon.SelectMailRT(Master.m_oDBCore, m_lWatchItemId, 
-                    out authenticationUserName, out authenticationUserPassword, out smtpServer, out to);
+                    out usernameIncoming, out passwordIncoming, out usernameOutgoing, out passwordOutgoing);
                 if (drPOP3 != null && drPOP3.HasRows)
                 {
-                    username.Text = authenticationUserName;
-                    password.Text = authenticationUserPassword;
+                    username.Text = usernameIncoming;
+                    password.Text = passwordIncoming;
                 }
                 
             }

@@ -72,18 +72,18 @@ public partial class Watch_Configuration_SettingsSmtps : System.Web.UI.Page
             //handle request for MailRT
             if (Request["MailRT"] != null)
             {
-                string strServer = null;
-                string strPort = null;
-                string strUsername = null;
-                string strPassword = null;
+                string strUsernameIncoming = null;
+                string strPasswordIncoming = null;
+                string strUsernameOutgoing = null;
+                string strPasswordOutgoing = null;
 
                 if (reader != null)
                     reader.Close();
-                reader = SettingsCommon.SelectMailRT(Master.m_oDBCore, m_lWatchItemId, out strServer, out  strPort, out strUsername, out strPassword);
+                reader = SettingsCommon.SelectMailRT(Master.m_oDBCore, m_lWatchItemId, out strUsernameIncoming, out  strPasswordIncoming, out strUsernameOutgoing, out strPasswordOutgoing);
                 if ((reader != null) && (reader.HasRows))
                 {
-                    username.Text = strUsername;
-                    password.Text = strPassword;
+                    username.Text = strUsernameOutgoing;
+                    password.Text = strPasswordOutgoing;
                 }
 
             }
