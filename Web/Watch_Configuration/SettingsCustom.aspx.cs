@@ -29,12 +29,12 @@ public partial class Watch_Configuration_SettingsCustom : System.Web.UI.Page
         // typed.
         if ((!IsPostBack))
         {
-            SqlDataReader sda = null;
+            SqlDataReader reader = null;
             string sql = "SELECT [Id] ,[CustomAnyFailure] ,[CustomAnySuccess] ,[CustomCheckActive] ,[CustomSearchCaseSensitive] ,[CustomSearchFoundFailure] ,[CustomCommand] ,[CustomRCFailure] ,[CustomRCSuccess] ,[CustomSearchText] FROM [WatchCustom] "
             + " WHERE WatchItemId = " + m_lWatchItemId;
 
 
-            sda = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(sql);
+            reader = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(sql);
 
             // On a read error, show the message and leave the controls at their defaults.
             if (Master.m_oDBCore.GetLastError() != null)
@@ -46,24 +46,24 @@ public partial class Watch_Configuration_SettingsCustom : System.Web.UI.Page
 
             // When the item has no saved row, as for a new item, the controls keep their markup
             // defaults.
-            if (sda != null && sda.Read() && sda.HasRows)
+            if (reader != null && reader.Read() && reader.HasRows)
             {
-                customAnyFailure.Checked = Convert.ToBoolean(sda["CustomAnyFailure"].ToString());
-                customAnySuccess.Checked = Convert.ToBoolean(sda["CustomAnySuccess"].ToString());
-                customCheckActive.Checked = Convert.ToBoolean(sda["CustomCheckActive"].ToString());
-                customSearchCaseSensitive.Checked = Convert.ToBoolean(sda["CustomSearchCaseSensitive"].ToString());
+                customAnyFailure.Checked = Convert.ToBoolean(reader["CustomAnyFailure"].ToString());
+                customAnySuccess.Checked = Convert.ToBoolean(reader["CustomAnySuccess"].ToString());
+                customCheckActive.Checked = Convert.ToBoolean(reader["CustomCheckActive"].ToString());
+                customSearchCaseSensitive.Checked = Convert.ToBoolean(reader["CustomSearchCaseSensitive"].ToString());
 
-                customSearchFoundFailure.Checked = Convert.ToBoolean(sda["CustomSearchFoundFailure"].ToString());
+                customSearchFoundFailure.Checked = Convert.ToBoolean(reader["CustomSearchFoundFailure"].ToString());
 
-                customCommand.Text = sda["CustomCommand"].ToString();
-                customRCFailure.Text = sda["CustomRCFailure"].ToString();
-                customRCSuccess.Text = sda["CustomRCSuccess"].ToString();
+                customCommand.Text = reader["CustomCommand"].ToString();
+                customRCFailure.Text = reader["CustomRCFailure"].ToString();
+                customRCSuccess.Text = reader["CustomRCSuccess"].ToString();
                 // The search text is stored Base64-encoded. It is decoded here and encoded again
                 // on save.
-                customSearchText.Text = Base64.FromBase64(sda["CustomSearchText"].ToString());
+                customSearchText.Text = Base64.FromBase64(reader["CustomSearchText"].ToString());
             }
-            if (sda != null)
-                sda.Close();
+            if (reader != null)
+                reader.Close();
         }
     }
 

@@ -47,26 +47,26 @@ public partial class Watch_Configuration_SettingsPerformanceCounters : System.We
 				{
 				    if (reader.HasRows)
 				    {
-					    double iScale = Convert.ToDouble(reader["perfScale"].ToString());
+					    double dScale = Convert.ToDouble(reader["perfScale"].ToString());
     					
 					    perfComputer.Text = reader["PerfComputer"].ToString();
 					    perfCounterName.Text = reader["PerfCounterName"].ToString();
 
-					    if (iScale == .00001)
+					    if (dScale == .00001)
 						    perfScale.Items.FindByValue("0.00001").Selected = true;
-					    if (iScale == .000001)
+					    if (dScale == .000001)
 						    perfScale.Items.FindByValue("0.000001").Selected = true;
-					    if (iScale == .0000001)
+					    if (dScale == .0000001)
 						    perfScale.Items.FindByValue("0.0000001").Selected = true;
-					    if (iScale == 100000)
+					    if (dScale == 100000)
 						    perfScale.Items.FindByValue("100000.0").Selected = true;
-					    if (iScale == 1000000)
+					    if (dScale == 1000000)
 						    perfScale.Items.FindByValue("1000000.0").Selected = true;
-					    if (iScale == 1)
+					    if (dScale == 1)
 						    perfScale.Items.FindByValue("1.0").Selected = true;
     						
-					    if (perfScale.Items.FindByValue(iScale.ToString()) != null)
-						    perfScale.Items.FindByValue(iScale.ToString()).Selected = true;
+					    if (perfScale.Items.FindByValue(dScale.ToString()) != null)
+						    perfScale.Items.FindByValue(dScale.ToString()).Selected = true;
     	
 					    perfCheckOperand.SelectedIndex = Convert.ToInt32(reader["PerfCheckOperand"].ToString());
 					    perfCheckValue.Text = reader["PerfCheckValue"].ToString();

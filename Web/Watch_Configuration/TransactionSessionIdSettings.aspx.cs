@@ -51,8 +51,8 @@ public class Watch_Configuration_TransactionSessionIdSettings : System.Web.UI.Pa
     protected void Page_Load(object sender, EventArgs e)
     {
         m_bNew = Convert.ToBoolean(Request["New"]);
-        m_lWatchItemId = (int) Convert.ToInt32(Request["WatchItemId"]);
-        m_lTransactionId = (int) Convert.ToInt32(Request["TransactionId"]);
+        m_lWatchItemId = Convert.ToInt32(Request["WatchItemId"]);
+        m_lTransactionId = Convert.ToInt32(Request["TransactionId"]);
 
         //
         // Make sure we have a watchitem id...
@@ -70,36 +70,36 @@ public class Watch_Configuration_TransactionSessionIdSettings : System.Web.UI.Pa
 
         if ( IsPostBack == false )
         {
-            SqlDataReader oAlertsDataReader = null;
+            SqlDataReader oSessionDataReader = null;
 
-            string strSQLAlertOptions;
+            string strSQLSessionOptions;
 
-            strSQLAlertOptions = string.Format("SELECT [SessionStartStep] ,[SessionId] ,[SessionTemplate] ,[DetectSessionInRedirect] FROM [Transactions] WHERE TransactionId = {0} ", m_lTransactionId );
+            strSQLSessionOptions = string.Format("SELECT [SessionStartStep] ,[SessionId] ,[SessionTemplate] ,[DetectSessionInRedirect] FROM [Transactions] WHERE TransactionId = {0} ", m_lTransactionId );
 
-            oAlertsDataReader = Master.m_oDBCore.ExecuteQueryGetSqlDataReader ( strSQLAlertOptions );
+            oSessionDataReader = Master.m_oDBCore.ExecuteQueryGetSqlDataReader ( strSQLSessionOptions );
 
-            if ( oAlertsDataReader != null && oAlertsDataReader.Read() && oAlertsDataReader.HasRows )
+            if ( oSessionDataReader != null && oSessionDataReader.Read() && oSessionDataReader.HasRows )
             {
-                if (oAlertsDataReader["SessionStartStep"].ToString() != "" )
+                if (oSessionDataReader["SessionStartStep"].ToString() != "" )
                 {
-                    m_nSessionStartStep = Convert.ToInt32 (oAlertsDataReader["SessionStartStep"].ToString() );
+                    m_nSessionStartStep = Convert.ToInt32 (oSessionDataReader["SessionStartStep"].ToString() );
                 }
 
-                sessionTemplate.Text =  oAlertsDataReader["SessionTemplate"].ToString();
-                if (oAlertsDataReader["DetectSessionInRedirect"].ToString() == "")
+                sessionTemplate.Text =  oSessionDataReader["SessionTemplate"].ToString();
+                if (oSessionDataReader["DetectSessionInRedirect"].ToString() == "")
                 {
                     detectSessionInRedirect.Checked = false;
                 }
                 else
                 {
-                    detectSessionInRedirect.Checked = Convert.ToBoolean( oAlertsDataReader["DetectSessionInRedirect"].ToString() );
+                    detectSessionInRedirect.Checked = Convert.ToBoolean( oSessionDataReader["DetectSessionInRedirect"].ToString() );
                 }
 
             }
 
-            if ( oAlertsDataReader != null )
+            if ( oSessionDataReader != null )
             {
-                oAlertsDataReader.Close();
+                oSessionDataReader.Close();
             }
         
         }
@@ -219,20 +219,20 @@ public class Watch_Configuration_TransactionSessionIdSettings : System.Web.UI.Pa
 
     protected void LoadTransactionStepsGrid(Boolean bRedraw)
     {
-        SqlDataReader oAvailableDataReader = null;
+        SqlDataReader oStepsDataReader = null;
         string strSQL;
 
         strSQL = string.Format("SELECT A.DisplayName 'Watch Item Name', A.WatchUrl 'URL', A.Id FROM WatchItem A, TransactionsXref B WHERE A.Id = B.WatchItemId AND B.TransactionId = {0} ORDER BY ExecutionOrder ", m_lTransactionId);
 
-        oAvailableDataReader = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(strSQL);
+        oStepsDataReader = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(strSQL);
 
-        if (oAvailableDataReader == null)
+        if (oStepsDataReader == null)
         {
             Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
             return;
         }
 
-        gridTransactionSteps.DataSource = oAvailableDataReader;
+        gridTransactionSteps.DataSource = oStepsDataReader;
 
         if (bRedraw == true)
         {

@@ -19,7 +19,7 @@ public partial class Watch_Configuration_WatchAlarmAdvanced : System.Web.UI.Page
     // Private variables
     protected long m_lWatchItemId;
     int m_nInterval = 1;
-    int m_nIntervalUOM = 1;
+    int m_nIntervalUOM = (int)WatchItem.INTERVAL.SECOND;
     int m_nAlarmAmt = 1;
     bool m_bNew;
     int m_nAlarmType;
@@ -55,7 +55,7 @@ public partial class Watch_Configuration_WatchAlarmAdvanced : System.Web.UI.Page
         m_nAlarmType = Convert.ToInt32(Request["AlarmType"]);
         if (Request.QueryString["AlarmType"] == null)
         {
-            m_nAlarmType = 0;
+            m_nAlarmType = (int)WatchItem.ALARM_TYPES.TRIGGER;
         }
 
         // Convert.ToInt32 gives 0 for a missing value, so interval, unit and amount are reset to 1
@@ -69,7 +69,7 @@ public partial class Watch_Configuration_WatchAlarmAdvanced : System.Web.UI.Page
         m_nIntervalUOM = Convert.ToInt32(Request["intervalUOM"]);
         if (Request.QueryString["intervalUOM"] == null)
         {
-            m_nIntervalUOM = 1;
+            m_nIntervalUOM = (int)WatchItem.INTERVAL.SECOND;
         }
 
         m_nAlarmAmt = Convert.ToInt32(Request["alarmAmt"]);
@@ -146,7 +146,7 @@ public partial class Watch_Configuration_WatchAlarmAdvanced : System.Web.UI.Page
         Session["escalationRulesSelIndex"] = EscalationRulesGrid.SelectedItems[0].ItemIndex;
 
         // Get the id of the selected escalation rule
-        long lWatchAlarmId = Convert.ToInt32(((TableRow)EscalationRulesGrid.SelectedItems[0]).Cells[2].Text);        
+        long lWatchAlarmId = Convert.ToInt32(EscalationRulesGrid.SelectedItems[0].Cells[2].Text);        
         // The grid's third cell holds the WatchAlarmId of the selected rule.
         Response.Redirect(string.Format("~/Watch_Configuration/WatchAlarmAdvancedConfigure.aspx?watchItemId={0}&new={1}&alarmType={7}&interval={2}&intervalUOM={3}&alarmAmt={4}&watchAlarmId={5}&retUrl={6}",
             m_lWatchItemId, m_bNew, m_nInterval, m_nIntervalUOM, m_nAlarmAmt, lWatchAlarmId, m_sReturnUrl, m_nAlarmType));
@@ -161,7 +161,7 @@ public partial class Watch_Configuration_WatchAlarmAdvanced : System.Web.UI.Page
         }
 
         // Delete the selected escalation rule
-        long lWatchAlarmId = Convert.ToInt32(((TableRow)EscalationRulesGrid.SelectedItems[0]).Cells[2].Text);
+        long lWatchAlarmId = Convert.ToInt32(EscalationRulesGrid.SelectedItems[0].Cells[2].Text);
         
         // Reset the Session EscalationRulesGrid index
         Session["escalationRulesSelIndex"] = null; 

@@ -2,6 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Web;
 using System.Web.UI;
+using MelneTro.WebWatchBotObjects;
 
 /// <summary>
 /// Configures a single escalation trigger rule of a watch item's alarm.
@@ -14,12 +15,12 @@ public partial class Watch_Configuration_WatchAlarmAdvancedConfigure : System.We
     private int m_nAlarmType;
     private long m_lWatchAlarmId;
     private int m_nInterval = 1;
-    private int m_nIntervalUOM = 1;
+    private int m_nIntervalUOM = (int)WatchItem.INTERVAL.SECOND;
     private int m_nAlarmAmt = 1;
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        ((WebWatchBot)Master).InitializeDB(null);
+        Master.InitializeDB(null);
 
         // Convert.ToInt32 turns a missing value into 0, so a request without a watch item goes
         // back to the manager.
@@ -42,7 +43,7 @@ public partial class Watch_Configuration_WatchAlarmAdvancedConfigure : System.We
         m_nAlarmType = Convert.ToInt32(Request["AlarmType"]);
         if (Request.QueryString["AlarmType"] == null)
         {
-            m_nAlarmType = 0;
+            m_nAlarmType = (int)WatchItem.ALARM_TYPES.TRIGGER;
         }
 
         // Interval, unit and amount arrive from the calling page and are passed back unchanged in
@@ -56,7 +57,7 @@ public partial class Watch_Configuration_WatchAlarmAdvancedConfigure : System.We
         m_nIntervalUOM = Convert.ToInt32(Request["intervalUOM"]);
         if (Request.QueryString["intervalUOM"] == null)
         {
-            m_nIntervalUOM = 1;
+            m_nIntervalUOM = (int)WatchItem.INTERVAL.SECOND;
         }
 
         m_nAlarmAmt = Convert.ToInt32(Request["alarmAmt"]);
@@ -83,10 +84,10 @@ public partial class Watch_Configuration_WatchAlarmAdvancedConfigure : System.We
                 SqlDataReader oReader = null;
                 string sQuery = string.Format("SELECT [Interval] ,[IntervalUOM] ,[AlarmAmt] FROM [WatchAlarm] WHERE WatchAlarmId = {0} ", m_lWatchAlarmId);
 
-                oReader = ((WebWatchBot)Master).m_oDBCore.ExecuteQueryGetSqlDataReader(sQuery);
+                oReader = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(sQuery);
                 if (oReader == null || !oReader.HasRows || !oReader.Read())
                 {
-                    ((WebWatchBot)Master).ErrorMessageText = ((WebWatchBot)Master).m_oDBCore.GetLastError();
+                    Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
                     return;
                 }
 
@@ -103,10 +104,10 @@ public partial class Watch_Configuration_WatchAlarmAdvancedConfigure : System.We
             SqlDataReader oReader = null;
             string sQuery = string.Format("SELECT MAX(alarmAmt) FROM WatchAlarm WHERE WatchItemId = {0} AND type = {1} ", m_lWatchItemId, m_nAlarmType);
 
-            oReader = ((WebWatchBot)Master).m_oDBCore.ExecuteQueryGetSqlDataReader(sQuery);
+            oReader = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(sQuery);
             if (oReader == null || !oReader.HasRows || !oReader.Read())
             {
-                ((WebWatchBot)Master).ErrorMessageText = ((WebWatchBot)Master).m_oDBCore.GetLastError();
+                Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
                 return;
             }
 
@@ -153,7 +154,7 @@ public partial class Watch_Configuration_WatchAlarmAdvancedConfigure : System.We
         // threshold.
         if (!int.TryParse(alarmAmt.Text, out nAlarmAmt) || !int.TryParse(interval.Text, out nInterval))
         {
-            ((WebWatchBot)Master).ErrorMessageText = "Values must be whole numbers.";
+            Master.ErrorMessageText = "Values must be whole numbers.";
             return false;
         }
 
@@ -162,9 +163,9 @@ public partial class Watch_Configuration_WatchAlarmAdvancedConfigure : System.We
             sQuery = string.Format("UPDATE WatchAlarm SET alarmAmt = {0} ,interval = {1} ,intervalUOM = {2} WHERE WatchAlarmId = {3}",
                 nAlarmAmt, nInterval, intervalUOM.SelectedIndex + 1, m_lWatchAlarmId);
 
-            if (!((WebWatchBot)Master).m_oDBCore.ExecuteQuery(sQuery))
+            if (!Master.m_oDBCore.ExecuteQuery(sQuery))
             {
-                ((WebWatchBot)Master).ErrorMessageText = ((WebWatchBot)Master).m_oDBCore.GetLastError();
+                Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
                 return false;
             }
         }
@@ -174,9 +175,9 @@ public partial class Watch_Configuration_WatchAlarmAdvancedConfigure : System.We
             sQuery = string.Format("INSERT INTO WatchAlarm (WatchItemId, alarmAmt, interval, intervalUOM, type, [AlertEmailActive], [AlertEmailSubject], [AlertEmailSendPage]) VALUES ({0}, {1}, {2}, {3}, {4}, 1, 'PCVXYXRjaEl0ZW1OYW1lJT4gQWxhcm06IDwlQWxhcm1Db25kaXRpb24lPg==', 1 ) ",
                 m_lWatchItemId, nAlarmAmt, nInterval, intervalUOM.SelectedIndex + 1, m_nAlarmType);
 
-            if (!((WebWatchBot)Master).m_oDBCore.ExecuteQuery(sQuery))
+            if (!Master.m_oDBCore.ExecuteQuery(sQuery))
             {
-                ((WebWatchBot)Master).ErrorMessageText = ((WebWatchBot)Master).m_oDBCore.GetLastError();
+                Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
                 return false;
             }
 
@@ -185,10 +186,10 @@ public partial class Watch_Configuration_WatchAlarmAdvancedConfigure : System.We
             sQuery = string.Format("SELECT MAX(WatchAlarmId) 'WatchAlarmId'   FROM WatchAlarm WHERE WatchItemId = {0}   AND alarmAmt = {1}   AND interval = {2}   AND intervalUOM = {3}   AND type = {4}",
                 m_lWatchItemId, nAlarmAmt, nInterval, intervalUOM.SelectedIndex + 1, m_nAlarmType);
 
-            oReader = ((WebWatchBot)Master).m_oDBCore.ExecuteQueryGetSqlDataReader(sQuery);
+            oReader = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(sQuery);
             if (oReader == null || !oReader.HasRows || !oReader.Read())
             {
-                ((WebWatchBot)Master).ErrorMessageText = ((WebWatchBot)Master).m_oDBCore.GetLastError();
+                Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
                 return false;
             }
 
@@ -245,10 +246,10 @@ public partial class Watch_Configuration_WatchAlarmAdvancedConfigure : System.We
         string sQuery = string.Format("SELECT 1 FROM WatchAlarm WHERE alarmAmt = {0} AND WatchItemId = {1} AND type = {2} AND WatchAlarmId != {3}",
             nAlarmAmt, m_lWatchItemId, m_nAlarmType, m_lWatchAlarmId);
 
-        oReader = ((WebWatchBot)Master).m_oDBCore.ExecuteQueryGetSqlDataReader(sQuery);
+        oReader = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(sQuery);
         if (oReader == null)
         {
-            ((WebWatchBot)Master).ErrorMessageText = ((WebWatchBot)Master).m_oDBCore.GetLastError();
+            Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
             return true;
         }
         if (!oReader.HasRows)

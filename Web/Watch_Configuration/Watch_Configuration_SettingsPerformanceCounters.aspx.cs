@@ -8,6 +8,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Data.SqlClient;
 using Telerik.WebControls;
+using MelneTro.WebWatchBotObjects;
 
 /// <summary>
 /// Settings page for one WatchProc row, the process or service watched by a single watch item. Save
@@ -53,7 +54,7 @@ public partial class Watch_Configuration_SettingsProcess : System.Web.UI.Page
 
         // Watch type 13 labels the page as a process; any other value labels it as a service and
         // rewords the Running checkbox for services.
-        if (System.Convert.ToInt32(Request["watchType"]) == 13)
+        if (System.Convert.ToInt32(Request["watchType"]) == (int)WatchItem.WATCH_TYPES.PROCESS)
         {
             watchType.Text = "Process";
             watchType2.Text = "Process";
@@ -72,7 +73,7 @@ public partial class Watch_Configuration_SettingsProcess : System.Web.UI.Page
         if (!IsPostBack)
         {
             SqlDataReader oDr = null;
-            string s = "SELECT [Id] " +
+            string sql = "SELECT [Id] " +
                           ",[WatchItemId] " +
                           ",[ProcName] " +
                           ",[ProcCpuUsage] " +
@@ -89,7 +90,7 @@ public partial class Watch_Configuration_SettingsProcess : System.Web.UI.Page
                    m_lWatchItemId;
 
             {
-                oDr = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(s);
+                oDr = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(sql);
                 if (Master.m_oDBCore.GetLastError() != null)
                 {
                     Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
@@ -139,7 +140,7 @@ public partial class Watch_Configuration_SettingsProcess : System.Web.UI.Page
 
     protected void btnOK_Click(object sender, EventArgs e)
     {
-        string s = null;
+        string sql = null;
 
         // This check must run before anything is deleted. A non-numeric value would otherwise make
         // the INSERT fail after the old row is already gone.
@@ -152,9 +153,9 @@ public partial class Watch_Configuration_SettingsProcess : System.Web.UI.Page
         // Save is done as delete then insert rather than update, so an item without a row yet is
         // handled the same way. The steps are not in one transaction, so an INSERT failure leaves
         // the item with no settings row.
-        s = String.Format("DELETE FROM WatchProc WHERE WatchItemId = {0}", m_lWatchItemId);
+        sql = String.Format("DELETE FROM WatchProc WHERE WatchItemId = {0}", m_lWatchItemId);
 
-        if (Master.m_oDBCore.ExecuteQuery(s) == false)
+        if (Master.m_oDBCore.ExecuteQuery(sql) == false)
         {
             Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
             return;
@@ -162,7 +163,7 @@ public partial class Watch_Configuration_SettingsProcess : System.Web.UI.Page
 
         // Operands and the unit are saved as SelectedIndex values, and the Running checkbox is
         // saved as 1 or 0.
-        s = String.Format("INSERT INTO [WatchProc] " +
+        sql = String.Format("INSERT INTO [WatchProc] " +
                           "([ProcName] " +
                           ",[ProcCpuUsage] " +
                           ",[ProcCpuUsageOperand] " +
@@ -199,21 +200,21 @@ public partial class Watch_Configuration_SettingsProcess : System.Web.UI.Page
                   SqlText(procComputer.Text),
                   m_lWatchItemId);
 
-        if (Master.m_oDBCore.ExecuteQuery(s) == false)
+        if (Master.m_oDBCore.ExecuteQuery(sql) == false)
         {
             Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
             return;
         }
 
         // WatchUrl is set to the display text "name (computer)", for example "w3wp (SRV01)".
-        s = "UPDATE WatchItem " +
+        sql = "UPDATE WatchItem " +
                           "SET [WatchUrl] = '" +
                           SqlText(procName.Text) +
                           " (" + SqlText(procComputer.Text) + ")' " +
                           "WHERE Id = " +
                   m_lWatchItemId;
 
-        if (Master.m_oDBCore.ExecuteQuery(s) == false)
+        if (Master.m_oDBCore.ExecuteQuery(sql) == false)
         {
             Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
             return;

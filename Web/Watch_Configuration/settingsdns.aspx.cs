@@ -21,7 +21,7 @@ public partial class Watch_Configuration_SettingsDns : System.Web.UI.Page
         if (!Page.IsPostBack)
         {
             System.Data.SqlClient.SqlDataReader oReader = null;
-            string lSql = "SELECT   [WatchUrl] " +
+            string sql = "SELECT   [WatchUrl] " +
                 ",[WatchItemId] " +
                 ",[DnsServer] " +
                 ",[SearchResult] " +
@@ -29,7 +29,7 @@ public partial class Watch_Configuration_SettingsDns : System.Web.UI.Page
                 "FROM [WatchDns] A, [WatchItem] B " +
                 "WHERE WatchItemId = " + m_lWatchItemId + " " +
                 "  AND WatchItemId = B.Id ";
-            oReader = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(lSql);
+            oReader = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(sql);
             if (oReader != null && oReader.Read())
             {
                 if (oReader != null && oReader.HasRows)
@@ -47,17 +47,17 @@ public partial class Watch_Configuration_SettingsDns : System.Web.UI.Page
 
     protected void btnOK_Click(object sender, EventArgs e)
     {
-        string lSql = null;
+        string sql = null;
 
         //remove existing record
-        lSql = string.Format("DELETE FROM WatchDns WHERE WatchItemId = {0}", m_lWatchItemId);
-        if (!Master.m_oDBCore.ExecuteQuery(lSql))
+        sql = string.Format("DELETE FROM WatchDns WHERE WatchItemId = {0}", m_lWatchItemId);
+        if (!Master.m_oDBCore.ExecuteQuery(sql))
         {
             Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
             return;
         }
         //Add new record
-        lSql = string.Format("INSERT INTO [WatchDns] " +
+        sql = string.Format("INSERT INTO [WatchDns] " +
             "([WatchItemId] " +
             ",[DnsServer] " +
             ",[SearchResult] " +
@@ -67,14 +67,14 @@ public partial class Watch_Configuration_SettingsDns : System.Web.UI.Page
             ",'{2}' " +
             ",{3} " +
             ") ", m_lWatchItemId, EscapeSql(DnsServer.Text), EscapeSql(SearchResult.Text), (DnsType.SelectedIndex + 1));
-        if (!Master.m_oDBCore.ExecuteQuery(lSql))
+        if (!Master.m_oDBCore.ExecuteQuery(sql))
         {
             Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
             return;
         }
         //update url
-        lSql = "UPDATE WatchItem SET [WatchUrl] = '" + EscapeSql(WatchURL.Text) + "' WHERE Id = " + m_lWatchItemId;
-        if (!Master.m_oDBCore.ExecuteQuery(lSql))
+        sql = "UPDATE WatchItem SET [WatchUrl] = '" + EscapeSql(WatchURL.Text) + "' WHERE Id = " + m_lWatchItemId;
+        if (!Master.m_oDBCore.ExecuteQuery(sql))
         {
             Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
             return;
