@@ -61,7 +61,7 @@ public partial class Watch_Configuration_ChartOptions : System.Web.UI.Page, Syst
             SettingsChart settings = new SettingsChart();
             settings.Load(Master.m_oDBCore, System.Convert.ToInt32(Request["WatchItemId"].ToString()));
             switch (settings.DateRangeType) {
-            case 1:
+            case (int)WebChart.DATE_RANGES.DATE_RANGE_TYPE_DATE_RANGE:
                 DateRangeTimePeriod.Checked = false;
                 DateRangeLast.Checked = true;
                 DateRangeSpecific.Checked = false;
@@ -84,19 +84,19 @@ public partial class Watch_Configuration_ChartOptions : System.Web.UI.Page, Syst
             DateTimeEnd.SelectedDate = settings.DateTimeEnd;
             GroupData.Checked = settings.GroupData;
             switch (settings.Grouping) {
-            case 0:
+            case (int)WebChart.GROUPING_INTERVALS.GROUPING_INTERVAL_HOURLY:
                 GroupingDailyByHour.Checked = true;
                 GroupingMonthByDay.Checked = false;
                 GroupingMonthByDayOfWeek.Checked = false;
                 GroupingAllTimeAverage.Checked = false;
                 break;
-            case 1:
+            case (int)WebChart.GROUPING_INTERVALS.GROUPING_INTERVAL_DAILY:
                 GroupingDailyByHour.Checked = false;
                 GroupingMonthByDay.Checked = true;
                 GroupingMonthByDayOfWeek.Checked = false;
                 GroupingAllTimeAverage.Checked = false;
                 break;
-            case 2:
+            case (int)WebChart.GROUPING_INTERVALS.GROUPING_INTERVAL_WEEKLY:
                 GroupingDailyByHour.Checked = false;
                 GroupingMonthByDay.Checked = false;
                 GroupingMonthByDayOfWeek.Checked = true;
@@ -116,10 +116,10 @@ public partial class Watch_Configuration_ChartOptions : System.Web.UI.Page, Syst
     protected void btnOK_Click(object sender, System.EventArgs e) {
         SettingsChart settings = new SettingsChart();
         if (DateRangeTimePeriod.Checked) {
-            settings.DateRangeType = 0;
+            settings.DateRangeType = (int)WebChart.DATE_RANGES.DATE_RANGE_TYPE_SPECIFIED_PERIOD;
         }
         if (DateRangeLast.Checked) {
-            settings.DateRangeType = 1;
+            settings.DateRangeType = (int)WebChart.DATE_RANGES.DATE_RANGE_TYPE_DATE_RANGE;
         }
         if (DateRangeSpecific.Checked) {
             settings.DateRangeType = 2;
@@ -144,13 +144,13 @@ public partial class Watch_Configuration_ChartOptions : System.Web.UI.Page, Syst
         settings.DateTimeEnd = DateTimeEnd.SelectedDate.GetValueOrDefault(settings.DateTimeEnd);
         settings.GroupData = GroupData.Checked;
         if (GroupingDailyByHour.Checked) {
-            settings.Grouping = 0;
+            settings.Grouping = (int)WebChart.GROUPING_INTERVALS.GROUPING_INTERVAL_HOURLY;
         }
         if (GroupingMonthByDay.Checked) {
-            settings.Grouping = 1;
+            settings.Grouping = (int)WebChart.GROUPING_INTERVALS.GROUPING_INTERVAL_DAILY;
         }
         if (GroupingMonthByDayOfWeek.Checked) {
-            settings.Grouping = 2;
+            settings.Grouping = (int)WebChart.GROUPING_INTERVALS.GROUPING_INTERVAL_WEEKLY;
         }
         if (GroupingAllTimeAverage.Checked) {
             settings.Grouping = 3;

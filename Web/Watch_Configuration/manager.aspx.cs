@@ -904,7 +904,7 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                 uint nWatchType = 0;
                 ExRegistry oReg = new ExRegistry(((WebWatchBot)this.Master).m_oUtil);
                 string sOutputVirtualPath = null;
-                string sSetting = null;
+                string sReportsPath = null;
 
                 if (oReg.GetHKLMValueString(string.Format("{0}General", WatchItem.GetRegistryPath("8.0")), "REPORTS_VIRTUAL_PATH",
                     ref sOutputVirtualPath) == false)
@@ -924,15 +924,15 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                 }
 
                 if (oReg.GetHKLMValueString(string.Format("{0}General", WatchItem.GetRegistryPath("8.0")), "REPORTS_PATH",
-                    ref sSetting) == false)
+                    ref sReportsPath) == false)
                 {
                     ((WebWatchBot)this.Master).ErrorMessageText += "\"Report Physical Path\" is not properly configured.  " +
                         "Ask your administrator to configure this setting to view output through the web GUI.";
                     return false;
                 }
 
-                if (sSetting == null ||
-                    sSetting == "")
+                if (sReportsPath == null ||
+                    sReportsPath == "")
                 {
                     ((WebWatchBot)this.Master).ErrorMessageText += "\"Report Physical Path\" has not been set.  " +
                         "Ask your administrator to configure this setting to view output through the web GUI.";
@@ -970,10 +970,10 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
 
                         // Each user gets a "temp-" folder under the reports path, so users viewing
                         // output at the same time do not overwrite each other's copies.
-                        string sUserName = string.Format("temp-{0}", 
+                        string sTempFolderName = string.Format("temp-{0}", 
                             oUser.UserName);
 
-                        string sPhysicalPath = string.Format("{0}\\{1}", sSetting, sUserName);
+                        string sPhysicalPath = string.Format("{0}\\{1}", sReportsPath, sTempFolderName);
 
                         try
                         {
@@ -989,10 +989,10 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
 
                         // Set the URI for the virutal folders to copy to- using forward slashes for URL formats
                         string sNewLogFileName = string.Format("{0}\\{1}\\{2}",
-                            sSetting, sUserName, oWatchItem.GetOutputFilename(nWatchType, false));
+                            sReportsPath, sTempFolderName, oWatchItem.GetOutputFilename(nWatchType, false));
 
                         string sLogVirtualPath = string.Format("{0}/{1}/{2}",
-                            sOutputVirtualPath, sUserName, oWatchItem.GetOutputFilename(nWatchType, false));
+                            sOutputVirtualPath, sTempFolderName, oWatchItem.GetOutputFilename(nWatchType, false));
 
                         try
                         {
@@ -1059,7 +1059,7 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                 LoadWatchListGrid(true);
                 break;
             case "NewWatchItem":
-                int currentTreeNodeIndex = 0;
+                int nSelectedWatchType = 0;
 
                 // Get the selected node to determine which type of WatchItem this should be
                 try
@@ -1067,7 +1067,7 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                     if (treeManager != null &&
                         treeManager.SelectedNode.Text != null)
                     {
-                        currentTreeNodeIndex = (int)WatchItem.GetWatchTypeByName(treeManager.SelectedNode.Text);
+                        nSelectedWatchType = (int)WatchItem.GetWatchTypeByName(treeManager.SelectedNode.Text);
                     }
                 }
                 catch (Exception ex)
@@ -1079,7 +1079,7 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                 // The type selected in the tree becomes the default type for the new item. It
                 // stays 0 when the node has no text, or when reading it throws and the exception
                 // is recorded.
-                Response.Redirect(string.Format("~/Watch_Configuration/WatchItemProperties.aspx?new=true&watchType={0}", currentTreeNodeIndex));
+                Response.Redirect(string.Format("~/Watch_Configuration/WatchItemProperties.aspx?new=true&watchType={0}", nSelectedWatchType));
                 Response.End();
 
                 break;
@@ -1315,7 +1315,7 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
         string sCurrentDate = string.Format("{0}", 
             System.DateTime.Now.ToString("d"));
 
-        int nDateTypes = 0;
+        int nSnmpDataType = 0;
 
         TimeSpan oPeriod;
 			         
@@ -1731,10 +1731,10 @@ public partial class Watch_Configuration_Manager : System.Web.UI.Page
                     sColumnParameter = sColumnParameter.Replace("ResponseTime", "PerfValue");
                     break;
                 case (uint)WatchItem.WATCH_TYPES.SNMP:
-                    // nDateTypes is set to zero at its declaration and is not changed in this
+                    // nSnmpDataType is set to zero at its declaration and is not changed in this
                     // method, so the chosen case depends on which SNMP_TYPES member
                     // equals zero.
-                    switch (nDateTypes)
+                    switch (nSnmpDataType)
                     {
                         case (int)WatchItem.SNMP_TYPES.SNMP_DEC:
                             sColumnParameter = sColumnParameter.Replace("HistoryItem.ResponseTime", "GenericDec");
