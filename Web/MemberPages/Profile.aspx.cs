@@ -15,7 +15,7 @@ public partial class MemberPages_Profile : System.Web.UI.Page, IRequiresSessionS
     protected void Page_Load(object sender, EventArgs e)
     {
         //master page will fail if we fail to call init db
-        ((WebWatchBot)Master).InitializeDB(null);
+        Master.InitializeDB(null);
 
         // The GetUser method will return the current user
         // if the username parameter is blank or null
@@ -23,10 +23,10 @@ public partial class MemberPages_Profile : System.Web.UI.Page, IRequiresSessionS
         string strID = cu.ProviderUserKey.ToString();
         string strSQL;
         strSQL = String.Format("SELECT A.Email, B.Username, D.RoleName  FROM aspnet_Membership A, aspnet_Users B, aspnet_UsersInRoles C, aspnet_Roles D WHERE A.UserId = '{0}' AND A.UserId = B.UserId AND A.UserId = C.UserId AND C.RoleId = D.RoleId", strID);
-        SqlDataReader dr = ((WebWatchBot)Master).m_oDBCore.ExecuteQueryGetSqlDataReader(strSQL);
+        SqlDataReader dr = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(strSQL);
         if (dr == null)
         {
-            ((WebWatchBot)Master).ErrorMessageText = ((WebWatchBot)Master).m_oUtil.GetLogFileString(true);
+            Master.ErrorMessageText = Master.m_oUtil.GetLogFileString(true);
             return;
         }
         try
@@ -40,14 +40,14 @@ public partial class MemberPages_Profile : System.Web.UI.Page, IRequiresSessionS
             }
             else
             {
-                ((WebWatchBot)Master).ErrorMessageText = "Invalid Credentials: Please try again";
+                Master.ErrorMessageText = "Invalid Credentials: Please try again";
                 dr.Close();
                 return;
             }
         }
         catch (Exception ex)
         {
-            ((WebWatchBot)Master).ErrorMessageText = ex.Message;
+            Master.ErrorMessageText = ex.Message;
             return;
         }
 
@@ -76,9 +76,9 @@ public partial class MemberPages_Profile : System.Web.UI.Page, IRequiresSessionS
         string strID = cu.ProviderUserKey.ToString();
         string strSQL;
         strSQL = String.Format("UPDATE aspnet_Membership    SET email = '{0}'  WHERE UserId = '{1}' ", Email.Text.Replace("'", "''"), strID);
-        if (!((WebWatchBot)Master).m_oDBCore.ExecuteQuery(strSQL))
+        if (!Master.m_oDBCore.ExecuteQuery(strSQL))
         {
-            ((WebWatchBot)Master).ErrorMessageText = ((WebWatchBot)Master).m_oUtil.GetLogFileString(true);
+            Master.ErrorMessageText = Master.m_oUtil.GetLogFileString(true);
             return false;
         }
 

@@ -30,7 +30,7 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
     private const int STATUS_CANCELLED = 2;
     private const int STATUS_PENDING = 3;
 
-    private const int WATCH_TYPE_EMAIL_MESSAGE = 24;
+    private const int WATCH_TYPE_INVISIBLE = (int)WatchItem.WATCH_TYPES.INVISIBLE;
 
     private const string GUI_VERSION = "8.0";
 
@@ -68,8 +68,8 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
     /// </summary>
     protected void Page_Load(object sender, EventArgs e)
     {
-        ((WebWatchBot)Master).ErrorMessageText = "";
-        ((WebWatchBot)Master).InitializeDB(null);
+        Master.ErrorMessageText = "";
+        Master.InitializeDB(null);
 
         if (!this.IsPostBack)
         {
@@ -138,7 +138,7 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
                                 WHERE pending = 1
                                   AND pendingUsername = '{0}' ", oUser.UserName.Replace("'", "''"));
 
-        SqlDataReader rs = ((WebWatchBot)Master).m_oDBCore.ExecuteQueryGetSqlDataReader(sSQL);
+        SqlDataReader rs = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(sSQL);
         if (rs == null || !rs.HasRows)
         {
             if (rs != null)
@@ -167,9 +167,9 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
 
                 // The loop stops at the first failed delete and reports the database error; ids
                 // after that one stay in the table until the next first load.
-                if (!((WebWatchBot)Master).m_oDBCore.ExecuteQuery(sQuery))
+                if (!Master.m_oDBCore.ExecuteQuery(sQuery))
                 {
-                    ((WebWatchBot)Master).ErrorMessageText = ((WebWatchBot)Master).m_oDBCore.GetLastError();
+                    Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
                     return;
                 }
             }
@@ -190,7 +190,7 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
 
         try
         {
-            // Per-item reports exclude watch groups, email-message watches and the all-watch-items
+            // Per-item reports exclude watch groups, invisible watches and the all-watch-items
             // entry. Groups and that entry belong to the standard list instead.
             string sQuery = string.Format(@"
                 SELECT A.Id, A.WatchItemId, Status, A.Favorite, B.DisplayName, 
@@ -200,12 +200,12 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
                 WHERE A.WatchItemId = B.Id 
                 AND IsAWatchGroup = 0 
                 AND WatchType != {0}
-                AND DisplayName != '{1}' ", WATCH_TYPE_EMAIL_MESSAGE, WatchItem.ALL_WATCH_ITEMS);        
+                AND DisplayName != '{1}' ", WATCH_TYPE_INVISIBLE, WatchItem.ALL_WATCH_ITEMS);        
 
-            m_oWatchItemReportList = ((WebWatchBot)Master).m_oDBCore.ExecuteQueryGetSqlDataReader(sQuery);
+            m_oWatchItemReportList = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(sQuery);
             if (m_oWatchItemReportList == null)
             {
-                ((WebWatchBot)Master).ErrorMessageText = ((WebWatchBot)Master).m_oDBCore.GetLastError();
+                Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
                 return false;
             }
 
@@ -216,8 +216,8 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
         }
         catch (Exception ex)
         {
-            ((WebWatchBot)Master).m_oUtil.CaptureException(ex);
-            ((WebWatchBot)Master).ExceptionMessageText = ((WebWatchBot)Master).m_oUtil.GetLogFileString(true);
+            Master.m_oUtil.CaptureException(ex);
+            Master.ExceptionMessageText = Master.m_oUtil.GetLogFileString(true);
         }
 
         return bLoadSuccess;
@@ -341,7 +341,7 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
                 WHERE A.WatchItemId = B.Id
                 AND DisplayName = '{0}' ", WatchItem.ALL_WATCH_ITEMS);        
 
-            m_oStandardReportList = ((WebWatchBot)Master).m_oDBCore.ExecuteQueryGetSqlDataReader(sQuery);
+            m_oStandardReportList = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(sQuery);
             if (m_oStandardReportList == null)
             {
                 return false;
@@ -354,8 +354,8 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
         }
         catch (Exception ex)
         {
-            ((WebWatchBot)Master).m_oUtil.CaptureException(ex);
-            ((WebWatchBot)Master).ExceptionMessageText = ((WebWatchBot)Master).m_oUtil.GetLogFileString(true);
+            Master.m_oUtil.CaptureException(ex);
+            Master.ExceptionMessageText = Master.m_oUtil.GetLogFileString(true);
         }
 
         return true;
@@ -461,7 +461,7 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
                 "WHERE A.WatchItemId = B.Id " +
                 "AND Favorite = 1 ";
 
-            m_oFavoriteReportList = ((WebWatchBot)Master).m_oDBCore.ExecuteQueryGetSqlDataReader(sQuery);
+            m_oFavoriteReportList = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(sQuery);
             if (m_oFavoriteReportList == null)
             {
                 return false;
@@ -474,8 +474,8 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
         }
         catch (Exception ex)
         {
-            ((WebWatchBot)Master).m_oUtil.CaptureException(ex);
-            ((WebWatchBot)Master).ExceptionMessageText = ((WebWatchBot)Master).m_oUtil.GetLogFileString(true);
+            Master.m_oUtil.CaptureException(ex);
+            Master.ExceptionMessageText = Master.m_oUtil.GetLogFileString(true);
         }
 
         return true;
@@ -635,14 +635,14 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
                     lReportItemId =
                         Convert.ToInt32(((TableRow)currentGrid.SelectedItems[0]).Cells[COLUMN_REPORT_ID].Text);
                     WatchItem oWatchItem =
-                        new WatchItem(((WebWatchBot)Master).m_oDBCore,
-                                        ((WebWatchBot)Master).m_oUtil,
+                        new WatchItem(Master.m_oDBCore,
+                                        Master.m_oUtil,
                                         lWatchItemId,
                                         GUI_VERSION);
                 }
                 catch (Exception ex)
                 {
-                    ((WebWatchBot)Master).ExceptionMessageText = ex.Message;
+                    Master.ExceptionMessageText = ex.Message;
                 }
                 break;
         }
@@ -650,14 +650,14 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
         switch (sAction)
         {
             case "RunNow":
-                m_oTcpClient = new TcpipClient(((WebWatchBot)Master).m_oUtil);
+                m_oTcpClient = new TcpipClient(Master.m_oUtil);
                 if (!SendTcpMessage("WWB_C_RUN_REPORT", lReportItemId))
                 {
-                    ((WebWatchBot)Master).ErrorMessageText =
+                    Master.ErrorMessageText =
                         "A connection to the WebWatchBot server could not be established.  Please try your request again or contact your system administrator.<br><br>";
 
-                    if (((WebWatchBot)Master).m_oUtil.ShowErrorMessages)
-                        ((WebWatchBot)Master).ErrorMessageText += ((WebWatchBot)Master).m_oUtil.GetLogFileString(true);
+                    if (Master.m_oUtil.ShowErrorMessages)
+                        Master.ErrorMessageText += Master.m_oUtil.GetLogFileString(true);
 
                     // The failed send left the socket open, so it is closed here.
                     m_oTcpClient.CloseSocket();
@@ -683,17 +683,17 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
                             FROM ReportItem
                            WHERE Id = {0} ", lReportItemId);
 
-                        SqlDataReader oRs = ((WebWatchBot)Master).m_oDBCore.ExecuteQueryGetSqlDataReader(sQuery);
+                        SqlDataReader oRs = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(sQuery);
                         if (oRs == null)
                         {
-                            ((WebWatchBot)Master).ErrorMessageText = ((WebWatchBot)Master).m_oDBCore.GetLastError();
+                            Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
                             return false;
                         }
                         // A missing row, for example because the report was deleted meanwhile,
                         // ends the action with the last database error as the message.
                         if (!oRs.Read())
                         {
-                            ((WebWatchBot)Master).ErrorMessageText = ((WebWatchBot)Master).m_oDBCore.GetLastError();
+                            Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
                             return false;
                         }
 
@@ -732,16 +732,16 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
                             FROM WatchItem
                            WHERE Id = {0} ", lWatchItemId);
 
-                SqlDataReader rs = ((WebWatchBot)Master).m_oDBCore.ExecuteQueryGetSqlDataReader(sSQL);
+                SqlDataReader rs = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(sSQL);
                 if (rs == null)
                 {
-                    ((WebWatchBot)Master).ErrorMessageText = ((WebWatchBot)Master).m_oDBCore.GetLastError();
+                    Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
                     return false;
                 }
 
                 if (!rs.Read())
                 {
-                    ((WebWatchBot)Master).ErrorMessageText = ((WebWatchBot)Master).m_oDBCore.GetLastError();
+                    Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
                     rs.Close();
                     return false;
                 }
@@ -764,9 +764,9 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
                      WHERE Id = {0}
                     ", lReportItemId);
 
-                if (!((WebWatchBot)Master).m_oDBCore.ExecuteQuery(sQuery))
+                if (!Master.m_oDBCore.ExecuteQuery(sQuery))
                 {
-                    ((WebWatchBot)Master).ErrorMessageText = ((WebWatchBot)Master).m_oDBCore.GetLastError();
+                    Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
                     return false;
                 }
 
@@ -775,9 +775,9 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
                      WHERE ReportItemId = {0}
                     ", lReportItemId);
 
-                if (!((WebWatchBot)Master).m_oDBCore.ExecuteQuery(sQuery))
+                if (!Master.m_oDBCore.ExecuteQuery(sQuery))
                 {
-                    ((WebWatchBot)Master).ErrorMessageText = ((WebWatchBot)Master).m_oDBCore.GetLastError();
+                    Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
                     return false;
                 }
 
@@ -847,13 +847,13 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
         //Connect to the server
         if (!m_oTcpClient.Initialize(null, 0))
         {
-            ((WebWatchBot)Master).m_oUtil.CaptureError("(01026) Cannot connect to WebWatchBot server.  Ensure the WebWatchBot service is running.");
+            Master.m_oUtil.CaptureError("(01026) Cannot connect to WebWatchBot server.  Ensure the WebWatchBot service is running.");
             return false;
         }
 
         if (!m_oTcpClient.SendTcpMessage(sMessage, lReportItemId))
         {
-            ((WebWatchBot)Master).m_oUtil.CaptureError("(01027) Cannot send message to WebWatchBot server.");
+            Master.m_oUtil.CaptureError("(01027) Cannot send message to WebWatchBot server.");
             return false;
         }
 
@@ -885,10 +885,10 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
                            WHERE B.Id = {0} 
                              AND A.Id = B.WatchItemId ", lReportItemId);
 
-        rs = ((WebWatchBot)Master).m_oDBCore.ExecuteQueryGetSqlDataReader(sQuery);
+        rs = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(sQuery);
         if (rs == null || !rs.Read())
         {
-            ((WebWatchBot)Master).ErrorMessageText = ((WebWatchBot)Master).m_oDBCore.GetLastError();
+            Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
             return null;
         }
 
@@ -900,7 +900,7 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
 
         if (sVirtualPath == null || sVirtualPath == "")
         {
-            ((WebWatchBot)Master).ErrorMessageText +=
+            Master.ErrorMessageText +=
                 "\"Report Virtual Path\" has not been set.  Ask your administrator to configure this setting to view reports through the web GUI.";
             return null;
         }
@@ -942,7 +942,7 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
         string sFilename;
         string sWebFilename = null;
         String sConfigurePath = WatchItem.GetRegistryPath(GUI_VERSION);
-        ExRegistry oRegistry = new ExRegistry(((WebWatchBot)Master).m_oUtil);
+        ExRegistry oRegistry = new ExRegistry(Master.m_oUtil);
 
         RadPanelItem panelReportsRecentlyRun;
 
@@ -964,14 +964,14 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
         if (!oRegistry.GetHKLMValueString(string.Format("{0}General", sConfigurePath),
                                  "REPORTS_VIRTUAL_PATH", ref sVirtualPath))
         {
-            ((WebWatchBot)Master).ErrorMessageText +=
+            Master.ErrorMessageText +=
                 "\"Report Virtual Path\" has not been set or cannot be accessed.  Ask your administrator to configure this setting to view reports through the web GUI.";
             return;
         }
 
         if (sVirtualPath == null || sVirtualPath == "")
         {
-            ((WebWatchBot)Master).ErrorMessageText +=
+            Master.ErrorMessageText +=
                 "\"Report Virtual Path\" has not been set.  Ask your administrator to configure this setting to view reports through the web GUI.";
             return;
         }
@@ -984,19 +984,19 @@ public partial class Reports_Default : System.Web.UI.Page, System.Web.SessionSta
                              AND B.DateLastRun > '01/01/1900'
                            ORDER BY B.DateLastRun DESC ");
 
-        rs = ((WebWatchBot)Master).m_oDBCore.ExecuteQueryGetSqlDataReader(sQuery);
+        rs = Master.m_oDBCore.ExecuteQueryGetSqlDataReader(sQuery);
         if (rs == null)
         {
-            ((WebWatchBot)Master).ErrorMessageText = ((WebWatchBot)Master).m_oDBCore.GetLastError();
+            Master.ErrorMessageText = Master.m_oDBCore.GetLastError();
             return;
         }
 
         while (rs.Read())
         {
             sFilename = string.Format("{0}-{1}-{2}",
-                                    ((WebWatchBot)Master).m_oUtil.GetSafeFilename(rs["DisplayName"].ToString(), false),
+                                    Master.m_oUtil.GetSafeFilename(rs["DisplayName"].ToString(), false),
                                     rs["WatchItemId"].ToString(),
-                                    ((WebWatchBot)Master).m_oUtil.GetSafeFilename(rs["name"].ToString(), false));
+                                    Master.m_oUtil.GetSafeFilename(rs["name"].ToString(), false));
 
             switch (Convert.ToInt32(rs["ReportType"].ToString()))
             {

@@ -2198,17 +2198,17 @@ namespace ASP
             // Children are added in markup order: the heading text, then the wizard, then the
             // closing paragraph. Their order is the order they render in.
             __ctrl1 = this.__BuildControl__control2();
-            System.Web.UI.IParserAccessor tmp_parser;
-            tmp_parser = ((global::System.Web.UI.IParserAccessor)(__ctrl));
-            tmp_parser.AddParsedSubObject(__ctrl1);
+            System.Web.UI.IParserAccessor @__parser;
+            @__parser = ((global::System.Web.UI.IParserAccessor)(__ctrl));
+            @__parser.AddParsedSubObject(__ctrl1);
             global::System.Web.UI.WebControls.CreateUserWizard __ctrl2;
             __ctrl2 = this.__BuildControlCreateUserWizard1();
-            tmp_parser = ((global::System.Web.UI.IParserAccessor)(__ctrl));
-            tmp_parser.AddParsedSubObject(__ctrl2);
+            @__parser = ((global::System.Web.UI.IParserAccessor)(__ctrl));
+            @__parser.AddParsedSubObject(__ctrl2);
             global::System.Web.UI.LiteralControl __ctrl3;
             __ctrl3 = this.__BuildControl__control66();
-            tmp_parser = ((global::System.Web.UI.IParserAccessor)(__ctrl));
-            tmp_parser.AddParsedSubObject(__ctrl3);
+            @__parser = ((global::System.Web.UI.IParserAccessor)(__ctrl));
+            @__parser.AddParsedSubObject(__ctrl3);
         }
         
         [DebuggerNonUserCodeAttribute()]
