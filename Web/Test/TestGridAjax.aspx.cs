@@ -21,11 +21,11 @@ public partial class test_testgridajax_aspx : System.Web.UI.Page
 
         DataColumn firstName = new DataColumn("FirstName");
         DataColumn lastName = new DataColumn("LastName");
-        DataColumn account = new DataColumn("CompanyName");
+        DataColumn companyName = new DataColumn("CompanyName");
         DataColumn email = new DataColumn("email");
         tableCustomers.Columns.Add(firstName);
         tableCustomers.Columns.Add(lastName);
-        tableCustomers.Columns.Add(account);
+        tableCustomers.Columns.Add(companyName);
         tableCustomers.Columns.Add(email);
         tableCustomers.Columns.Add(new DataColumn("attachment1"));
         tableCustomers.Columns.Add(new DataColumn("attachment2"));
